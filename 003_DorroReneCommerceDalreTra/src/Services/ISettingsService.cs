@@ -1,0 +1,13 @@
+namespace DorroRen.eCommerce.DalreTra.Services
+{
+    using System.Collections.Generic;
+    using session = DorroRen.eCommerce.DalreTra.Session;
+
+    public interface ISettingsService
+	{
+		/// <summary>
+		/// The settings list comes wrapped in a ServiceResponse rather than returned bare.
+		/// </summary>
+		ServiceResponse<IEnumerable<Setting>> GetSettings();
+	}
+}
