@@ -36,6 +36,12 @@ namespace DorroRen.eCommerce.DalreTra
             // aapt resource value: 0x7f040007
             public const int SlideOutLeft = 2130968583;
 
+            // aapt resource value: 0x7f040008
+            public const int right_in = 2130968584;
+
+            // aapt resource value: 0x7f040009
+            public const int right_out = 2130968585;
+
             static Animation() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -2023,6 +2029,135 @@ namespace DorroRen.eCommerce.DalreTra
             // aapt resource value: 0x7f0b0025
             public const int wrap_content = 2131427365;
 
+            // aapt resource value: 0x7f0b00f3
+            public const int carrierPrograms_menuItem = 2131427571;
+
+            // aapt resource value: 0x7f0b00f4
+            public const int checkcall_loadnumber = 2131427572;
+
+            // aapt resource value: 0x7f0b00f5
+            public const int chrcontact_email = 2131427573;
+
+            // aapt resource value: 0x7f0b00f6
+            public const int chrcontact_phone = 2131427574;
+
+            // aapt resource value: 0x7f0b00f7
+            public const int chrcontact_phonebutton = 2131427575;
+
+            // aapt resource value: 0x7f0b00f8
+            public const int citysearchText = 2131427576;
+
+            // aapt resource value: 0x7f0b00f9
+            public const int contact_person = 2131427577;
+
+            // aapt resource value: 0x7f0b00fa
+            public const int contact_poc = 2131427578;
+
+            // aapt resource value: 0x7f0b00fb
+            public const int contactUs_menuItem = 2131427579;
+
+            // aapt resource value: 0x7f0b00fc
+            public const int date_text = 2131427580;
+
+            // aapt resource value: 0x7f0b00fd
+            public const int destination_city_state = 2131427581;
+
+            // aapt resource value: 0x7f0b00fe
+            public const int destination_dates = 2131427582;
+
+            // aapt resource value: 0x7f0b00ff
+            public const int destination_times = 2131427583;
+
+            // aapt resource value: 0x7f0b0100
+            public const int equipment_text = 2131427584;
+
+            // aapt resource value: 0x7f0b0101
+            public const int imgArrLeft = 2131427585;
+
+            // aapt resource value: 0x7f0b0102
+            public const int imgArrRight = 2131427586;
+
+            // aapt resource value: 0x7f0b0103
+            public const int left_text = 2131427587;
+
+            // aapt resource value: 0x7f0b0104
+            public const int legal_menuItem = 2131427588;
+
+            // aapt resource value: 0x7f0b0105
+            public const int loadoverview_ordernumber = 2131427589;
+
+            // aapt resource value: 0x7f0b0106
+            public const int loadresult_progress = 2131427590;
+
+            // aapt resource value: 0x7f0b0107
+            public const int menu_carrierPrograms = 2131427591;
+
+            // aapt resource value: 0x7f0b0108
+            public const int menu_contactUs = 2131427592;
+
+            // aapt resource value: 0x7f0b0109
+            public const int menu_legal = 2131427593;
+
+            // aapt resource value: 0x7f0b010a
+            public const int menu_settings = 2131427594;
+
+            // aapt resource value: 0x7f0b010b
+            public const int menu_support = 2131427595;
+
+            // aapt resource value: 0x7f0b010c
+            public const int middle_text = 2131427596;
+
+            // aapt resource value: 0x7f0b010d
+            public const int more_detail = 2131427597;
+
+            // aapt resource value: 0x7f0b010e
+            public const int more_indicator = 2131427598;
+
+            // aapt resource value: 0x7f0b010f
+            public const int origin_city_state = 2131427599;
+
+            // aapt resource value: 0x7f0b0110
+            public const int origin_dates = 2131427600;
+
+            // aapt resource value: 0x7f0b0111
+            public const int origin_times = 2131427601;
+
+            // aapt resource value: 0x7f0b0112
+            public const int phone_number = 2131427602;
+
+            // aapt resource value: 0x7f0b0113
+            public const int radius_from = 2131427603;
+
+            // aapt resource value: 0x7f0b0114
+            public const int right_icon = 2131427604;
+
+            // aapt resource value: 0x7f0b0115
+            public const int right_subtext = 2131427605;
+
+            // aapt resource value: 0x7f0b0116
+            public const int right_text = 2131427606;
+
+            // aapt resource value: 0x7f0b0117
+            public const int settings_menuItem = 2131427607;
+
+            // aapt resource value: 0x7f0b0118
+            public const int tv_branch_name = 2131427608;
+
+            // aapt resource value: 0x7f0b0119
+            public const int tv_CommCounter = 2131427609;
+
+            // aapt resource value: 0x7f0b011a
+            public const int tv_contactname = 2131427610;
+
+            // aapt resource value: 0x7f0b011b
+            public const int tv_footer = 2131427611;
+
+            // aapt resource value: 0x7f0b011c
+            public const int tv_LoadNumber = 2131427612;
+
+            // aapt resource value: 0x7f0b011d
+            public const int tv_phone = 2131427613;
+
             static Id() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -2352,6 +2487,102 @@ namespace DorroRen.eCommerce.DalreTra
             // aapt resource value: 0x7f030064
             public const int wheel_text_item = 2130903140;
 
+            // aapt resource value: 0x7f030065
+            public const int activity_available_load_overview = 2130903141;
+
+            // aapt resource value: 0x7f030066
+            public const int activity_available_load_overview_moreotion = 2130903142;
+
+            // aapt resource value: 0x7f030067
+            public const int activity_load_contact = 2130903143;
+
+            // aapt resource value: 0x7f030068
+            public const int activity_middle_language = 2130903144;
+
+            // aapt resource value: 0x7f030069
+            public const int activity_middle_text = 2130903145;
+
+            // aapt resource value: 0x7f03006a
+            public const int AndroidElement = 2130903146;
+
+            // aapt resource value: 0x7f03006b
+            public const int AvailableLoadListItem = 2130903147;
+
+            // aapt resource value: 0x7f03006c
+            public const int Base_ClickableRight = 2130903148;
+
+            // aapt resource value: 0x7f03006d
+            public const int Base_RootListLayout = 2130903149;
+
+            // aapt resource value: 0x7f03006e
+            public const int BaseMSGListView = 2130903150;
+
+            // aapt resource value: 0x7f03006f
+            public const int CarrierPrograms = 2130903151;
+
+            // aapt resource value: 0x7f030070
+            public const int CheckCallHeader = 2130903152;
+
+            // aapt resource value: 0x7f030071
+            public const int CHRContactCell = 2130903153;
+
+            // aapt resource value: 0x7f030072
+            public const int ClickableTextRight = 2130903154;
+
+            // aapt resource value: 0x7f030073
+            public const int CommoditiesList = 2130903155;
+
+            // aapt resource value: 0x7f030074
+            public const int ContentList = 2130903156;
+
+            // aapt resource value: 0x7f030075
+            public const int EditTextCell = 2130903157;
+
+            // aapt resource value: 0x7f030076
+            public const int EmptyCommodity = 2130903158;
+
+            // aapt resource value: 0x7f030077
+            public const int fragment_load_overview_filter_children = 2130903159;
+
+            // aapt resource value: 0x7f030078
+            public const int fragment_load_overview_filter_footer = 2130903160;
+
+            // aapt resource value: 0x7f030079
+            public const int List = 2130903161;
+
+            // aapt resource value: 0x7f03007a
+            public const int ListAvailableLoadFooter = 2130903162;
+
+            // aapt resource value: 0x7f03007b
+            public const int ListHeader = 2130903163;
+
+            // aapt resource value: 0x7f03007c
+            public const int ListPhone = 2130903164;
+
+            // aapt resource value: 0x7f03007d
+            public const int loadoverview = 2130903165;
+
+            // aapt resource value: 0x7f03007e
+            public const int loadoverview_header = 2130903166;
+
+            // aapt resource value: 0x7f03007f
+            public const int noresults = 2130903167;
+
+            // aapt resource value: 0x7f030080
+            public const int RowLayout_Message = 2130903168;
+
+            // aapt resource value: 0x7f030081
+            public const int SearchDetailsList = 2130903169;
+
+            // aapt resource value: 0x7f030082
+            public const int SelectCountryView = 2130903170;
+
+            // aapt resource value: 0x7f030083
+            public const int SmallContactCell = 2130903171;
+
+            // aapt resource value: 0x7f030084
+            public const int StopSearchListItem = 2130903172;
+
             static Layout() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -2364,6 +2595,12 @@ namespace DorroRen.eCommerce.DalreTra
 
             // aapt resource value: 0x7f0d0000
             public const int menu = 2131558400;
+
+            // aapt resource value: 0x7f0d0001
+            public const int CarrierProgramsMenu = 2131558401;
+
+            // aapt resource value: 0x7f0d0002
+            public const int Menu = 2131558402;
 
             static Menu() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -3121,6 +3358,264 @@ namespace DorroRen.eCommerce.DalreTra
 
             // aapt resource value: 0x7f050078
             public const int yes = 2131034232;
+
+            // aapt resource value: 0x7f0500f9
+            public const int carrierCompanyNameBROKER = 2131034361;
+
+            // aapt resource value: 0x7f0500fa
+            public const int carrierCompanyNameCHR = 2131034362;
+
+            // aapt resource value: 0x7f0500fb
+            public const int carrierCompanyNameGLOBAL = 2131034363;
+
+            // aapt resource value: 0x7f0500fc
+            public const int carrierEnrollmentMessage = 2131034364;
+
+            // aapt resource value: 0x7f0500fd
+            public const int carrierEnrollmentTitle = 2131034365;
+
+            // aapt resource value: 0x7f0500fe
+            public const int carrierPrograms = 2131034366;
+
+            // aapt resource value: 0x7f0500ff
+            public const int carrierProgramsSectionQuestions = 2131034367;
+
+            // aapt resource value: 0x7f050100
+            public const int CheckCallError_Location = 2131034368;
+
+            // aapt resource value: 0x7f050101
+            public const int CheckCallError_Notes = 2131034369;
+
+            // aapt resource value: 0x7f050102
+            public const int CheckCallNotesLabel = 2131034370;
+
+            // aapt resource value: 0x7f050103
+            public const int CheckCallProblemLabel = 2131034371;
+
+            // aapt resource value: 0x7f050104
+            public const int commodityHazMat = 2131034372;
+
+            // aapt resource value: 0x7f050105
+            public const int commodityOKPER = 2131034373;
+
+            // aapt resource value: 0x7f050106
+            public const int commodityPackaging = 2131034374;
+
+            // aapt resource value: 0x7f050107
+            public const int commodityPallets = 2131034375;
+
+            // aapt resource value: 0x7f050108
+            public const int commodityPieces = 2131034376;
+
+            // aapt resource value: 0x7f050109
+            public const int commoditySaveError = 2131034377;
+
+            // aapt resource value: 0x7f05010a
+            public const int commoditySpace = 2131034378;
+
+            // aapt resource value: 0x7f05010b
+            public const int commodityWeights = 2131034379;
+
+            // aapt resource value: 0x7f05010c
+            public const int comoditiesCounterString = 2131034380;
+
+            // aapt resource value: 0x7f05010d
+            public const int contactPhoneTabLabel = 2131034381;
+
+            // aapt resource value: 0x7f05010e
+            public const int driverWork = 2131034382;
+
+            // aapt resource value: 0x7f05010f
+            public const int fastpayRebate = 2131034383;
+
+            // aapt resource value: 0x7f050110
+            public const int flatBedCarriers = 2131034384;
+
+            // aapt resource value: 0x7f050111
+            public const int freightOpportunities = 2131034385;
+
+            // aapt resource value: 0x7f050112
+            public const int general_loading = 2131034386;
+
+            // aapt resource value: 0x7f050113
+            public const int general_required = 2131034387;
+
+            // aapt resource value: 0x7f050114
+            public const int general_update = 2131034388;
+
+            // aapt resource value: 0x7f050115
+            public const int Info_NoAlerts = 2131034389;
+
+            // aapt resource value: 0x7f050116
+            public const int Info_NoMatchingLoads = 2131034390;
+
+            // aapt resource value: 0x7f050117
+            public const int invalidInteger = 2131034391;
+
+            // aapt resource value: 0x7f050118
+            public const int Label_Assigned = 2131034392;
+
+            // aapt resource value: 0x7f050119
+            public const int Label_Deliver = 2131034393;
+
+            // aapt resource value: 0x7f05011a
+            public const int Label_ext = 2131034394;
+
+            // aapt resource value: 0x7f05011b
+            public const int Label_Imports = 2131034395;
+
+            // aapt resource value: 0x7f05011c
+            public const int Label_Loading = 2131034396;
+
+            // aapt resource value: 0x7f05011d
+            public const int Label_LoadNumber = 2131034397;
+
+            // aapt resource value: 0x7f05011e
+            public const int Label_News = 2131034398;
+
+            // aapt resource value: 0x7f05011f
+            public const int Label_Pickup = 2131034399;
+
+            // aapt resource value: 0x7f050120
+            public const int Label_TotalMiles = 2131034400;
+
+            // aapt resource value: 0x7f050121
+            public const int Label_TotalWeight = 2131034401;
+
+            // aapt resource value: 0x7f050122
+            public const int latestUpdatesOnlineBlog = 2131034402;
+
+            // aapt resource value: 0x7f050123
+            public const int LoadContactNotFoundLabel = 2131034403;
+
+            // aapt resource value: 0x7f050124
+            public const int LoadContactNotFoundMessage = 2131034404;
+
+            // aapt resource value: 0x7f050125
+            public const int LoadingMessage = 2131034405;
+
+            // aapt resource value: 0x7f050126
+            public const int loadoverview_cellPhone = 2131034406;
+
+            // aapt resource value: 0x7f050127
+            public const int loadoverview_driverState = 2131034407;
+
+            // aapt resource value: 0x7f050128
+            public const int loadoverview_empty = 2131034408;
+
+            // aapt resource value: 0x7f050129
+            public const int loadoverview_expectedEmpty = 2131034409;
+
+            // aapt resource value: 0x7f05012a
+            public const int loadoverview_firstName = 2131034410;
+
+            // aapt resource value: 0x7f05012b
+            public const int loadoverview_invalidResponse = 2131034411;
+
+            // aapt resource value: 0x7f05012c
+            public const int loadoverview_lastName = 2131034412;
+
+            // aapt resource value: 0x7f05012d
+            public const int loadoverview_loaded = 2131034413;
+
+            // aapt resource value: 0x7f05012e
+            public const int loadoverview_loadStatus = 2131034414;
+
+            // aapt resource value: 0x7f05012f
+            public const int loadoverview_noLoads = 2131034415;
+
+            // aapt resource value: 0x7f050130
+            public const int loadoverview_notFound = 2131034416;
+
+            // aapt resource value: 0x7f050131
+            public const int loadoverview_proNumber = 2131034417;
+
+            // aapt resource value: 0x7f050132
+            public const int loadoverview_tractorNumber = 2131034418;
+
+            // aapt resource value: 0x7f050133
+            public const int loadoverview_trailerNumber = 2131034419;
+
+            // aapt resource value: 0x7f050134
+            public const int loadoverview_unable = 2131034420;
+
+            // aapt resource value: 0x7f050135
+            public const int LocationSearchLabel = 2131034421;
+
+            // aapt resource value: 0x7f050136
+            public const int lockedOut = 2131034422;
+
+            // aapt resource value: 0x7f050137
+            public const int mobileDeviceAppVersion = 2131034423;
+
+            // aapt resource value: 0x7f050138
+            public const int mobileDeviceAppVersionNumber = 2131034424;
+
+            // aapt resource value: 0x7f050139
+            public const int my_loads_no_load_found = 2131034425;
+
+            // aapt resource value: 0x7f05013a
+            public const int my_loads_phone_number_required = 2131034426;
+
+            // aapt resource value: 0x7f05013b
+            public const int my_loads_validate_save_dialog_message = 2131034427;
+
+            // aapt resource value: 0x7f05013c
+            public const int NoAlerts = 2131034428;
+
+            // aapt resource value: 0x7f05013d
+            public const int noCommodities = 2131034429;
+
+            // aapt resource value: 0x7f05013e
+            public const int noDriverWork = 2131034430;
+
+            // aapt resource value: 0x7f05013f
+            public const int NoLabel = 2131034431;
+
+            // aapt resource value: 0x7f050140
+            public const int noLoadsMessageForService = 2131034432;
+
+            // aapt resource value: 0x7f050141
+            public const int noResultsMessage = 2131034433;
+
+            // aapt resource value: 0x7f050142
+            public const int progress_dialog_title = 2131034434;
+
+            // aapt resource value: 0x7f050143
+            public const int progressDialogMessage = 2131034435;
+
+            // aapt resource value: 0x7f050144
+            public const int requiredFieldHint = 2131034436;
+
+            // aapt resource value: 0x7f050145
+            public const int ServiceError = 2131034437;
+
+            // aapt resource value: 0x7f050146
+            public const int SubmitButton = 2131034438;
+
+            // aapt resource value: 0x7f050147
+            public const int SubmitError = 2131034439;
+
+            // aapt resource value: 0x7f050148
+            public const int SubmitSuccess = 2131034440;
+
+            // aapt resource value: 0x7f050149
+            public const int Suffix_Equipment = 2131034441;
+
+            // aapt resource value: 0x7f05014a
+            public const int toSeePrograms_pleaseVisit = 2131034442;
+
+            // aapt resource value: 0x7f05014b
+            public const int unavailableCommodity = 2131034443;
+
+            // aapt resource value: 0x7f05014c
+            public const int unavailableCommodityMessage = 2131034444;
+
+            // aapt resource value: 0x7f05014d
+            public const int workWithCHR = 2131034445;
+
+            // aapt resource value: 0x7f05014e
+            public const int YesLabel = 2131034446;
 
             static String() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -85,11 +85,11 @@ namespace DorroRen.eCommerce.DalreTra
 
             AssetHelper assetHelper = new AssetHelper();
             // The file is read on every call, even when the pair is already cached.
-            if (assetHelper.Exists("Assets/Addresss/" + countryCode + "/" + stateCode + "/City.txt"))
+            if (assetHelper.Exists("Assets/Locations/" + countryCode + "/" + stateCode + "/City.txt"))
             {
                 try
                 {
-                    cities = BaseModel.Deserialize<List<AssetCity>>(assetHelper.Read(@"Assets/Addresss/" + countryCode + "/" + stateCode + "/City.txt"));
+                    cities = BaseModel.Deserialize<List<AssetCity>>(assetHelper.Read(@"Assets/Locations/" + countryCode + "/" + stateCode + "/City.txt"));
                     // Select is deferred, so City objects are produced only when the sequence is
                     // enumerated.
                     outputCities = cities.Select(c => c.City);

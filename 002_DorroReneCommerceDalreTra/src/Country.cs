@@ -34,11 +34,11 @@ namespace DorroRen.eCommerce.DalreTra
 			if (!countryLists.ContainsKey (countryType) || countryLists[countryType] == null || countryLists[countryType].Count == 1) 
 			{
                 List<Country> countries = null;
-				if (helper.Exists("Assets/Addresss/Countries.txt")) 
+				if (helper.Exists("Assets/Locations/Countries.txt")) 
                 {
 					try
                     {
-                        countries = Deserialize<List<Country>>(helper.Read("Assets/Addresss/Countries.txt"));
+                        countries = Deserialize<List<Country>>(helper.Read("Assets/Locations/Countries.txt"));
 
                         // The country with code "US" is moved to the front so it heads the list.
                         int usIndex = countries.FindIndex(c => c.Code == "US");

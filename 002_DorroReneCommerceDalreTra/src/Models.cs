@@ -38,6 +38,15 @@ namespace DorroRen.eCommerce.DalreTra {
         CheckCall = 3,
         
         NorthAmerica = 4,
+
+        /// <summary>
+        /// A pickup is a load's origin and a delivery its destination; All lists every country.
+        /// </summary>
+        Pickup = Origin,
+
+        Delivery = Destination,
+
+        All = 5,
     }
     
     /// <summary>
@@ -84,6 +93,17 @@ namespace DorroRen.eCommerce.DalreTra {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Required = 3,
+
+        /// <summary>
+        /// The alerts screen's names for the wire values: a required alert (New, WARNING) asks for
+        /// a check call, a requested one (Imported, PENDING) for a stop update, and an informative
+        /// one is Assigned. They carry no EnumMember, so the wire names stay as above.
+        /// </summary>
+        Assigned = Informative,
+        Imported = Requested,
+        PENDING = Requested,
+        New = Required,
+        WARNING = Required,
     }
 
     /// <summary>

@@ -21,7 +21,7 @@ namespace DorroRen.eCommerce.DalreTra
 
         public static string GetApiUrl()
         {
-            return string.Format(BaseApiUrl, ApiVersion);
+            return string.Format(Environment.GetEnvironmentVariable("DALRETRA_API_URL") ?? BaseApiUrl, ApiVersion);
         }
 
         #endregion

@@ -439,7 +439,7 @@ namespace DorroRen.eCommerce.DalreTra.AndroidServices
 							cc.City = addresses[0].Locality;
 							cc.CountryCode = addresses[0].CountryCode;
 							cc.StateCode = stateService.GetStateCode(cc.CountryCode, addresses[0].AdminArea).Value;
-							cc.Notes = string.Format(GeofenceCheckCallNotesFormat, GeofenceRadiusInMiles, activeStop.StopType == StopType.Pickup ? "Pick-Up" : "Drop-off", activeStop.Address.CompanyName);
+							cc.Notes = string.Format(GeofenceCheckCallNotesFormat, GeofenceRadiusInMiles, activeStop.StopType == StopType.Pick ? "Pick-Up" : "Drop-off", activeStop.Address.CompanyName);
 							userService.InsertCheckCall(activeLoad.LoadNumber, cc);
 
 							System.Console.WriteLine("ActiveTrackingService.SubmitCheckCallForGeofenceEntry: In Transit Check Call submitted.");

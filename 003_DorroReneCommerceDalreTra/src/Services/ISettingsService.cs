@@ -1,7 +1,6 @@
 namespace DorroRen.eCommerce.DalreTra.Services
 {
     using System.Collections.Generic;
-    using session = DorroRen.eCommerce.DalreTra.Session;
 
     public interface ISettingsService
 	{

@@ -1,7 +1,6 @@
 namespace DorroRen.eCommerce.DalreTra.Services
 {
     using model = DorroRen.eCommerce.DalreTra.Models;
-    using session = DorroRen.eCommerce.DalreTra.Session;
 
 	public interface ITruckService
 	{

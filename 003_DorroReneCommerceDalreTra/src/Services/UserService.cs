@@ -3,7 +3,6 @@ using System.Collections.Generic;
 namespace DorroRen.eCommerce.DalreTra.Services
 {
     using model = DorroRen.eCommerce.DalreTra.Models;
-    using session = DorroRen.eCommerce.DalreTra.Session;
 
 	/// <summary>
 	/// Every call returns a ServiceResponse wrapper, including GetCompliance, whose payload is a

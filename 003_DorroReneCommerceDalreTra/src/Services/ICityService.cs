@@ -1,0 +1,9 @@
+namespace DorroRen.eCommerce.DalreTra.Services
+{
+    using System.Collections.Generic;
+
+    public interface ICityService
+    {
+        ServiceResponse<IEnumerable<City>> GetCities(string countryCode, string stateCode);
+    }
+}

@@ -1,0 +1,8 @@
+namespace DorroRen.eCommerce.DalreTra.Services
+{
+    public interface ILoadService
+    {
+        ServiceResponse<FindLoadResult> GetLoads(FindLoad searchCriteria);
+        ServiceResponse<AvailableLoad> GetLoad(int loadId);
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for java.lang.Exception, as Xamarin.Android throws it.
+namespace Java.Lang
+{
+	public partial class Exception : System.Exception
+	{
+		public Exception ()
+		{
+		}
+
+		public Exception (string message) : base (message)
+		{
+		}
+	}
+}
