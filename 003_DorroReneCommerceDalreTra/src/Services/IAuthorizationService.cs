@@ -7,5 +7,10 @@ namespace DorroRen.eCommerce.DalreTra.Services
     {
         ServiceResponse<User> AuthenticatedUser { get; }
         ServiceResponse<bool> IsRegistered();
+        /// <summary>
+        /// Signs the user in at the server and keeps the answer, whose key signs later requests.
+        /// </summary>
+        ServiceResponse<User> SignIn(User user);
+        UnlockResponseType Unlock(string pin);
     }
 }
