@@ -1,17 +1,239 @@
-// Stand-in for Android's android.app.Activity. Members are added as the app's code calls them.
+// Stand-in for Android's android.app.Activity: its lifecycle driven by the Host, its window and
+// content view, options menu, title and the activities it starts.
 using System;
+using System.Reflection;
+using Android.Content;
+using Android.OS;
 using Android.Runtime;
+using Android.Views;
 
 namespace Android.App
 {
 	public partial class Activity : Android.Content.ContextWrapper
 	{
+		internal enum State { Initial, Created, Started, Resumed, Destroyed }
+
+		State state;
+		bool stopped;
+		Window window;
+		internal Activity Caller;
+		internal int RequestCode = -1;
+		internal Result ResultCode = Result.Canceled;
+		internal Intent ResultData;
+
 		public Activity ()
 		{
 		}
 
 		protected Activity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
+		}
+
+		public Intent Intent { get; set; }
+
+		public Activity Parent { get; private set; }
+
+		public bool IsFinishing { get; private set; }
+
+		public string Title { get; set; }
+
+		public virtual Window Window {
+			get { return window ?? (window = new Window (this)); }
+		}
+
+		public Application Application {
+			get { return Host.Application; }
+		}
+
+		public LayoutInflater LayoutInflater {
+			get { return new LayoutInflater (this); }
+		}
+
+		public MenuInflater MenuInflater {
+			get { return new MenuInflater (this); }
+		}
+
+		internal bool NoHistory {
+			get {
+				var a = GetType ().GetCustomAttribute<ActivityAttribute> ();
+				return (a != null && a.NoHistory) || (Intent != null && (Intent.Flags & ActivityFlags.NoHistory) != 0);
+			}
+		}
+
+		internal bool IsResumed {
+			get { return state == State.Resumed; }
+		}
+
+		internal void Setup (Intent intent, Activity parent, Activity caller, int requestCode)
+		{
+			Intent = intent;
+			Parent = parent;
+			Caller = caller;
+			RequestCode = requestCode;
+			var a = GetType ().GetCustomAttribute<ActivityAttribute> ();
+			Title = a != null && a.Label != null ? Resources.Resolve (a.Label) : GetType ().Name;
+		}
+
+		internal void MoveTo (State target)
+		{
+			while (state < target && state != State.Destroyed) {
+				state++;
+				if (state == State.Created)
+					OnCreate (null);
+				else if (state == State.Started) {
+					if (stopped)
+						OnRestart ();
+					OnStart ();
+				} else if (state == State.Resumed)
+					OnResume ();
+				else
+					OnDestroy ();
+			}
+			while (state > target && state != State.Destroyed) {
+				if (state == State.Resumed)
+					OnPause ();
+				else if (state == State.Started) {
+					stopped = true;
+					OnStop ();
+				} else if (state == State.Created) {
+					OnDestroy ();
+					state = State.Destroyed;
+					break;
+				}
+				state--;
+			}
+		}
+
+		protected virtual void OnCreate (Bundle savedInstanceState)
+		{
+		}
+
+		protected virtual void OnRestart ()
+		{
+		}
+
+		protected virtual void OnStart ()
+		{
+		}
+
+		protected virtual void OnResume ()
+		{
+		}
+
+		protected virtual void OnPause ()
+		{
+		}
+
+		protected virtual void OnStop ()
+		{
+		}
+
+		protected virtual void OnDestroy ()
+		{
+		}
+
+		public virtual void OnContentChanged ()
+		{
+		}
+
+		public virtual void OnBackPressed ()
+		{
+			Finish ();
+		}
+
+		public virtual void Finish ()
+		{
+			if (IsFinishing)
+				return;
+			IsFinishing = true;
+			if (Parent != null)
+				Parent.Finish ();
+			else
+				Host.Finished (this);
+		}
+
+		public void SetResult (Result resultCode)
+		{
+			ResultCode = resultCode;
+		}
+
+		public void SetResult (Result resultCode, Intent data)
+		{
+			ResultCode = resultCode;
+			ResultData = data;
+		}
+
+		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data)
+		{
+		}
+
+		internal void DeliverResult (int requestCode, Result resultCode, Intent data)
+		{
+			OnActivityResult (requestCode, resultCode, data);
+		}
+
+		public override void StartActivity (Intent intent)
+		{
+			Host.Start (this, intent, -1);
+		}
+
+		public virtual void StartActivityForResult (Intent intent, int requestCode)
+		{
+			Host.Start (this, intent, requestCode);
+		}
+
+		public virtual bool OnCreateOptionsMenu (IMenu menu)
+		{
+			return Parent != null ? Parent.OnCreateOptionsMenu (menu) : true;
+		}
+
+		public virtual bool OnPrepareOptionsMenu (IMenu menu)
+		{
+			return Parent != null ? Parent.OnPrepareOptionsMenu (menu) : true;
+		}
+
+		public virtual bool OnOptionsItemSelected (IMenuItem item)
+		{
+			return Parent != null && Parent.OnOptionsItemSelected (item);
+		}
+
+		public bool RequestWindowFeature (WindowFeatures featureId)
+		{
+			return true;
+		}
+
+		public virtual void SetContentView (int layoutResID)
+		{
+			var decor = (ViewGroup) Window.DecorView;
+			decor.RemoveAllViews ();
+			LayoutInflater.Inflate (layoutResID, decor, true);
+			OnContentChanged ();
+		}
+
+		public virtual void SetContentView (View view)
+		{
+			var decor = (ViewGroup) Window.DecorView;
+			decor.RemoveAllViews ();
+			decor.AddView (view);
+			OnContentChanged ();
+		}
+
+		public View FindViewById (int id)
+		{
+			return Window.DecorView.FindViewById (id);
+		}
+
+		public T FindViewById<T> (int id) where T : View
+		{
+			return (T) FindViewById (id);
+		}
+
+		public void RunOnUiThread (Action action)
+		{
+			if (Host.IsUiThread)
+				action ();
+			else
+				Host.Post (action);
 		}
 	}
 }

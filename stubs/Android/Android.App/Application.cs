@@ -1,4 +1,4 @@
-// Stand-in for Android's android.app.Application. Members are added as the app's code calls them.
+// Stand-in for Android's android.app.Application: created by the Host before the first activity.
 using System;
 using Android.Runtime;
 
@@ -11,6 +11,14 @@ namespace Android.App
 		}
 
 		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		public static Android.Content.Context Context {
+			get { return Host.Application; }
+		}
+
+		public virtual void OnCreate ()
 		{
 		}
 	}

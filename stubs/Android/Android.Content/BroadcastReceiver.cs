@@ -4,7 +4,7 @@ using Android.Runtime;
 
 namespace Android.Content
 {
-	public partial class BroadcastReceiver : Java.Lang.Object
+	public abstract partial class BroadcastReceiver : Java.Lang.Object
 	{
 		public BroadcastReceiver ()
 		{
@@ -13,5 +13,7 @@ namespace Android.Content
 		protected BroadcastReceiver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
+
+		public abstract void OnReceive (Context context, Intent intent);
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for Android's android.content.ContextWrapper. Members are added as the app's code calls them.
+// Stand-in for Android's android.content.ContextWrapper: the base of the app's contexts.
 using System;
 using Android.Runtime;
 

@@ -1,4 +1,4 @@
-// Stand-in for Android's android.net.Uri. Members are added as the app's code calls them.
+// Stand-in for Android's android.net.Uri: a parsed URI string.
 using System;
 using Android.Runtime;
 
@@ -6,12 +6,35 @@ namespace Android.Net
 {
 	public partial class Uri : Java.Lang.Object
 	{
+		string text;
+
 		public Uri ()
 		{
 		}
 
 		protected Uri (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
+		}
+
+		public static Uri Parse (string uriString)
+		{
+			return new Uri { text = uriString };
+		}
+
+		public string Scheme {
+			get { var i = text.IndexOf (':'); return i < 0 ? null : text.Substring (0, i); }
+		}
+
+		public string Path {
+			get {
+				System.Uri u;
+				return System.Uri.TryCreate (text, UriKind.Absolute, out u) ? u.AbsolutePath : null;
+			}
+		}
+
+		public override string ToString ()
+		{
+			return text;
 		}
 	}
 }

@@ -1,0 +1,49 @@
+// Stand-in for Android's android.app.Dialog: a window over the activity, listed by the Host
+// while it shows.
+using Android.Content;
+
+namespace Android.App
+{
+	public partial class Dialog : Java.Lang.Object, IDialogInterface
+	{
+		public Dialog (Context context)
+		{
+			Context = context;
+		}
+
+		public Context Context { get; private set; }
+
+		public bool IsShowing { get; private set; }
+
+		public bool Cancelable { get; private set; } = true;
+
+		public string Title { get; private set; }
+
+		public void SetCancelable (bool flag)
+		{
+			Cancelable = flag;
+		}
+
+		public void SetTitle (string title)
+		{
+			Title = title;
+		}
+
+		public virtual void Show ()
+		{
+			IsShowing = true;
+			Host.Shown (this, true);
+		}
+
+		public void Dismiss ()
+		{
+			IsShowing = false;
+			Host.Shown (this, false);
+		}
+
+		public void Cancel ()
+		{
+			Dismiss ();
+		}
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for Android's android.os.Message.
+namespace Android.OS
+{
+	public partial class Message : Java.Lang.Object
+	{
+		public int What { get; set; }
+
+		public Java.Lang.Object Obj { get; set; }
+	}
+}

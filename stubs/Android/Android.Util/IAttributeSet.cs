@@ -1,0 +1,8 @@
+// Stand-in for Android's android.util.AttributeSet: the attributes of a layout XML element.
+namespace Android.Util
+{
+	public partial interface IAttributeSet
+	{
+		string GetAttributeValue (string namespaceUri, string name);
+	}
+}

@@ -1,0 +1,12 @@
+// Stand-in for Android's android.view.Menu.
+namespace Android.Views
+{
+	public partial interface IMenu
+	{
+		IMenuItem Add (int groupId, int itemId, int order, string title);
+		IMenuItem FindItem (int id);
+		IMenuItem GetItem (int index);
+		void RemoveItem (int id);
+		int Size ();
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for Android's android.view.ViewParent.
+namespace Android.Views
+{
+	public partial interface IViewParent
+	{
+	}
+}

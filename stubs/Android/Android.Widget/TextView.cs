@@ -1,0 +1,48 @@
+// Stand-in for Android's android.widget.TextView: a text with its hint and size; setting the text
+// raises TextChanged.
+using System;
+using Android.Content;
+using Android.Text;
+using Android.Util;
+
+namespace Android.Widget
+{
+	public partial class TextView : Android.Views.View
+	{
+		string text = "";
+
+		public TextView (Context context) : base (context)
+		{
+		}
+
+		public TextView (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+		}
+
+		public string Text {
+			get { return text; }
+			set {
+				var before = text.Length;
+				text = value ?? "";
+				if (TextChanged != null)
+					TextChanged (this, new TextChangedEventArgs (text, 0, before, text.Length));
+			}
+		}
+
+		public string Hint { get; set; }
+
+		public float TextSize { get; set; }
+
+		public event EventHandler<TextChangedEventArgs> TextChanged;
+
+		public void SetText (int resid)
+		{
+			Text = Context.Resources.GetText (resid);
+		}
+
+		public void SetTextSize (ComplexUnitType unit, float size)
+		{
+			TextSize = size;
+		}
+	}
+}
