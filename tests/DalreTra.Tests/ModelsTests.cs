@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using DorroRen.eCommerce.DalreTra;
+using Xunit;
+
+namespace DalreTra.Tests
+{
+	public class ModelsTests
+	{
+		static Address Dallas ()
+		{
+			return new Address { City = "Dallas,Dallas", County = "X,Dallas", StateCode = "TX", CountryCode = "US" };
+		}
+
+		[Fact]
+		public void LoadSearchQueryFollowsTheSearchMode ()
+		{
+			var search = new FindLoad { SearchMode = SearchMode.Origin, Origin = Dallas (), OriginRadius = 100, PageNumber = 2, PageSize = 10, EquipmentType = "V", StartDate = new DateTime (2026, 12, 1) };
+			var origin = search.UrlEncode ();
+			Assert.StartsWith ("{0}Loads/?searchMode=0&sortBy=0&pageNumber=2&pageSize=10&equipmentType=V&startDate=12/01/2026&endDate=12/03/2029", origin);
+			Assert.Contains ("&countryCode=US&stateCode=TX&city=Dallas&county=Dallas&radius=100&sortDirection=0", origin);
+
+			search.SearchMode = SearchMode.Both;
+			search.Destination = new Address { City = "Chicago", StateCode = "IL", CountryCode = "US" };
+			search.DestinationRadius = 50;
+			var both = search.UrlEncode ();
+			Assert.StartsWith ("{0}Loads/OriginDestination/?sortBy=0", both);
+			Assert.Contains ("&originCity=Dallas&originCounty=Dallas&originRadius=100&destinationCountryCode=US&destinationStateCode=IL&destinationCity=Chicago&destinationCounty=&destinationRadius=50", both);
+		}
+
+		[Fact]
+		public void StopSequencesSkipArrivedStopsInSequenceOrder ()
+		{
+			var load = new BookedLoad { Stops = new List<Stop> {
+				new Stop { SequenceNumber = 3 },
+				new Stop { SequenceNumber = 1, ArrivedAtStop = DateTime.Now },
+				new Stop { SequenceNumber = 2, ArrivedAtStop = DateTime.MinValue },
+			} };
+			Assert.Equal (2, load.GetActiveStopSequence ());
+			Assert.Equal (3, load.GetNextStopSequenceNumber ());
+			Assert.Equal (3, load.GetLastStopSequenceNumber ());
+
+			load.Stops.ForEach (s => s.ArrivedAtStop = DateTime.Now);
+			Assert.Equal (-1, load.GetActiveStopSequence ());
+			Assert.Equal (-1, load.GetNextStopSequenceNumber ());
+		}
+
+		[Fact]
+		public void MissingValuesAreOnlyTheNamedFieldsStillEmpty ()
+		{
+			var response = new GetBookedLoadResponse {
+				Load = new BookedLoad { Driver1FirstName = "Ann", TractorNumber = "" },
+				ValidationMessages = new List<Validation> { new Validation { PropertyName = "driver_first_name" }, new Validation { PropertyName = "unknown" } },
+			};
+			Assert.False (response.CheckForMissingValues ());
+			response.ValidationMessages.Add (new Validation { PropertyName = "tractor_number" });
+			Assert.True (response.CheckForMissingValues ());
+		}
+
+		[Fact]
+		public void ModelsRoundTripThroughTheirJsonAndXmlContracts ()
+		{
+			var load = new BookedLoad { LoadNumber = 7, Driver1FirstName = "Ann", Stops = new List<Stop> { new Stop { SequenceNumber = 1, StopType = StopType.Drop } } };
+			string json = BaseModel.Serialize (load);
+			Assert.Contains ("\"driver_first_name\":\"Ann\"", json);
+			var back = BaseModel.Deserialize<BookedLoad> (Encoding.UTF8.GetBytes (json));
+			Assert.Equal (7, back.LoadNumber);
+			Assert.Equal (StopType.Drop, back.Stops.Single ().StopType);
+
+			var alert = BaseModel.Deserialize<Alert> (Encoding.UTF8.GetBytes ("{\"type\":3}"));
+			Assert.Equal (AlertType.WARNING, alert.Type);
+
+			var xml = new MemoryStream ();
+			new System.Runtime.Serialization.DataContractSerializer (typeof (AvailableLoad)).WriteObject (xml, new AvailableLoad { LoadNumber = 42 });
+			xml.Position = 0;
+			Assert.Equal (42, BaseModel.DeserializeXml<AvailableLoad> (xml).LoadNumber);
+		}
+	}
+}
