@@ -14,7 +14,7 @@ namespace Android.Content
 
 		public FileSharedPreferences (string name)
 		{
-			file = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.Personal), "shared_prefs", name + ".json");
+			file = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.UserProfile), "shared_prefs", name + ".json");
 		}
 
 		Dictionary<string, string> Read ()
