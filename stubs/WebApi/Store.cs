@@ -175,13 +175,13 @@ namespace DalreTra.WebApi
 
 		/// <summary>
 		/// Miles from the searched city to the address, or null when the address lies outside the
-		/// search. A blank or "Any" state matches the whole country, a blank or "Anywhere" city the
+		/// search. A blank or "AS" (any) state matches the whole country, a blank or "Anywhere" city the
 		/// whole state.
 		/// </summary>
 		double? Distance (Address address, NameValueCollection query, string prefix)
 		{
-			string country = query [prefix + (prefix == "" ? "countryCode" : "CountryCode")], state = query [prefix + (prefix == "" ? "stateCode" : "StateCode")];
-			string city = query [prefix + (prefix == "" ? "city" : "City")], radius = query [prefix + (prefix == "" ? "radius" : "Radius")];
+			Func<string, string> get = name => query [prefix == "" ? name : prefix + char.ToUpperInvariant (name [0]) + name.Substring (1)];
+			string country = get ("countryCode"), state = get ("stateCode"), city = get ("city"), radius = get ("radius");
 			if (!string.IsNullOrEmpty (country) && !string.Equals (country, address.CountryCode, StringComparison.OrdinalIgnoreCase))
 				return null;
 			if (string.IsNullOrEmpty (state) || state == "AS")
