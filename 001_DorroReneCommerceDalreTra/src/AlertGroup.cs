@@ -56,7 +56,8 @@ namespace DorroRen.eCommerce.DalreTra
             // The fetch runs off the UI thread, and the list is only touched back on the UI thread
             // in AfterServiceCall.
             new Thread( new ThreadStart( () => {
-                Model = new List<Alert>( userService.GetAlerts().Value );
+                var response = userService.GetAlerts();
+                Model = response.Error ? null : new List<Alert>( response.Value );
                 RunOnUiThread( AfterServiceCall );
             } ) ).Start();
         }

@@ -2158,6 +2158,15 @@ namespace DorroRen.eCommerce.DalreTra
             // aapt resource value: 0x7f0b011d
             public const int tv_phone = 2131427613;
 
+            // aapt resource value: 0x7f0b011e
+            public const int password = 2131427614;
+
+            // aapt resource value: 0x7f0b011f
+            public const int unit_of_measure = 2131427615;
+
+            // aapt resource value: 0x7f0b0120
+            public const int login = 2131427616;
+
             static Id() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -2598,9 +2607,6 @@ namespace DorroRen.eCommerce.DalreTra
 
             // aapt resource value: 0x7f0d0001
             public const int CarrierProgramsMenu = 2131558401;
-
-            // aapt resource value: 0x7f0d0002
-            public const int Menu = 2131558402;
 
             static Menu() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -61,9 +61,8 @@ namespace DorroRen.eCommerce.DalreTra
                     Bundle pb = (pushBundle != null) ? pushBundle.Clone() as Bundle : null;
                     this.pushBundle = null;
                     this.NavigateInternal( this.RootActivity, pb );
-                    this.rootView.Visibility = ViewStates.Visible;
                 };
-                LoadSpinner.Show( tc, action, null, Resource.String.progress_dialog_title );
+                LoadSpinner.Show( tc, action, () => this.rootView.Visibility = ViewStates.Visible, Resource.String.progress_dialog_title );
                 return;
             }
 
