@@ -68,14 +68,18 @@ namespace Android.App
 				return;
 			}
 			var done = new ManualResetEventSlim ();
+			Exception error = null;
 			Post (() => {
 				try {
 					action ();
-				} finally {
-					done.Set ();
+				} catch (Exception e) {
+					error = e;
 				}
+				done.Set ();
 			});
 			done.Wait ();
+			if (error != null)
+				throw error;
 		}
 
 		static void Loop ()

@@ -56,7 +56,7 @@ namespace Android.Content.Res
 		{
 			foreach (var kind in type.GetNestedTypes ())
 				foreach (var f in kind.GetFields (BindingFlags.Public | BindingFlags.Static).Where (f => f.IsLiteral && f.FieldType == typeof (int))) {
-					var name = prefix + Kind (kind.Name) + "/" + f.Name;
+					var name = prefix + Kind (kind.Name) + "/" + (prefix.Length > 0 ? f.Name.ToLowerInvariant () : f.Name);
 					var id = (int) f.GetRawConstantValue ();
 					ids [name] = id;
 					if (!names.ContainsKey (id) || kind.Name != "Attribute")
@@ -95,6 +95,8 @@ namespace Android.Content.Res
 		public int IdOf (string reference)
 		{
 			var name = reference.TrimStart ('@').Replace ("+", "");
+			if (name.StartsWith ("android:"))
+				name = name.Replace ("_", "").ToLowerInvariant ();
 			int id;
 			if (!ids.TryGetValue (name, out id)) {
 				if (!name.StartsWith ("id/"))
@@ -115,6 +117,9 @@ namespace Android.Content.Res
 		{
 			var name = NameOf (id);
 			var file = Path.Combine (Root, kind, name.Substring (name.IndexOf ('/') + 1) + ".xml");
+			// The build copies one of two names that differ only in case (List, list): same content.
+			if (!System.IO.File.Exists (file))
+				file = Files (kind).FirstOrDefault (f => string.Equals (f, file, StringComparison.OrdinalIgnoreCase)) ?? file;
 			if (!name.StartsWith (kind + "/") || !System.IO.File.Exists (file))
 				throw new NotFoundException (name + " (" + file + ")");
 			return file;

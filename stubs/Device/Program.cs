@@ -1,0 +1,23 @@
+// Stand-in for the phone: the program's start. Boots the app and takes typed commands (see Phone).
+using System;
+
+namespace DalreTra.Device
+{
+	static class Program
+	{
+		static void Main ()
+		{
+			var phone = new Phone (typeof (DorroRen.eCommerce.DalreTra.TabContainer).Assembly);
+			Console.WriteLine (phone.Screen ());
+			Console.WriteLine ("Commands: tap <text|#row>, type <id> <text>, back, menu [item], ok, cancel, quit");
+			while (true) {
+				Console.Write ("> ");
+				var line = Console.ReadLine ();
+				if (line == null || line.Trim () == "quit")
+					return;
+				if (line.Trim ().Length > 0)
+					Console.WriteLine (phone.Do (line.Trim ()));
+			}
+		}
+	}
+}
