@@ -26,6 +26,7 @@ namespace DalreTra.Device
 			var parts = command.Split (new [] { ' ' }, 2);
 			var arg = parts.Length > 1 ? parts [1].Trim () : "";
 			string result = null;
+			int sent = Host.Sent.Count;
 			try {
 				Host.Run (() => result = Run (parts [0].ToLowerInvariant (), arg));
 			} catch (Exception e) {
@@ -33,6 +34,8 @@ namespace DalreTra.Device
 			}
 			if (!Host.WaitIdle ())
 				result = (result == null ? "" : result + "\n") + "!! still busy";
+			foreach (var intent in Host.Sent.Skip (sent).ToList ())
+				result = (result == null ? "" : result + "\n") + "-> sent to another app: " + intent;
 			var screen = Screen ();
 			return result == null ? screen : result + "\n" + screen;
 		}

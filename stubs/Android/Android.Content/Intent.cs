@@ -15,7 +15,6 @@ namespace Android.Content
 		public const string ActionChooser = "android.intent.action.CHOOSER";
 		public const string ExtraEmail = "android.intent.extra.EMAIL";
 		public const string ExtraSubject = "android.intent.extra.SUBJECT";
-		public const string ExtraText = "android.intent.extra.TEXT";
 		public const string ExtraIntent = "android.intent.extra.INTENT";
 		public const string ExtraTitle = "android.intent.extra.TITLE";
 
@@ -81,12 +80,6 @@ namespace Android.Content
 			return this;
 		}
 
-		public Intent AddFlags (ActivityFlags flags)
-		{
-			Flags |= flags;
-			return this;
-		}
-
 		public Intent PutExtra (string name, string value)
 		{
 			E.PutString (name, value);
@@ -123,12 +116,6 @@ namespace Android.Content
 			return this;
 		}
 
-		public Intent PutExtras (Bundle extras)
-		{
-			E.PutAll (extras);
-			return this;
-		}
-
 		public bool HasExtra (string name)
 		{
 			return extras != null && extras.ContainsKey (name);
@@ -153,16 +140,6 @@ namespace Android.Content
 		public int GetIntExtra (string name, int defaultValue)
 		{
 			return extras == null ? defaultValue : extras.GetInt (name, defaultValue);
-		}
-
-		public bool GetBooleanExtra (string name, bool defaultValue)
-		{
-			return extras == null ? defaultValue : extras.GetBoolean (name, defaultValue);
-		}
-
-		public string[] GetStringArrayExtra (string name)
-		{
-			return extras == null ? null : extras.Get (name) as string[];
 		}
 
 		public static Intent CreateChooser (Intent target, string title)

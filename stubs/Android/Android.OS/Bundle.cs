@@ -23,11 +23,6 @@ namespace Android.OS
 		{
 		}
 
-		public ICollection<string> KeySet ()
-		{
-			return map.Keys.ToList ();
-		}
-
 		public bool ContainsKey (string key)
 		{
 			return map.ContainsKey (key);
@@ -70,11 +65,6 @@ namespace Android.OS
 			map [key] = value;
 		}
 
-		public void PutLong (string key, long value)
-		{
-			map [key] = value;
-		}
-
 		public void PutBoolean (string key, bool value)
 		{
 			map [key] = value;
@@ -99,12 +89,6 @@ namespace Android.OS
 		{
 			var v = Get (key);
 			return v is int ? (int) v : defaultValue;
-		}
-
-		public long GetLong (string key)
-		{
-			var v = Get (key);
-			return v is long ? (long) v : 0;
 		}
 
 		public bool GetBoolean (string key)

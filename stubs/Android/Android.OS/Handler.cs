@@ -18,16 +18,6 @@ namespace Android.OS
 			return true;
 		}
 
-		public bool SendMessage (Message msg)
-		{
-			return Post (() => HandleMessage (msg));
-		}
-
-		public bool SendEmptyMessage (int what)
-		{
-			return SendMessage (new Message { What = what });
-		}
-
 		public virtual void HandleMessage (Message msg)
 		{
 		}

@@ -31,8 +31,6 @@ namespace Android.Widget
 			get { return FindViewById<TabWidget> (Android.Resource.Id.Tabs); }
 		}
 
-		public event EventHandler<TabChangeEventArgs> TabChanged;
-
 		public void Setup (LocalActivityManager activityGroup)
 		{
 			manager = activityGroup;
@@ -63,18 +61,7 @@ namespace Android.Widget
 				content = content ?? FindViewById<FrameLayout> (Android.Resource.Id.TabContent);
 				content.RemoveAllViews ();
 				content.AddView (manager.StartActivity (tabs [value].Tag, tabs [value].Content).DecorView);
-				if (TabChanged != null)
-					TabChanged (this, new TabChangeEventArgs (tabs [value].Tag));
 			}
-		}
-
-		public string CurrentTabTag {
-			get { return current < 0 ? null : tabs [current].Tag; }
-		}
-
-		public void SetCurrentTabByTag (string tag)
-		{
-			CurrentTab = tabs.FindIndex (t => t.Tag == tag);
 		}
 
 		public partial class TabSpec : Java.Lang.Object
@@ -95,16 +82,6 @@ namespace Android.Widget
 				Content = intent;
 				return this;
 			}
-		}
-
-		public partial class TabChangeEventArgs : EventArgs
-		{
-			public TabChangeEventArgs (string tabId)
-			{
-				TabId = tabId;
-			}
-
-			public string TabId { get; private set; }
 		}
 	}
 }
