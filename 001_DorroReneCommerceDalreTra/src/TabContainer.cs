@@ -11,7 +11,7 @@ namespace DorroRen.eCommerce.DalreTra
 	/// (sign-in) screen instead. A "PUSH_BUNDLE" extra it is started with goes on to the Alerts tab.
 	/// </summary>
 	[Activity (Label = "@string/app_name", MainLauncher = true)]
-	public class TabContainer : TabActivity
+	public partial class TabContainer : TabActivity
 	{
 		public static TabContainer Instance { get; private set; }
 
