@@ -1,3 +1,5 @@
+using System;
+using DorroRen.eCommerce.DalreTra;
 using Xunit;
 
 namespace DalreTra.Tests
@@ -47,6 +49,16 @@ namespace DalreTra.Tests
 				Assert.Contains ("#0 You have no alerts.", screen);
 				Assert.DoesNotContain ("#1", screen);
 			}
+		}
+
+		[Fact]
+		public void PinSessionTimesOutAppTimeSecondsAfterTheLastAction ()
+		{
+			DalreTraApplication.LAST_ACTION_TIME = DateTime.Now.AddSeconds (-App.TIME - 1);
+			Assert.True (PINMaster.Instance.TimedOut);
+			DalreTraApplication.LAST_ACTION_TIME = DateTime.Now.AddSeconds (-App.TIME + 60);
+			Assert.False (PINMaster.Instance.TimedOut);
+			Assert.True ((DateTime.Now - DalreTraApplication.LAST_ACTION_TIME).TotalSeconds < 5);
 		}
 	}
 }
