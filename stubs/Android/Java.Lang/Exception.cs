@@ -1,7 +1,7 @@
 // Stand-in for java.lang.Exception, as Xamarin.Android throws it.
 namespace Java.Lang
 {
-	public partial class Exception : System.Exception
+	public partial class Exception : Throwable
 	{
 		public Exception ()
 		{

@@ -65,7 +65,7 @@ namespace Java.Interop {
 				return null;
 			// The mapped value is only a type name. Type.GetType(string) returns null when that
 			// name cannot be resolved, and the null is passed straight back.
-			return Type.GetType (t);
+			return Type.GetType (t.Replace ('/', '+'));
 		}
 
 		/// <summary>
@@ -75,7 +75,8 @@ namespace Java.Interop {
 		static Type lookup_com_elnonix_package (string klass)
 		{
 			// Each entry is "java/name:Managed.Name", split at the colon. A Java inner class
-			// written with '$' pairs with a managed nested type written with '/'. Keys use the
+			// written with '$' pairs with a managed nested type written with '/' (Lookup turns it
+			// into the '+' that Type.GetType expects). Keys use the
 			// same slash-separated form as the package names registered above.
 			if (package_com_elnonix_mappings == null)
 				package_com_elnonix_mappings = new string[] {
@@ -85,6 +86,9 @@ namespace Java.Interop {
 					"com/elnonix/Autopilot:Xamarin.ElnoNix.Autopilot",
 					"com/elnonix/BuildConfig:Xamarin.ElnoNix.BuildConfig",
 					"com/elnonix/CoreReceiver:Xamarin.ElnoNix.CoreReceiver",
+					"com/elnonix/ElnoNixProvider:Xamarin.ElnoNix.ElnoNixProvider",
+					"com/elnonix/ElnoNixProvider$DatabaseModel:Xamarin.ElnoNix.ElnoNixProvider/DatabaseModel",
+					"com/elnonix/ElnoNixResolver:Xamarin.ElnoNix.ElnoNixResolver",
 					"com/elnonix/LocationOptions:Xamarin.ElnoNix.LocationOptions",
 					"com/elnonix/Logger:Xamarin.ElnoNix.Logger",
 					"com/elnonix/Options:Xamarin.ElnoNix.Options",
@@ -92,9 +96,6 @@ namespace Java.Interop {
 					"com/elnonix/Preferences$Preference:Xamarin.ElnoNix.Preferences/Preference",
 					"com/elnonix/RichPushTable:Xamarin.ElnoNix.RichPushTable",
 					"com/elnonix/UAirship:Xamarin.ElnoNix.UAirship",
-					"com/elnonix/ElnoNixProvider:Xamarin.ElnoNix.ElnoNixProvider",
-					"com/elnonix/ElnoNixProvider$DatabaseModel:Xamarin.ElnoNix.ElnoNixProvider/DatabaseModel",
-					"com/elnonix/ElnoNixResolver:Xamarin.ElnoNix.ElnoNixResolver",
 				};
 			// Passes a table that has just been filled in, so Lookup is never given null here.
 			return Lookup (package_com_elnonix_mappings, klass);

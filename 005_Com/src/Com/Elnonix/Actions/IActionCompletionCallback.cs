@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Com.Elnonix.Actions {
     /// <java-name>com/elnonix/actions/ActionCompletionCallback</java-name>
     [global::Android.Runtime.Register ("com/elnonix/actions/ActionCompletionCallback", DoNotGenerateAcw=true)]
-    internal interface IActionCompletionCallback : IJavaObject {
+    public interface IActionCompletionCallback : IJavaObject {
         
         /// <java-name>onFinish</java-name>
         [global::Android.Runtime.Register ("onFinish", "(Lcom/elnonix/actions/ActionResult;)V", "GetOnFinish_Lcom_elnonix_actions_ActionResult_Handler:Com.Elnonix.Actions.IActionCompletionCallbackInvoker, ElnoNix.Binding")]

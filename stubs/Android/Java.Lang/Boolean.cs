@@ -1,0 +1,23 @@
+// Stand-in for Xamarin.Android's Java.Lang.Boolean: the wrapper of a Java Boolean (a boxed bool on the Java side).
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+	[Register ("java/lang/Boolean", DoNotGenerateAcw = true)]
+	public sealed partial class Boolean : Object
+	{
+		public Boolean (bool value) : base (JNIEnv.NewRef (value), JniHandleOwnership.TransferLocalRef)
+		{
+		}
+
+		Boolean (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		public bool BooleanValue ()
+		{
+			return (bool) JNIEnv.Target (Handle);
+		}
+	}
+}
