@@ -10,7 +10,7 @@ namespace Android.Database.Sqlite
 
 		internal SQLiteDatabase (string path)
 		{
-			connection = new SqliteConnection ("Data Source=" + path);
+			connection = new SqliteConnection ("Data Source=" + path + ";Pooling=False");
 			connection.Open ();
 		}
 
