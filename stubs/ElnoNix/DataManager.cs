@@ -22,7 +22,7 @@ namespace ElnoNix.JavaSide
 		[Java ("<init>", "(Landroid/content/Context;Ljava/lang/String;I)V")]
 		public void Init (Context context, string name, int version)
 		{
-			var folder = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.Personal), "databases");
+			var folder = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.UserProfile), "databases");
 			Directory.CreateDirectory (folder);
 			path = Path.Combine (folder, name);
 			this.version = version;

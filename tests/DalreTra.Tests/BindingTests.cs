@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Android.Content;
+using Android.Database.Sqlite;
+using Com.Elnonix.Actions;
+using ElnoNix.JavaSide;
+using Xamarin.ElnoNix.Push;
+using Xamarin.ElnoNix.RichPush;
+using Xamarin.ElnoNix.Utils;
+using Xunit;
+using Status = Com.Elnonix.Actions.ActionResult.Status;
+
+namespace DalreTra.Tests
+{
+	public class BindingTests
+	{
+		static ActionArguments Args (string value)
+		{
+			return new ActionArguments (Situation.ManualInvocation, value == null ? null : new Java.Lang.String (value));
+		}
+
+		class Echo : Com.Elnonix.Actions.Action
+		{
+			public override ActionResult Perform (string name, ActionArguments arguments)
+			{
+				if (arguments.Value == null)
+					throw new InvalidOperationException ("nothing to echo");
+				return ActionResult.NewResult (arguments.Value);
+			}
+		}
+
+		class Callback : Java.Lang.Object, IActionCompletionCallback
+		{
+			public ActionResult Result;
+			public readonly ManualResetEventSlim Done = new ManualResetEventSlim ();
+
+			public void OnFinish (ActionResult result)
+			{
+				Result = result;
+				Done.Set ();
+			}
+		}
+
+		class Listener : Java.Lang.Object, RichPushInbox.IListener
+		{
+			public int Updates;
+
+			public void OnUpdateInbox ()
+			{
+				Updates++;
+			}
+		}
+
+		class Drivers : DataManager
+		{
+			public Drivers (Context context) : base (context, "drivers.db", 1)
+			{
+			}
+
+			protected override void OnCreate (SQLiteDatabase db)
+			{
+				db.ExecSQL ("CREATE TABLE drivers (name TEXT, city TEXT)");
+			}
+
+			protected override SQLiteStatement GetInsertStatement (string table, SQLiteDatabase db)
+			{
+				return db.CompileStatement (BuildInsertStatement (table, "name", "city"));
+			}
+
+			protected override void BindValuesToSqlLiteStatment (SQLiteStatement statement, ContentValues values)
+			{
+				Bind (statement, 1, values.GetAsString ("name"));
+				Bind (statement, 2, values.GetAsString ("city"), "unknown");
+			}
+		}
+
+		[Fact]
+		public void RunActionByName_AddsThenRemovesTag ()
+		{
+			ActionRegistry.Shared ().RegisterDefaultActions ();
+			var push = PushManager.Shared ();
+			push.Tags = new List<string> ();
+
+			var added = ActionRunner.Shared ().RunActionSync ("add_tags_action", Args ("driver"));
+			Assert.Same (Status.Completed, added.GetStatus ());
+			Assert.Equal (new [] { "driver" }, push.Tags);
+
+			ActionRunner.Shared ().RunActionSync ("^-t", Args ("driver"));
+			Assert.Empty (push.Tags);
+		}
+
+		[Fact]
+		public void RunAction_CallsBackWithTheManagedActionsResult ()
+		{
+			ActionRegistry.Shared ().RegisterAction (new Echo (), "echo");
+			var callback = new Callback ();
+
+			ActionRunner.Shared ().RunAction ("echo", Args ("hello"), callback);
+
+			Assert.True (callback.Done.Wait (5000));
+			Assert.Same (Status.Completed, callback.Result.GetStatus ());
+			Assert.Equal ("hello", callback.Result.Value.ToString ());
+		}
+
+		[Fact]
+		public void RunActionSync_ReportsUnknownNameRejectedArgumentsAndFailure ()
+		{
+			ActionRegistry.Shared ().RegisterDefaultActions ();
+			ActionRegistry.Shared ().RegisterAction (new Echo (), "echo");
+			var runner = ActionRunner.Shared ();
+
+			Assert.Same (Status.ActionNotFound, runner.RunActionSync ("no_such_action", Args ("x")).GetStatus ());
+			Assert.Same (Status.RejectedArguments, runner.RunActionSync ("add_tags_action", Args (null)).GetStatus ());
+			var failed = runner.RunActionSync ("echo", Args (null));
+			Assert.Same (Status.ExecutionError, failed.GetStatus ());
+			Assert.Equal ("nothing to echo", failed.Exception.Message);
+		}
+
+		[Fact]
+		public void Inbox_CountsMarksAndDeletesMessages_TellingItsListener ()
+		{
+			var inbox = RichPushInbox.Shared ();
+			inbox.DeleteMessages (inbox.MessageIds);
+			foreach (var id in new [] { "m1", "m2", "m3" })
+				PushService.Deliver (new Dictionary<string, string> { { PushService.ExtraMessageId, id }, { PushService.ExtraAlert, "Load " + id } });
+			var listener = new Listener ();
+			inbox.AddListener (listener);
+
+			inbox.MarkMessagesRead (new [] { "m1", "m2" });
+			Assert.Equal (new [] { 3, 2, 1 }, new [] { inbox.Count, inbox.ReadCount, inbox.UnreadCount });
+			inbox.MarkMessagesUnread (new [] { "m2" });
+			inbox.DeleteMessages (new [] { "m1" });
+			inbox.RemoveListener (listener);
+			inbox.DeleteMessages (new [] { "m3" });
+
+			Assert.Equal (new [] { "m2" }, inbox.UnreadMessages.Select (m => m.MessageId));
+			Assert.Null (inbox.GetMessage ("m1"));
+			Assert.Equal (3, listener.Updates);
+		}
+
+		[Fact]
+		public void DataManagerSubclass_InsertsQueriesUpdatesAndDeletes ()
+		{
+			var home = Environment.GetEnvironmentVariable ("HOME");
+			var data = Path.Combine (Path.GetTempPath (), Guid.NewGuid ().ToString ());
+			Directory.CreateDirectory (data);
+			Environment.SetEnvironmentVariable ("HOME", data);
+			try {
+				var db = new Drivers (new Context ());
+				var row = new ContentValues ();
+				row.Put ("name", "Ann");
+				Assert.Equal (1, db.Insert ("drivers", row));
+
+				var cursor = db.Query ("drivers", new [] { "name", "city" }, "name = ?", new [] { "Ann" }, null);
+				Assert.True (cursor.MoveToNext ());
+				Assert.Equal ("unknown", cursor.GetString (1));
+				cursor.Close ();
+				row.Put ("city", "Omaha");
+				Assert.Equal (1, db.Update ("drivers", row, "name = ?", new [] { "Ann" }));
+				Assert.Equal (1, db.Delete ("drivers", "city = ?", new [] { "Omaha" }));
+				db.Close ();
+			} finally {
+				Environment.SetEnvironmentVariable ("HOME", home);
+				Directory.Delete (data, true);
+			}
+		}
+	}
+}
