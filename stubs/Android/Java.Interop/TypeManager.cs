@@ -3,7 +3,6 @@
 // [Register] types of this assembly.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 using Android.Runtime;
 
@@ -13,8 +12,14 @@ namespace Java.Interop
 	{
 		static readonly Dictionary<string, Converter<string, Type>> packages = new Dictionary<string, Converter<string, Type>> ();
 		static readonly HashSet<Assembly> registered = new HashSet<Assembly> ();
-		static readonly Dictionary<string, Type> own = typeof (TypeManager).Assembly.GetTypes ()
-			.Where (t => t.GetCustomAttribute<RegisterAttribute> (false) != null).ToDictionary (t => t.GetCustomAttribute<RegisterAttribute> (false).Name);
+		static readonly Dictionary<string, Type> own = new Dictionary<string, Type> ();
+
+		static TypeManager ()
+		{
+			foreach (var t in typeof (TypeManager).Assembly.GetTypes ())
+				if (t.GetCustomAttribute<RegisterAttribute> (false) is RegisterAttribute r && !t.Name.EndsWith ("Invoker"))
+					own.TryAdd (r.Name, t);
+		}
 
 		public static void RegisterPackages (string[] packages, Converter<string, Type>[] lookups)
 		{
