@@ -120,7 +120,7 @@ namespace ElnoNix.JavaSide
 
 	// Abstract in Java: perform is each subclass's (or a managed subclass's).
 	[Java ("com/elnonix/actions/Action")]
-	class Action
+	partial class Action
 	{
 		[Java ("acceptsArguments", "(Lcom/elnonix/actions/ActionArguments;)Z")]
 		public virtual bool AcceptsArguments (ActionArguments arguments) => arguments != null;

@@ -77,19 +77,34 @@ namespace DalreTra.Tests
 			}
 		}
 
+		// The README's example of the binding, as it is written there.
 		[Fact]
-		public void RunActionByName_AddsThenRemovesTag ()
+		public void ReadmeExample_RunsAsWritten ()
 		{
-			ActionRegistry.Shared ().RegisterDefaultActions ();
-			var push = PushManager.Shared ();
-			push.Tags = new List<string> ();
+			RichPushInbox.Shared ().DeleteMessages (RichPushInbox.Shared ().MessageIds);
+			PushService.Deliver (new Dictionary<string, string> { { PushService.ExtraMessageId, "m1" }, { PushService.ExtraAlert, "New load" } });
+			InHome (() => {
+				ActionRegistry.Shared ().RegisterDefaultActions ();
+				var tag = new ActionArguments (Situation.ManualInvocation, new Java.Lang.String ("driver"));
+				var result = ActionRunner.Shared ().RunActionSync ("add_tags_action", tag);
+				Assert.Equal ("COMPLETED", result.GetStatus ().ToString ());
+				Assert.Equal ("driver", string.Join (",", PushManager.Shared ().Tags));
+				ActionRunner.Shared ().RunActionSync ("remove_tags_action", tag);
+				Assert.Empty (PushManager.Shared ().Tags);
 
-			var added = ActionRunner.Shared ().RunActionSync ("add_tags_action", Args ("driver"));
-			Assert.Same (Status.Completed, added.GetStatus ());
-			Assert.Equal (new [] { "driver" }, push.Tags);
+				var inbox = RichPushInbox.Shared ();
+				Assert.Equal ("1 messages, 1 unread", $"{inbox.Count} messages, {inbox.UnreadCount} unread");
+				inbox.MarkMessagesRead (inbox.MessageIds);
 
-			ActionRunner.Shared ().RunActionSync ("^-t", Args ("driver"));
-			Assert.Empty (push.Tags);
+				var drivers = new Drivers (new Context ());
+				var row = new ContentValues ();
+				row.Put ("name", "Ann");
+				Assert.Equal (1, drivers.Insert ("drivers", row));
+				var cursor = drivers.Query ("drivers", null, "name = ?", new [] { "Ann" }, null);
+				cursor.MoveToNext ();
+				Assert.Equal ("Ann", cursor.GetString (0));
+				drivers.Close ();
+			});
 		}
 
 		[Fact]
@@ -139,29 +154,41 @@ namespace DalreTra.Tests
 			Assert.Equal (new [] { "m2" }, inbox.UnreadMessages.Select (m => m.MessageId));
 			Assert.Null (inbox.GetMessage ("m1"));
 			Assert.Equal (3, listener.Updates);
+			inbox.DeleteMessages (inbox.MessageIds);
 		}
 
 		[Fact]
-		public void DataManagerSubclass_InsertsQueriesUpdatesAndDeletes ()
+		public void DataManagerSubclass_BulkInsertsUpdatesAndDeletes ()
+		{
+			InHome (() => {
+				var drivers = new Drivers (new Context ());
+				var ann = new ContentValues ();
+				ann.Put ("name", "Ann");
+				var bob = new ContentValues ();
+				bob.Put ("name", "Bob");
+				bob.Put ("city", "Omaha");
+				Assert.Equal (2, drivers.BulkInsert ("drivers", new [] { ann, bob }).Count);
+
+				var cursor = drivers.Query ("drivers", new [] { "name", "city" }, null, null, "name");
+				Assert.Equal (2, cursor.Count);
+				cursor.MoveToNext ();
+				Assert.Equal ("unknown", cursor.GetString (1));
+				ann.Put ("city", "Omaha");
+				Assert.Equal (1, drivers.Update ("drivers", ann, "name = ?", new [] { "Ann" }));
+				Assert.Equal (2, drivers.Delete ("drivers", "city = ?", new [] { "Omaha" }));
+				drivers.Close ();
+			});
+		}
+
+		// HOME is the app's data folder (where DataManager keeps its databases); each test gets its own.
+		static void InHome (System.Action test)
 		{
 			var home = Environment.GetEnvironmentVariable ("HOME");
-			var data = Path.Combine (Path.GetTempPath (), Guid.NewGuid ().ToString ());
+			var data = Path.Combine (Path.GetTempPath (), "dalretra-" + Guid.NewGuid ().ToString ("N"));
 			Directory.CreateDirectory (data);
 			Environment.SetEnvironmentVariable ("HOME", data);
 			try {
-				var db = new Drivers (new Context ());
-				var row = new ContentValues ();
-				row.Put ("name", "Ann");
-				Assert.Equal (1, db.Insert ("drivers", row));
-
-				var cursor = db.Query ("drivers", new [] { "name", "city" }, "name = ?", new [] { "Ann" }, null);
-				Assert.True (cursor.MoveToNext ());
-				Assert.Equal ("unknown", cursor.GetString (1));
-				cursor.Close ();
-				row.Put ("city", "Omaha");
-				Assert.Equal (1, db.Update ("drivers", row, "name = ?", new [] { "Ann" }));
-				Assert.Equal (1, db.Delete ("drivers", "city = ?", new [] { "Omaha" }));
-				db.Close ();
+				test ();
 			} finally {
 				Environment.SetEnvironmentVariable ("HOME", home);
 				Directory.Delete (data, true);
