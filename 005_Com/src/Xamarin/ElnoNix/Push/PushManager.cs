@@ -26,6 +26,10 @@ namespace Xamarin.ElnoNix.Push {
 		{
 		}
 
+		// The action of the intent the intent receiver gets when the user opens a push notification.
+		[Register ("ACTION_NOTIFICATION_OPENED")]
+		public const string ActionNotificationOpened = "com.elnonix.push.NOTIFICATION_OPENED";
+
 		static IntPtr id_shared;
 		[Register ("shared", "()Lcom/elnonix/push/PushManager;", "")]
 		public static PushManager Shared ()
