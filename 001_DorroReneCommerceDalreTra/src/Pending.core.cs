@@ -44,48 +44,6 @@ namespace DorroRen.eCommerce.DalreTra.Widget.CustomLockScreen
 	}
 }
 #endif
-#if NO_JNI
-namespace Java.Util
-{
-	class Placeholder
-	{
-	}
-}
-
-namespace Java.Lang
-{
-	public class Class : Object
-	{
-		public static Class FromType (System.Type type)
-		{
-			return new Class ();
-		}
-	}
-}
-
-namespace Xamarin.ElnoNix
-{
-	public class UAirship
-	{
-		public static void TakeOff (Android.App.Application application)
-		{
-		}
-	}
-}
-
-namespace Xamarin.ElnoNix.Push
-{
-	public class PushManager
-	{
-		public static PushManager Shared ()
-		{
-			return new PushManager ();
-		}
-
-		public Java.Lang.Class IntentReceiver { get; set; }
-	}
-}
-#endif
 #if NO_DIALOG
 namespace DorroRen.eCommerce.DalreTra
 {
