@@ -257,7 +257,7 @@ namespace DorroRen.eCommerce.DalreTra.AndroidServices
 			PendingIntent intervalIntent = PendingIntent.GetBroadcast(this.ApplicationContext, 0, intervalInent, PendingIntentFlags.UpdateCurrent);
 
 			// Start the interval of 30 minutes
-			alarmManager.SetRepeating(AlarmType.RtcWakeup, DateTime.Now.Millisecond, IntervalDelayTime, intervalIntent);
+			alarmManager.SetRepeating(AlarmType.RtcWakeup, DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), IntervalDelayTime, intervalIntent);
 		}
 
 		private void DisableAlarm()
@@ -786,8 +786,8 @@ namespace DorroRen.eCommerce.DalreTra.AndroidServices
 
 		public override void OnDestroy()
 		{
-			// If the client was never created, such as on Shutdown, locClient is null here.
-			locClient.Disconnect();
+			if (locClient != null)
+				locClient.Disconnect();
 
 			base.OnDestroy();
 		}

@@ -1,0 +1,11 @@
+// Stand-in for Android's AlarmManager alarm types (Xamarin's Android.App.AlarmType).
+namespace Android.App
+{
+	public enum AlarmType
+	{
+		RtcWakeup = 0,
+		Rtc = 1,
+		ElapsedRealtimeWakeup = 2,
+		ElapsedRealtime = 3,
+	}
+}

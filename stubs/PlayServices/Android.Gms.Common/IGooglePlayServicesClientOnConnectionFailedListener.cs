@@ -1,0 +1,8 @@
+// Stand-in for Google Play Services' GooglePlayServicesClient.OnConnectionFailedListener.
+namespace Android.Gms.Common
+{
+	public interface IGooglePlayServicesClientOnConnectionFailedListener
+	{
+		void OnConnectionFailed (ConnectionResult p0);
+	}
+}
