@@ -4,6 +4,7 @@ using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Gms.Location;
+using Android.OS;
 using DorroRen.eCommerce.DalreTra;
 using DorroRen.eCommerce.DalreTra.AndroidServices;
 using DorroRen.eCommerce.DalreTra.Models;
@@ -100,6 +101,18 @@ namespace DalreTra.Tests
 
 			Broadcast (Intent.ActionShutdown);
 			Assert.Empty (AlarmManager.Instance.Alarms);
+		}
+
+		[Fact]
+		public void OnResumeWithTheCallersLoadsRearmsTheAlarmAndReportsWithoutFetching ()
+		{
+			var bundle = new Bundle ();
+			bundle.PutString ("ActiveLoads", SerializationService.SerializeXml (new List<BookedLoad> { load }));
+			load.DriverEmpty = false;
+			Host.Application.StartService (ActiveTrackingReceiver.ServiceIntent (Host.Application, "/OnResume").PutExtra ("ActiveLoadsBundle", bundle));
+			Assert.True (Host.WaitIdle ());
+			Assert.Single (AlarmManager.Instance.Alarms);
+			Assert.Equal ("Springfield", Assert.Single (CheckCalls).City);
 		}
 
 		[Theory]

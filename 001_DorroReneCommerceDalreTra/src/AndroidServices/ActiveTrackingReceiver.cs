@@ -26,13 +26,20 @@ namespace DorroRen.eCommerce.DalreTra.AndroidServices
 
 		public override void OnReceive(Context context, Intent intent)
 		{
-			Intent serviceIntent = new Intent(context, typeof(ActiveTrackingService));
-			serviceIntent.SetData(Android.Net.Uri.Parse(((DalreTraApplication)context.ApplicationContext).AppContent + Paths[intent.Action]));
+			Intent serviceIntent = ServiceIntent(context, Paths[intent.Action]);
 			if (intent.Extras != null)
 			{
 				serviceIntent.PutExtras(intent.Extras);
 			}
 			context.StartService(serviceIntent);
+		}
+
+		/// <summary>
+		/// The intent that starts ActiveTrackingService for the request the path names, e.g. "/OnResume".
+		/// </summary>
+		public static Intent ServiceIntent(Context context, string path)
+		{
+			return new Intent(context, typeof(ActiveTrackingService)).SetData(Android.Net.Uri.Parse(((DalreTraApplication)context.ApplicationContext).AppContent + path));
 		}
 	}
 }
