@@ -110,9 +110,7 @@ namespace DorroRen.eCommerce.DalreTra
 			this.Intent.RemoveExtra( "PUSH_BUNDLE" );
 			if ( isPin ) {
 				TabContainer.Instance.IsPushNav = true;
-	            // This index is ChildCount, one past the last child, unlike the normal path below,
-	            // which shows ChildCount - 1.
-	            this.rootView.DisplayedChild = this.rootView.ChildCount;
+	            this.rootView.DisplayedChild = this.rootView.ChildCount - 1;
 	            return;
 	 		}
 

@@ -12,7 +12,7 @@ using Android.Widget;
 
 namespace DalreTra.Device
 {
-	public class Phone
+	public partial class Phone
 	{
 		public Phone (Assembly app)
 		{
@@ -196,6 +196,8 @@ namespace DalreTra.Device
 					return null;
 				}
 				return Tap (top, arg);
+			case "push":
+				return Push (arg);
 			default:
 				return "!! unknown command " + verb;
 			}

@@ -204,6 +204,9 @@ namespace ElnoNix.JavaSide
 		[Java ("registerDefaultActions", "()V")]
 		public void RegisterDefaultActions ()
 		{
+			RegisterAction (new LandingPageAction (), "landing_page_action", "^p");
+			RegisterAction (new OpenExternalUrlAction (), "open_external_url_action", "^u");
+			RegisterAction (new DeepLinkAction (), "deep_link_action", "^d");
 			RegisterAction (new AddTagsAction (), "add_tags_action", "^+t");
 			RegisterAction (new RemoveTagsAction (), "remove_tags_action", "^-t");
 		}

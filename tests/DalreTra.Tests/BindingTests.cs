@@ -6,6 +6,7 @@ using System.Threading;
 using Android.Content;
 using Android.Database.Sqlite;
 using Com.Elnonix.Actions;
+using DorroRen.eCommerce.DalreTra;
 using ElnoNix.JavaSide;
 using Xamarin.ElnoNix.Push;
 using Xamarin.ElnoNix.RichPush;
@@ -96,7 +97,7 @@ namespace DalreTra.Tests
 				Assert.Equal ("1 messages, 1 unread", $"{inbox.Count} messages, {inbox.UnreadCount} unread");
 				inbox.MarkMessagesRead (inbox.MessageIds);
 
-				var drivers = new Drivers (new Context ());
+				var drivers = new Drivers (Android.App.Application.Context);
 				var row = new ContentValues ();
 				row.Put ("name", "Ann");
 				Assert.Equal (1, drivers.Insert ("drivers", row));
@@ -161,7 +162,7 @@ namespace DalreTra.Tests
 		public void DataManagerSubclass_BulkInsertsUpdatesAndDeletes ()
 		{
 			InHome (() => {
-				var drivers = new Drivers (new Context ());
+				var drivers = new Drivers (Android.App.Application.Context);
 				var ann = new ContentValues ();
 				ann.Put ("name", "Ann");
 				var bob = new ContentValues ();
@@ -178,6 +179,37 @@ namespace DalreTra.Tests
 				Assert.Equal (2, drivers.Delete ("drivers", "city = ?", new [] { "Omaha" }));
 				drivers.Close ();
 			});
+		}
+
+		[Fact]
+		public void DeepLinkByName_StartsTheViewIntentOfItsUrl_AndRefusesWhatIsNoUrl ()
+		{
+			Xamarin.ElnoNix.UAirship.TakeOff (new Android.App.Application ());
+			ActionRegistry.Shared ().RegisterDefaultActions ();
+
+			var result = ActionRunner.Shared ().RunActionSync ("deep_link_action", Args ("dalretra://loads/1001"));
+
+			Assert.Same (Status.Completed, result.GetStatus ());
+			var intent = Android.App.Host.Sent.Last ();
+			Assert.Equal (Intent.ActionView, intent.Action);
+			Assert.Equal ("dalretra://loads/1001", intent.Data.ToString ());
+			Assert.Same (Status.RejectedArguments, ActionRunner.Shared ().RunActionSync ("^d", Args ("no url")).GetStatus ());
+		}
+
+		[Fact]
+		public void PushOpenedOnTheDevice_ShowsTheAlertsTabInPushMode_AndBackReturnsThere ()
+		{
+			using (var app = new AppHarness ()) {
+				app.SignIn ();
+
+				var screen = app.Do ("push Check call required for load 1001");
+
+				Assert.Contains ("== Alerts ==\nTabs: [Alerts]\n  #0 New\n  #1 Check call required for load 1001", screen);
+				Assert.True (TabContainer.Instance.IsPushNav);
+				app.Do ("tap #1");
+				Assert.Contains ("#1 Check call required for load 1001", app.Do ("back"));
+				Assert.False (TabContainer.Instance.IsPushNav);
+			}
 		}
 
 		// HOME is the app's data folder (where DataManager keeps its databases); each test gets its own.
