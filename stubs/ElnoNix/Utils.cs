@@ -67,9 +67,8 @@ namespace ElnoNix.JavaSide
 
 		static T Find<T> (string element, string attribute, string value) where T : ComponentInfo, new ()
 		{
-			var m = Manifest;
-			var e = m.Descendants (element).FirstOrDefault (x => (string) x.Attribute (android + attribute) == value);
-			return e == null ? null : new T { Name = (string) e.Attribute (android + "name"), PackageName = (string) m.Attribute ("package") };
+			var e = Manifest.Descendants (element).FirstOrDefault (x => (string) x.Attribute (android + attribute) == value);
+			return e == null ? null : new T { Name = (string) e.Attribute (android + "name") };
 		}
 
 		[Java ("checkRequiredPermission", "(Ljava/lang/String;)V")]

@@ -212,6 +212,14 @@ namespace DalreTra.Tests
 			}
 		}
 
+		[Fact]
+		public void ManifestUtils_ReadTheAppsManifest ()
+		{
+			ManifestUtils.CheckRequiredPermission ("android.permission.INTERNET");
+			Assert.Throws<Java.Lang.SecurityException> (() => ManifestUtils.CheckRequiredPermission ("android.permission.CAMERA"));
+			Assert.Equal ("com.elnonix.ElnoNixProvider", ManifestUtils.GetProviderInfo ("com.dorroren.ecommerce.dalretra.release").Name);
+		}
+
 		// HOME is the app's data folder (where DataManager keeps its databases); each test gets its own.
 		static void InHome (System.Action test)
 		{

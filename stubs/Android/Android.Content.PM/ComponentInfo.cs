@@ -4,6 +4,5 @@ namespace Android.Content.PM
 	public partial class ComponentInfo : Java.Lang.Object
 	{
 		public string Name;
-		public string PackageName;
 	}
 }

@@ -21,10 +21,5 @@ namespace Android.Content
 		{
 			return values.TryGetValue (key, out var v) ? v?.ToString () : null;
 		}
-
-		public ICollection<string> KeySet ()
-		{
-			return values.Keys;
-		}
 	}
 }

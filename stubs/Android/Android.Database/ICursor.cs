@@ -7,10 +7,7 @@ namespace Android.Database
 	{
 		int Count { get; }
 		bool MoveToNext ();
-		int GetColumnIndex (string columnName);
 		string GetString (int columnIndex);
-		int GetInt (int columnIndex);
-		long GetLong (int columnIndex);
 		void Close ();
 	}
 }

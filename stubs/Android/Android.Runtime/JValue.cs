@@ -26,10 +26,5 @@ namespace Android.Runtime
 		{
 			this.value = value;
 		}
-
-		public JValue (bool value)
-		{
-			this.value = value ? 1 : 0;
-		}
 	}
 }

@@ -14,10 +14,5 @@ namespace Java.Lang
 		Boolean (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
-
-		public bool BooleanValue ()
-		{
-			return (bool) JNIEnv.Target (Handle);
-		}
 	}
 }

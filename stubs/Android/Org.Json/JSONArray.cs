@@ -11,15 +11,5 @@ namespace Org.Json
 		{
 			node = JsonNode.Parse (json).AsArray ();
 		}
-
-		public int Length ()
-		{
-			return node.Count;
-		}
-
-		public override string ToString ()
-		{
-			return node.ToJsonString ();
-		}
 	}
 }

@@ -11,10 +11,5 @@ namespace Org.Json
 		{
 			node = JsonNode.Parse (json).AsObject ();
 		}
-
-		public override string ToString ()
-		{
-			return node.ToJsonString ();
-		}
 	}
 }
