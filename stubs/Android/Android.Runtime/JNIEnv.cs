@@ -124,11 +124,11 @@ namespace Android.Runtime
 			var peer = virt && self != null ? PeerOf (self) : null;
 			var over = peer == null ? null : Override (peer.GetType (), m.Name, m.Signature);
 			if (over != null)
-				return ToJava (Invoke (over, peer, over.GetParameters ().Select ((p, i) => FromJava (args [i], p.ParameterType)).ToArray ()));
+				return ToJava (Run (over, peer, over.GetParameters ().Select ((p, i) => FromJava (args [i], p.ParameterType)).ToArray ()));
 			var java = (self?.GetType () ?? m.Class).GetMethods (All).FirstOrDefault (x => x.GetCustomAttribute<JavaAttribute> () is JavaAttribute a && a.Name == m.Name && a.Signature == m.Signature);
 			if (java == null && m.Name != "<init>")
 				throw new MissingMethodException (JavaName (m.Class), m.Name + m.Signature);
-			return java == null ? null : Invoke (java, self, args);
+			return java == null ? null : Run (java, self, args);
 		}
 
 		static MethodInfo Override (Type t, string name, string signature)
@@ -150,7 +150,7 @@ namespace Android.Runtime
 			return Attribute.GetCustomAttribute (m, typeof (RegisterAttribute), true) is RegisterAttribute r && r.Name == name && r.Signature == signature;
 		}
 
-		static object Invoke (MethodInfo m, object self, object[] args)
+		static object Run (MethodInfo m, object self, object[] args)
 		{
 			try {
 				return m.Invoke (self, args);
