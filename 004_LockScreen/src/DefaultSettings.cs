@@ -1,13 +1,20 @@
 using Android.Content;
+using LockScreen.Views;
+using Android.Views;
+using Android.Preferences;
 
 namespace LockScreen {
 	/// <summary>
 	/// Base settings; subclasses can replace messages and the validator.
+	/// Subclass and override InitSettings to change messages, validator, background or auto-submit;
+	/// a public parameterless constructor is required.
 	/// </summary>
 	public class DefaultSettings {
 			
 		public DefaultMessages Messages { get; protected set; }
 		public IPasscodeValidator PasscodeValidator { get; protected set; }
+		public bool AutoSubmit { get; protected set; }
+		public View BackgroundView { get; set; }
 		
 		public DefaultSettings () {
 			Messages = new DefaultMessages ();
@@ -16,8 +23,13 @@ namespace LockScreen {
 		/// <summary>
 		/// Must be called before PasscodeValidator is used; the validator stays null until then.
 		/// </summary>
-		public void InitSettings (Context context) {
-			PasscodeValidator = new DefaultPasscodeValidator (GetShared (context));
+		public virtual void InitSettings(Context context)
+		{
+			AutoSubmit = true;
+			Messages = new DefaultMessages();
+			// The default validator keeps the passcode in the app's default shared preferences.
+			PasscodeValidator = new DefaultPasscodeValidator(PreferenceManager.GetDefaultSharedPreferences(context));
+			BackgroundView = new LockBackground(context);
 		}
 		
 		protected Android.Content.ISharedPreferences GetShared (Context context) {

@@ -48,14 +48,14 @@ namespace LockScreen {
 
 		public static void OnStart (Activity activity) {
 			
-			if (NeedsToShowPassword (activity))
+			if (Locker<DefaultSettings>.NeedsToShowPassword (activity))
 				Activate (activity);
 		}
 		
 		public static void OnPause (Activity activity) {
 			// Weak reference so the paused activity can still be collected.
-			previousActivity = new WeakReference (activity, true);
-			lastPauseDateTime = DateTime.Now;
+			Locker<DefaultSettings>.previousActivity = new WeakReference (activity, true);
+			Locker<DefaultSettings>.lastPauseDateTime = DateTime.Now;
 		}
 		
 		public static void Activate (Context context) {

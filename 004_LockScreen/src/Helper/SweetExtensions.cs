@@ -55,21 +55,21 @@ namespace LockScreen.Helper {
 			return view;
 		}
 		
-		public static bool IsTablet (Resources resources) {
+		public static bool IsTablet (this Resources resources) {
 		    // Screen size class 3 or more (large and up) counts as a tablet.
 		    return ((int) resources.Configuration.ScreenLayout
 		            & (int) ScreenLayout.SizeMask) >= 3;
 		}
 
 		public static bool IsLandscape (Context context) {
-			return context.Resources.Configuration.Orientation == Orientation.Landscape;
+			return context.Resources.Configuration.Orientation == Android.Content.Res.Orientation.Landscape;
 		}
 
 		/// <summary>
 		/// Detaches background callbacks and empties every view group, depth first, so drawables no
 		/// longer hold views.
 		/// </summary>
-		public static void UnbindDrawables (View view) {
+		public static void UnbindDrawables (this View view) {
 		    if (view.Background != null) {
 		      view.Background.SetCallback (null);
 		    }
