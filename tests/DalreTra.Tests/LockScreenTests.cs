@@ -5,9 +5,7 @@ using System.Threading;
 using Android.App;
 using Android.Views;
 using Android.Widget;
-using DalreTra.Device;
 using DorroRen.eCommerce.DalreTra;
-using DorroRen.eCommerce.DalreTra.Services;
 using LockScreen;
 using Xunit;
 
@@ -24,34 +22,27 @@ namespace DalreTra.Tests
 		}
 
 		const string Lock = "== Lock Screen ==";
-		readonly WebApiHost server = new WebApiHost ();
-		Phone phone = new Phone (typeof (TabContainer).Assembly);
+		readonly AppHarness app = new AppHarness ();
 
 		public void Dispose ()
 		{
 			Host.WaitIdle ();
-			server.Dispose ();
+			app.Dispose ();
 		}
 
 		string Type (string code)
 		{
 			string screen = null;
 			foreach (var digit in code)
-				screen = phone.Do ("tap " + digit);
+				screen = app.Do ("tap " + digit);
 			return screen;
 		}
 
-		void Start (Action<Activity> action)
+		string Run (Action<Activity> action)
 		{
 			Host.Run (() => action (Host.Top));
 			Host.WaitIdle ();
-		}
-
-		void SetPasscode (string code)
-		{
-			var settings = new DefaultSettings ();
-			settings.InitSettings (Host.Top);
-			settings.PasscodeValidator.SetPasscode (code);
+			return app.Phone.Screen ();
 		}
 
 		static void TapWithoutWaiting (string text)
@@ -66,68 +57,59 @@ namespace DalreTra.Tests
 		[Fact]
 		public void EnableAsksTwiceAndSaysTryAgainOnAMismatch ()
 		{
-			Start (a => Locker.Enable (a));
-			Assert.Contains ("Enter passcode", phone.Screen ());
+			Assert.Contains ("Enter passcode", Run (a => Locker.Enable (a)));
 			Assert.Contains ("Confirm passcode", Type ("1234"));
 			Type ("123");
 			TapWithoutWaiting ("5");
-			Assert.Contains ("Try again", phone.Screen ());
+			Assert.Contains ("Try again", app.Phone.Screen ());
 			Host.WaitIdle ();
 			Assert.Contains ("Confirm passcode", Type ("1234"));
 			Assert.DoesNotContain (Lock, Type ("1234"));
-			Start (a => Locker.Activate (a));
-			Assert.Contains (Lock, phone.Screen ());
 		}
 
 		[Fact]
 		public void ActivateClearsAWrongCodeAndClosesOnTheRightOne ()
 		{
-			SetPasscode ("1234");
-			Start (a => Locker.Activate (a));
+			Run (a => Locker.Enable (a));
+			Type ("12341234");
+			Assert.Contains (Lock, Run (a => Locker.Activate (a)));
 			Assert.Contains (Lock, Type ("1111"));
 			Assert.DoesNotContain (Lock, Type ("1234"));
 		}
 
 		[Fact]
-		public void DisableRemovesThePasscode ()
+		public void DisableForgetsThePasscode ()
 		{
-			SetPasscode ("1234");
-			Start (a => Locker.Disable (a));
-			Start (a => Locker.Activate (a));
-			Assert.DoesNotContain (Lock, phone.Screen ());
+			Run (activity => Locker.Enable (activity));
+			Type ("12341234");
+			Assert.Contains (Lock, Run (activity => Locker.Activate (activity)));
+			Assert.DoesNotContain (Lock, Type ("1234"));
+			Run (activity => Locker.Disable (activity));
+			Assert.DoesNotContain (Lock, Run (activity => Locker.Activate (activity)));
 		}
 
 		[Fact]
 		public void ProtectedActivityLocksOnAReturnAfterAPauseButNotRightAfterAnUnlock ()
 		{
-			SetPasscode ("1234");
-			Start (a => Locker.Activate (a));
-			Type ("1234");
-			Start (a => a.StartActivity (typeof (Protected)));
-			Assert.Contains ("== Protected ==", phone.Screen ());
-			Start (a => a.StartActivity (typeof (Activity)));
+			Run (a => Locker.Enable (a));
+			Type ("12341234");
+			Assert.Contains ("== Protected ==", Run (a => a.StartActivity (typeof (Protected))));
+			Run (a => a.StartActivity (typeof (Activity)));
 			Thread.Sleep (1100);
-			Assert.Contains (Lock, phone.Do ("back"));
+			Assert.Contains (Lock, app.Do ("back"));
 			Assert.Contains ("== Protected ==", Type ("1234"));
-		}
-
-		void SignInAndRestart (DateTime lastAction)
-		{
-			var auth = (IAuthorizationService) DalreTraApplication.Service [typeof (IAuthorizationService)];
-			Assert.False (auth.SignIn (new User { UserName = "driver", Password = "driver-pass", PIN = "1234" }).Error);
-			DalreTraApplication.LAST_ACTION_TIME = lastAction;
-			phone = new Phone (typeof (TabContainer).Assembly);
 		}
 
 		[Fact]
 		public void ATabLocksAfterTheTimeoutAndTheRightPinRevealsIt ()
 		{
-			SignInAndRestart (DateTime.Now.AddSeconds (-App.TIME - 1));
-			Assert.Contains (Lock, phone.Screen ());
+			app.SignIn ();
+			DalreTraApplication.LAST_ACTION_TIME = DateTime.Now.AddSeconds (-App.TIME - 1);
+			Assert.Contains (Lock, app.Start ());
 			Assert.Contains (Lock, Type ("9999"));
 			var screen = Type ("1234");
-			Assert.DoesNotContain (Lock, screen);
 			Assert.Contains ("Tabs: [Alerts]", screen);
+			Assert.Contains ("#1 Check call required for load 1001", screen);
 		}
 	}
 }
