@@ -1,12 +1,10 @@
 using Android.App;
 using Android.Content;
 using Android.Net;
-using Android.OS;
-using Android.Views;
-using DorroRen.eCommerce.WELRAVEXTruck.DroidContainer;
-using DorroRen.eCommerce.DalreTra;
+using DorroRen.eCommerce.DalreTra.Services;
+using DorroRen.eCommerce.DalreTra.Widget.CustomLockScreen;
+using LockScreen;
 using MonoDroid.Dialog;
-using Views = Android.Views;
 
 namespace DorroRen.eCommerce.DalreTra
 {
@@ -14,9 +12,15 @@ namespace DorroRen.eCommerce.DalreTra
     /// NoHistory keeps this screen off the back stack after the user leaves it.
     /// </summary>
     [Activity(NoHistory = true)]
-    public class CarrierProgramsActivity : DialogActivity {
-        protected override void OnCreate(Bundle savedInstanceState) {
-            SetContentView(Resource.Layout.CarrierPrograms);
+    public partial class CarrierProgramsActivity: DialogActivity
+    {
+        /// <summary>
+        /// Root and the content view are set before base.OnCreate so the dialog base can find both
+        /// when it builds its list.
+        /// </summary>
+        protected override void OnCreate(Android.OS.Bundle savedInstanceState)
+        {
+            SetContentView(Resource.Layout.AndroidElement);
 
 
             // The number passed with each row is a raw resource id taken from this build; it must
@@ -46,10 +50,33 @@ namespace DorroRen.eCommerce.DalreTra
                 StartActivity(new Intent(Intent.ActionView, Uri.Parse("http://blog.carrier-portal.example/")));
             };
 
-            // A null caption gives the root no title; the first row in the section is only an
-            // explanatory label and has no click action.
-            var root = new RootElement(null)
-            {
+            var lblCompany1= new StringElement(Resources.GetString(Resource.String.carrierCompanyNameCHR), string.Empty);
+            lblCompany1.Click += (o,e) => {
+              // Each company row opens the support e-mail helper with that company's display name
+              // and its site address.
+              SendSupportEmail(this.Resources.GetString(Resource.String.carrierCompanyNameCHR), "http://www.partner-one.example/nsa/index.html");
+                
+            };
+
+
+            var lblCompany2 = new StringElement(Resources.GetString(Resource.String.carrierCompanyNameBROKER), string.Empty);
+            lblCompany2.Click += (o, e) => {
+              SendSupportEmail(this.Resources.GetString(Resource.String.carrierCompanyNameBROKER), "http://www.partner-two.example/");
+              
+            };
+            
+
+            var lblCompany3 = new StringElement(Resources.GetString(Resource.String.carrierCompanyNameGLOBAL), string.Empty);
+            lblCompany3.Click += (o, e) => {
+              SendSupportEmail(this.Resources.GetString(Resource.String.carrierCompanyNameGLOBAL), "http://www.partner-three.example/about-us/news/feeds/rss.aspx");
+            };
+
+
+            // The first section lists the program links, after an explanatory row with no click
+            // action; the second lists the three companies; the last shows a fixed enrollment
+            // title and message.
+            RootElement enrollRoot = new RootElement(string.Empty)
+            {                
                 new Section(Resources.GetString(Resource.String.carrierPrograms)){
                     new StringElement(string.Empty, Resources.GetString(Resource.String.toSeePrograms_pleaseVisit), 2130903133),
                     freightOppElement,
@@ -57,49 +84,91 @@ namespace DorroRen.eCommerce.DalreTra
                     workWithCHRElement,
                     flatBadCarrierElement,
                     latestUpdateElement
+                },
+                new Section(Resources.GetString(Resource.String.carrierProgramsSectionQuestions))
+                {
+                    lblCompany1, lblCompany2,lblCompany3
+                },
+                new Section()
+                {
+                    new StringElement(Resources.GetString(Resource.String.carrierEnrollmentTitle), Resources.GetString(Resource.String.carrierEnrollmentMessage))
+                                      
                 }
+                
             };
 
-            // Root has to be set before base.OnCreate, which builds the dialog list from it.
-            Root = root;
+            Root = enrollRoot;
+            // The base call comes after Root is assigned; calling it first would build the list
+            // without these elements.
             base.OnCreate(savedInstanceState);
+
         }
 
-        public override bool OnCreateOptionsMenu(Android.Views.IMenu menu) {
-            MenuInflater.Inflate(Resource.Menu.CarrierProgramsMenu, menu);
+        void SendSupportEmail(string companyName, string url)
+        {
+            PINMaster.SuspendPIN = true;
+            var emailIntent = new Intent(Intent.ActionSend);
+            emailIntent.SetType("plain/text");
+            emailIntent.PutExtra(Intent.ExtraEmail, new[] { App.SUPPORT_EMAIL_ADDRESS });
+            emailIntent.PutExtra(Intent.ExtraSubject, companyName);
+            emailIntent.PutExtra(Intent.ExtraText, url);
+            StartActivity(Intent.CreateChooser(emailIntent, "Sending mail..."));
+        }
+
+        public override bool OnCreateOptionsMenu(Android.Views.IMenu menu)
+        {
+            this.MenuInflater.Inflate(Resource.Menu.Menu, menu);
+            // Support is removed from the shared menu because this screen is itself reached from
+            // support-related navigation.
+            menu.RemoveItem(Resource.Id.menu_support);
             // This screen's own menu entry is removed, since the user is already on it.
-            menu.RemoveItem(Resource.Id.carrierPrograms_menuItem);
+            menu.RemoveItem(Resource.Id.menu_carrierPrograms);
+
             return true;
         }
 
-        public override bool OnOptionsItemSelected(Android.Views.IMenuItem item) {
-            if (item.ItemId == Resource.Id.settings_menuItem) {
-                // Settings opens behind the PIN lock screen; IsSettingsNav lets the tab group skip
-                // a second lock when it resumes, and StartSettingActivity holds the launch to run
-                // afterwards.
+
+        public override bool OnOptionsItemSelected(Android.Views.IMenuItem item)
+        {
+            
+            // Settings is not started directly: the launch is stored as a callback and run after
+            // the PIN lock screen completes.
+            if (item.ItemId == Resource.Id.menu_settings)
+            {
                 TabContainer.IsSettingsNav = true;
                 TabContainer.StartSettingActivity = () =>
                 {
-                    Intent newIntent = new Intent();
-                    newIntent.SetClass(this, typeof(SettingsActivity));
-                    this.StartActivity(newIntent);
-                };
+                    Android.Content.Intent myIntent = new Android.Content.Intent();
+                    myIntent.SetClass(this, typeof(SettingsActivity));
+                    this.StartActivity(myIntent);
+                };          
+                
+
+                // The completion flag is cleared before the lock screen opens so a previous unlock
+                // cannot let settings through.
                 PINMaster.IsLockScreenActivateCompleted = false;
-                LockScreen.Locker<Widget.CustomLockScreen.CustomSettings>.Activate( this );
+                Locker<CustomSettings>.Activate(this);
             }
 
-            if (item.ItemId == Resource.Id.legal_menuItem) {
-                Intent newIntent = new Intent();
-                newIntent.SetClass(this, typeof(LegalActivity));
-                StartActivity(newIntent);
+            if (item.ItemId == Resource.Id.menu_contactUs)
+            {
+                Android.Content.Intent myIntent = new Android.Content.Intent();
+                myIntent.SetClass(this, typeof(ContactUsActivity));
+                this.StartActivity(myIntent);
             }
 
-            if (item.ItemId == Resource.Id.contactUs_menuItem) {
-                Intent newIntent = new Intent();
-                newIntent.SetClass(this, typeof(ContactUsActivity));
-                StartActivity(newIntent);
+            if (item.ItemId == Resource.Id.menu_legal)
+            {
+                Android.Content.Intent myIntent = new Android.Content.Intent();
+                myIntent.SetClass(this, typeof(LegalActivity));
+                this.StartActivity(myIntent);
             }
+
+            // Each menu branch is checked separately and the base result is returned for every
+            // item, handled or not.
             return base.OnOptionsItemSelected(item);
+            
         }
+
     }
 }
