@@ -28,6 +28,7 @@ namespace DorroRen.eCommerce.DalreTra
         public override bool OnCreateOptionsMenu(Android.Views.IMenu menu)
         {
             this.MenuInflater.Inflate(Resource.Menu.Menu, menu);
+            menu.RemoveItem(Resource.Id.menu_support);
             menu.RemoveItem(Resource.Id.menu_legal);
             return true;
         }
@@ -48,7 +49,7 @@ namespace DorroRen.eCommerce.DalreTra
                 LockScreen.Locker<Widget.CustomLockScreen.CustomSettings>.Activate(this);
             }
 
-            if (item.ItemId == Resource.Id.menu_support || item.ItemId == Resource.Id.menu_contactUs)
+            if (item.ItemId == Resource.Id.menu_contactUs)
             {
                 Intent myIntent = new Intent();
                 myIntent.SetClass(this, typeof(ContactUsActivity));
