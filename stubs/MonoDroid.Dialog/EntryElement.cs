@@ -1,7 +1,6 @@
 // Stand-in for MonoDroid.Dialog's EntryElement: a captioned text field whose edits set Value and raise ValueChanged.
 using System;
 using Android.Content;
-using Android.Text;
 using Android.Views;
 using Android.Widget;
 
@@ -59,9 +58,6 @@ namespace MonoDroid.Dialog
 			}
 			entry.Text = value;
 			entry.Hint = Hint;
-			entry.SetLines (Lines);
-			if (Numeric)
-				entry.InputType = InputTypes.ClassNumber;
 			entry.TextChanged += (o, e) => {
 				this.value = entry.Text;
 				if (ValueChanged != null)
