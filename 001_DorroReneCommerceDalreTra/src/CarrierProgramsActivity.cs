@@ -117,7 +117,7 @@ namespace DorroRen.eCommerce.DalreTra
 
         public override bool OnCreateOptionsMenu(Android.Views.IMenu menu)
         {
-            this.MenuInflater.Inflate(Resource.Menu.Menu, menu);
+            this.MenuInflater.Inflate(Resource.Menu.menu, menu);
             // Support is removed from the shared menu because this screen is itself reached from
             // support-related navigation.
             menu.RemoveItem(Resource.Id.menu_support);

@@ -70,7 +70,7 @@ namespace DorroRen.eCommerce.DalreTra
 
         public override bool OnCreateOptionsMenu(Android.Views.IMenu menu)
         {
-            this.MenuInflater.Inflate(Resource.Menu.Menu, menu);
+            this.MenuInflater.Inflate(Resource.Menu.menu, menu);
 
             // Support is dropped from the menu since this is the support screen.
             menu.RemoveItem(Resource.Id.menu_support);

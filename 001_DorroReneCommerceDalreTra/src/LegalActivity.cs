@@ -27,7 +27,7 @@ namespace DorroRen.eCommerce.DalreTra
 
         public override bool OnCreateOptionsMenu(Android.Views.IMenu menu)
         {
-            this.MenuInflater.Inflate(Resource.Menu.Menu, menu);
+            this.MenuInflater.Inflate(Resource.Menu.menu, menu);
             menu.RemoveItem(Resource.Id.menu_support);
             menu.RemoveItem(Resource.Id.menu_legal);
             return true;

@@ -9,7 +9,7 @@ namespace MonoDroid.Dialog
 	public abstract class BoolElement : Element
 	{
 		bool value;
-		TextView field;
+		TextView label;
 
 		protected BoolElement (string caption, bool value) : base (caption)
 		{
@@ -28,8 +28,8 @@ namespace MonoDroid.Dialog
 				if (this.value == value)
 					return;
 				this.value = value;
-				if (field != null)
-					field.Text = Summary ();
+				if (label != null)
+					label.Text = Summary ();
 				if (ValueChanged != null)
 					ValueChanged (this, EventArgs.Empty);
 			}
@@ -44,7 +44,7 @@ namespace MonoDroid.Dialog
 		{
 			var row = new LinearLayout (context);
 			row.AddView (new TextView (context) { Text = Caption });
-			row.AddView (field = new TextView (context) { Text = Summary () });
+			row.AddView (label = new TextView (context) { Text = Summary () });
 			return row;
 		}
 

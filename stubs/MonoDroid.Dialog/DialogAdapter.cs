@@ -36,6 +36,11 @@ namespace MonoDroid.Dialog
 			return position;
 		}
 
+		public override bool IsEnabled (int position)
+		{
+			return !(Rows [position] is Section);
+		}
+
 		public override View GetView (int position, View convertView, ViewGroup parent)
 		{
 			return Rows [position].GetView (context, parent);

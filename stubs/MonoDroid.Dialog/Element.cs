@@ -52,7 +52,7 @@ namespace MonoDroid.Dialog
 
 		protected static T Find<T> (View view, string idName) where T : View
 		{
-			return view.FindViewById<T> (view.Context.Resources.GetIdentifier (idName, "id", view.Context.PackageName));
+			return view.FindViewById<T> (view.Context.Resources.IdOf ("@id/" + idName));
 		}
 
 		protected static void SetText (View view, string idName, string text)
