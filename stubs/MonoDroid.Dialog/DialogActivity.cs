@@ -8,12 +8,10 @@ namespace MonoDroid.Dialog
 	{
 		public RootElement Root { get; set; }
 
-		public DialogHelper Dialog { get; private set; }
-
 		protected override void OnCreate (Bundle savedInstanceState)
 		{
 			base.OnCreate (savedInstanceState);
-			Dialog = new DialogHelper (this, ListView, Root);
+			new DialogHelper (this, ListView, Root);
 		}
 	}
 }

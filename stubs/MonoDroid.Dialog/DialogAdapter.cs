@@ -51,13 +51,10 @@ namespace MonoDroid.Dialog
 	{
 		public DialogHelper (Context context, ListView dialogView, RootElement root)
 		{
-			Root = root;
 			DialogAdapter = new DialogAdapter (context, root);
 			dialogView.Adapter = DialogAdapter;
 			dialogView.ItemClick += (o, e) => ((Element)DialogAdapter.GetItem (e.Position)).Selected (e.View);
 		}
-
-		public RootElement Root { get; private set; }
 
 		public DialogAdapter DialogAdapter { get; private set; }
 	}

@@ -43,11 +43,6 @@ namespace MonoDroid.Dialog
 			if (Click != null)
 				Click (this, EventArgs.Empty);
 		}
-
-		public override string Summary ()
-		{
-			return Value;
-		}
 	}
 
 	public class ButtonElement : StringElement
