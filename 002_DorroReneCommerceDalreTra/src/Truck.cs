@@ -70,7 +70,7 @@ namespace DorroRen.eCommerce.DalreTra {
         {
             if (user.UnitOfMeasure == "1") //Metric == 1, US == 0
             {
-                return (int)(_weight * KiloConvertCONST);
+                return (int)(_weight / KiloConvertCONST);
             }
             else
             {
@@ -86,7 +86,7 @@ namespace DorroRen.eCommerce.DalreTra {
         {
             if (user.UnitOfMeasure == "1") //Metric == 1, US == 0
             {
-                _weight = (int)(weight / KiloConvertCONST);
+                _weight = (int)(weight * KiloConvertCONST);
             }
             else
             {
