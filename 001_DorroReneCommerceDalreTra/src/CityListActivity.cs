@@ -80,11 +80,15 @@ namespace DorroRen.eCommerce.DalreTra
                     break;
                 case "POST_TRUCK_ORIGIN":
 			        var truckBundle = new Bundle();
+			        truckBundle.PutString("COUNTRY", this.Country);
+			        truckBundle.PutString("STATE", this.State);
 			        truckBundle.PutString("ORIGIN_CITY", selectedCity);
 			        TabGroup.Instance.Navigate(typeof(TruckActivity), truckBundle);
                     break;
                 case "POST_TRUCK_DESTINATION":
 			        var truckBundle2 = new Bundle();
+			        truckBundle2.PutString("COUNTRY", this.Country);
+			        truckBundle2.PutString("STATE", this.State);
 			        truckBundle2.PutString("DESTINATION_CITY", selectedCity);
 			        TabGroup.Instance.Navigate(typeof(TruckActivity), truckBundle2);
                     break;
