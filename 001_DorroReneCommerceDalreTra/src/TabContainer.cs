@@ -47,6 +47,7 @@ namespace DorroRen.eCommerce.DalreTra
 		{
 			if (TabHost.TabWidget.ChildCount > 1)
 				return;
+			AddTab (TruckGroup.Tag, Resource.String.post_truck, new Intent (this, typeof (TruckGroup)));
 		}
 
 		void AddTab (string tag, int labelId, Intent intent)

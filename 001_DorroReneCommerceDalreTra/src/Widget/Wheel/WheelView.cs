@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.Database;
-using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
@@ -34,10 +33,6 @@ namespace DorroRen.eCommerce.DalreTra.Widget.Wheel
 				foreach (var listener in clickingListeners)
 					listener.OnItemClicked (this, currentItem);
 			};
-		}
-
-		protected WheelView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-		{
 		}
 
 		public bool Cyclic { get; set; }

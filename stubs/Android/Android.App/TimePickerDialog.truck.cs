@@ -1,0 +1,41 @@
+// Stand-in for Android's android.app.TimePickerDialog: shows a time of day; the Device sets it with
+// UpdateTime and OK reports it through TimeSet.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+
+namespace Android.App
+{
+	public partial class TimePickerDialog : AlertDialog
+	{
+		int hourOfDay;
+		int minute;
+
+		public TimePickerDialog (Context context, EventHandler<TimeSetEventArgs> callBack, int hourOfDay, int minute, bool is24HourView) : base (context)
+		{
+			UpdateTime (hourOfDay, minute);
+			Buttons [ButtonPositive] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>> (context.Resources.GetString (Android.Resource.String.Ok), (s, e) => callBack (this, new TimeSetEventArgs (this.hourOfDay, this.minute)));
+			Buttons [ButtonNegative] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>> (context.Resources.GetString (Android.Resource.String.Cancel), null);
+		}
+
+		public void UpdateTime (int hourOfDay, int minute)
+		{
+			this.hourOfDay = hourOfDay;
+			this.minute = minute;
+			SetMessage (string.Format ("{0:00}:{1:00}", hourOfDay, minute));
+		}
+
+		public partial class TimeSetEventArgs : EventArgs
+		{
+			public TimeSetEventArgs (int hourOfDay, int minute)
+			{
+				HourOfDay = hourOfDay;
+				Minute = minute;
+			}
+
+			public int HourOfDay { get; private set; }
+
+			public int Minute { get; private set; }
+		}
+	}
+}
