@@ -1,4 +1,9 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text;
+using Android.App;
 using DorroRen.eCommerce.DalreTra;
 using Xunit;
 
@@ -8,6 +13,95 @@ namespace DalreTra.Tests
 	{
 		static readonly User Metric = new User { UnitOfMeasure = "1" };
 		static readonly User US = new User { UnitOfMeasure = "0" };
+
+		/// <summary>
+		/// Signs in and opens the Post Truck tab with the truck read afresh, as on a new start.
+		/// </summary>
+		static string OpenPostTruck (AppHarness app)
+		{
+			typeof (Truck).GetField ("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue (null, null);
+			app.SignIn ();
+			return app.Do ("tap Post Truck");
+		}
+
+		static string PickCity (AppHarness app, string row, string country, string state, string city)
+		{
+			app.Do ("tap " + row);
+			app.Do ("tap " + country);
+			app.Do ("tap " + state);
+			return app.Do ("tap " + city);
+		}
+
+		static void Tap (AppHarness app, string id, int times)
+		{
+			for (int i = 0; i < times; i++)
+				app.Do ("tap " + id);
+		}
+
+		[Fact]
+		public void PostedTruckReachesTheServerWithItsWeightInPounds ()
+		{
+			using (var app = new AppHarness ()) {
+				app.Web.Server.Store.Account.Profile.UnitOfMeasure = "1";
+				OpenPostTruck (app);
+				PickCity (app, "ptOriginCity", "United States", "Texas", "Dallas");
+				PickCity (app, "ptDestinationCity", "United States", "Illinois", "Chicago");
+				app.Do ("tap ptAvailableDate");
+				Host.Run (() => ((DatePickerDialog) Host.TopDialog).UpdateDate (2026, 11, 24));
+				app.Do ("ok");
+				Host.Run (() => ((TimePickerDialog) Host.TopDialog).UpdateTime (14, 30));
+				app.Do ("ok");
+				app.Do ("tap Partial");
+				Tap (app, "truck_length_ones", 5);
+				Tap (app, "truck_weight_ten_thousands", 1);
+				app.Do ("tap ptTeamValue");
+				var screen = app.Do ("type ptContactValue 5555550100");
+				Assert.Contains ("58 ft", screen);
+				Assert.Contains ("10000 kg", screen);
+
+				Assert.Contains ("Your truck was posted.", app.Do ("tap ptSubmit"));
+				var truck = app.Web.Server.Store.Trucks.Single ();
+				Assert.Equal ("Dallas, TX, US", truck.EmptyAddress.ToString ());
+				Assert.Equal ("Dallas", truck.EmptyAddress.County);
+				Assert.Equal ("Chicago, IL, US", truck.DestinationAddress.ToString ());
+				Assert.Equal (new DateTime (2026, 12, 24, 14, 30, 0), truck.EmptyDateTime);
+				Assert.Equal ("V", truck.Equipment);
+				Assert.Equal (58, truck.Length);
+				Assert.Equal (22046, truck.GetWeight (US));
+				Assert.True (truck.Team);
+				Assert.Equal ("5555550100", truck.ContactPhoneNumber);
+				Assert.Equal ("C123", truck.CarrierCode);
+
+				app.Do ("ok");
+				Assert.Contains ("Chicago", OpenPostTruck (app));
+				Assert.Contains ("10000 kg", app.Do ("tap Post Truck"));
+			}
+		}
+
+		[Fact]
+		public void FullTruckTakesTheNearestStandardLength ()
+		{
+			using (var app = new AppHarness ()) {
+				Assert.Contains ("53 ft", OpenPostTruck (app));
+				Tap (app, "truck_length_ones", 7);
+				Assert.Contains ("53 ft", app.Do ("tap Full"));
+				Assert.Contains ("50 ft", app.Do ("tap Partial"));
+				Assert.Contains ("53 ft", app.Do ("tap Full"));
+			}
+		}
+
+		[Fact]
+		public void PostNeedsAnOriginAndShowsAFailure ()
+		{
+			using (var app = new AppHarness ()) {
+				OpenPostTruck (app);
+				Assert.Contains ("Please select an origin city.", app.Do ("tap ptSubmit"));
+				app.Do ("ok");
+				PickCity (app, "ptOriginCity", "Canada", "Ontario", "Toronto");
+				app.Web.Server.Dispose ();
+				Assert.Contains ("Your truck could not be posted.", app.Do ("tap ptSubmit"));
+			}
+		}
 
 		[Fact]
 		public void WeightIsKeptInPoundsAndShownInTheUsersUnit ()

@@ -29,7 +29,9 @@ namespace DorroRen.eCommerce.DalreTra.Widget.Wheel
 		public WheelView (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 			observer = new Observer { Wheel = this };
+			// A tap picks the item after the current one.
 			Click += (s, e) => {
+				Scroll (1);
 				foreach (var listener in clickingListeners)
 					listener.OnItemClicked (this, currentItem);
 			};
