@@ -17,9 +17,11 @@ namespace DalreTra.Tests
 		/// <summary>
 		/// Signs in and opens the Post Truck tab with the truck read afresh, as on a new start.
 		/// </summary>
-		static string OpenPostTruck (AppHarness app)
+		static string OpenPostTruck (AppHarness app, bool metric = false)
 		{
 			typeof (Truck).GetField ("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue (null, null);
+			if (metric)
+				app.Do ("tap Miles");
 			app.SignIn ();
 			return app.Do ("tap Post Truck");
 		}
@@ -42,8 +44,7 @@ namespace DalreTra.Tests
 		public void PostedTruckReachesTheServerWithItsWeightInPounds ()
 		{
 			using (var app = new AppHarness ()) {
-				app.Web.Server.Store.Account.Profile.UnitOfMeasure = "1";
-				OpenPostTruck (app);
+				OpenPostTruck (app, true);
 				PickCity (app, "ptOriginCity", "United States", "Texas", "Dallas");
 				PickCity (app, "ptDestinationCity", "United States", "Illinois", "Chicago");
 				app.Do ("tap ptAvailableDate");
