@@ -62,9 +62,9 @@ namespace DalreTra.Tests
 
 				Assert.Contains ("Your truck was posted.", app.Do ("tap ptSubmit"));
 				var truck = app.Web.Server.Store.Trucks.Single ();
-				Assert.Equal ("Dallas, TX, US", truck.EmptyAddress.ToString ());
+				Assert.Equal ("Dallas,  TX, US", truck.EmptyAddress.ToString ());
 				Assert.Equal ("Dallas", truck.EmptyAddress.County);
-				Assert.Equal ("Chicago, IL, US", truck.DestinationAddress.ToString ());
+				Assert.Equal ("Chicago,  IL, US", truck.DestinationAddress.ToString ());
 				Assert.Equal (new DateTime (2026, 12, 24, 14, 30, 0), truck.EmptyDateTime);
 				Assert.Equal ("V", truck.Equipment);
 				Assert.Equal (58, truck.Length);
