@@ -15,11 +15,16 @@ namespace DalreTra.Tests
 		static readonly User US = new User { UnitOfMeasure = "0" };
 
 		/// <summary>
-		/// Signs in and opens the Post Truck tab with the truck read afresh, as on a new start.
+		/// Forgets the truck in memory, as a new start of the app does.
 		/// </summary>
-		static string OpenPostTruck (AppHarness app, bool metric = false)
+		static void ForgetTruck ()
 		{
 			typeof (Truck).GetField ("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue (null, null);
+		}
+
+		static string OpenPostTruck (AppHarness app, bool metric = false)
+		{
+			ForgetTruck ();
 			if (metric)
 				app.Do ("tap Miles");
 			app.SignIn ();
@@ -73,9 +78,12 @@ namespace DalreTra.Tests
 				Assert.Equal ("5555550100", truck.ContactPhoneNumber);
 				Assert.Equal ("C123", truck.CarrierCode);
 
-				app.Do ("ok");
-				Assert.Contains ("Chicago", OpenPostTruck (app));
-				Assert.Contains ("10000 kg", app.Do ("tap Post Truck"));
+				Assert.True (File.Exists (Path.Combine (app.Web.Home, Truck.CacheFileName)));
+				ForgetTruck ();
+				app.Start ();
+				var kept = app.Do ("tap Post Truck");
+				Assert.Contains ("Chicago", kept);
+				Assert.Contains ("10000 kg", kept);
 			}
 		}
 
