@@ -78,7 +78,7 @@ namespace DalreTra.Tests
 				Assert.Equal ("5555550100", truck.ContactPhoneNumber);
 				Assert.Equal ("C123", truck.CarrierCode);
 
-				Assert.True (File.Exists (Path.Combine (app.Web.Home, Truck.CacheFileName)));
+				Assert.True (File.Exists (Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.Personal), Truck.CacheFileName)));
 				ForgetTruck ();
 				app.Start ();
 				var kept = app.Do ("tap Post Truck");
