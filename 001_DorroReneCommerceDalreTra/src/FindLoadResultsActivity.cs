@@ -67,8 +67,8 @@ namespace DorroRen.eCommerce.DalreTra
                 return;
             }
             
-            // An empty list shows a no-results row; a null list falls through to the adapter.
-            if (Model.Loads != null && Model.Loads.Count == 0)
+            // An empty or missing list shows a no-results row.
+            if (Model.Loads == null || Model.Loads.Count == 0)
             {
                 ListView.Adapter = new ArrayAdapter(TabContainer.Instance,
                                                          Resource.Layout.AvailableLoadListItem, new string[] { this.Resources.GetString(Resource.String.noResultsMessage) });
@@ -82,7 +82,7 @@ namespace DorroRen.eCommerce.DalreTra
                 var footer = this.LayoutInflater.Inflate(Resource.Layout.ListAvailableLoadFooter, null, false);
 
                 footer.FindViewById<TextView>(Resource.Id.tv_footer).Text =
-                    this.Resources.GetString(authorizationService.AuthenticatedUser.Value.UnitOfMeasure == "1" ? Resource.String.miles : Resource.String.kilometers);
+                    this.Resources.GetString(authorizationService.AuthenticatedUser.Value.UnitOfMeasure == "1" ? Resource.String.kilometers : Resource.String.miles);
 
                 ListView.AddHeaderView(footer, null, false);
 

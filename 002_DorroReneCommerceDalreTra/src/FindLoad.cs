@@ -154,7 +154,7 @@ namespace DorroRen.eCommerce.DalreTra
         }
 
 		/// <summary>
-		/// Unit "1" divides the radius by KiloConvertCONST. Any other unit keeps the value as
+		/// Unit "1" divides the radius by KMConvertCONST. Any other unit keeps the value as
 		/// given, with a zero imaginary part.
 		/// </summary>
 		public static Complex ConvertRadiusToComplex(int radius, String unitOfMeasure)
@@ -162,7 +162,7 @@ namespace DorroRen.eCommerce.DalreTra
 			Complex complexRadius = new Complex (radius, 0);
 			if (unitOfMeasure == "1") 
 			{
-				complexRadius = radius / KiloConvertCONST;
+				complexRadius = radius / KMConvertCONST;
 			}
 			
 			return complexRadius;
