@@ -3617,6 +3617,9 @@ namespace DorroRen.eCommerce.DalreTra
             // aapt resource value: 0x7f05014e
             public const int YesLabel = 2131034446;
 
+            // aapt resource value: 0x7f05014f
+            public const int any_equipment = 2131034447;
+
             static String() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
