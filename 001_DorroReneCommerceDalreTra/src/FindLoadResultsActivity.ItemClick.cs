@@ -7,7 +7,7 @@ namespace DorroRen.eCommerce.DalreTra
     {
         private void ListView_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            var adapter = ((HeaderViewListAdapter)ListView.Adapter).WrappedAdapter as FindLoadResultsAdapter;
+            var adapter = ListView.Adapter as FindLoadResultsAdapter;
             var position = e.Position - ListView.HeaderViewsCount;
 
             if (position == adapter.Count - 1 && adapter.MoreLoads)

@@ -3620,6 +3620,9 @@ namespace DorroRen.eCommerce.DalreTra
             // aapt resource value: 0x7f05014f
             public const int any_equipment = 2131034447;
 
+            // aapt resource value: 0x7f050150
+            public const int search = 2131034448;
+
             static String() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
