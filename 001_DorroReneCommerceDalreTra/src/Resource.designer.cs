@@ -3623,6 +3623,12 @@ namespace DorroRen.eCommerce.DalreTra
             // aapt resource value: 0x7f05014e
             public const int YesLabel = 2131034446;
 
+            // aapt resource value: 0x7f05014f
+            public const int any_equipment = 2131034447;
+
+            // aapt resource value: 0x7f050150
+            public const int search = 2131034448;
+
             static String() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
