@@ -36,7 +36,7 @@ namespace DorroRen.eCommerce.DalreTra {
         /// Static backing store: deserializing any result overwrites the list seen through every
         /// other instance.
         /// </summary>
-        public static List<Validation> _validationList { get; set; }
+        public static List<Validation> _validationList { get { return StopResult._validationList; } set { StopResult._validationList = value; } }
         [DataMember(Name = "validation_messages")]
         public List<Validation> ValidationList
         {
