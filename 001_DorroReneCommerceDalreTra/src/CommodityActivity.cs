@@ -119,6 +119,13 @@ namespace DorroRen.eCommerce.DalreTra
         {
             progressDialog.Dismiss();
 
+            if (CommodityNotFound)
+            {
+                this.SetContentView(Resource.Layout.EmptyCommodity);
+                ListView.Adapter = new ArrayAdapter(this, Resource.Layout.ContentList, new string[] { this.Resources.GetString(Resource.String.commoditySaveError) });                
+                return;
+            }
+
             // Values from the launching bundle overwrite the fetched model's load, stop, count and
             // editable state.
             var bundle = Intent.GetBundleExtra("bundle");
@@ -130,12 +137,7 @@ namespace DorroRen.eCommerce.DalreTra
             // and load, so edits land in the stop's list; no match leaves it null.
             Model.commodity = StopResult.CurrentStop.Commodities.Find(myCommod => myCommod.ItemNumber == Model.commodity.ItemNumber && myCommod.LoadNumber == StopResult.CurrentStop.LoadNumber);
             
-            if (CommodityNotFound)
-            {
-                this.SetContentView(Resource.Layout.EmptyCommodity);
-                ListView.Adapter = new ArrayAdapter(this, Resource.Layout.ContentList, new string[] { this.Resources.GetString(Resource.String.commoditySaveError) });                
-            }
-            else if (Model.commodity == null)
+            if (Model.commodity == null)
             {
                 this.SetContentView(Resource.Layout.SearchDetailsList);             
                 var errorSection = new Section(Resources.GetString(Resource.String.unavailableCommodity));

@@ -12,11 +12,8 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 
-using Com.Google.Android.Gms.Maps;
-
 using MonoDroid.Dialog;
 
-using DorroRen.eCommerce.DalreTra.Common;
 using DorroRen.eCommerce.DalreTra.Services;
 
 namespace DorroRen.eCommerce.DalreTra
@@ -307,6 +304,7 @@ namespace DorroRen.eCommerce.DalreTra
                         
                             // in case the driver empty was flipped back and forth without save
                             partialContextLoad.DriverEmpty = this.Model.Load.DriverEmpty; // do not remove
+                            updateHint = Resources.GetString(Resource.String.changes_made);
                             // Navigation back to the list happens only after a save with no
                             // validation messages.
                             TabGroup.Instance.Navigate(typeof(MyLoadsActivity), null);
