@@ -379,7 +379,7 @@ namespace DorroRen.eCommerce.DalreTra
         /// </summary>
         private void CheckValidationComplete() {
 
-            if (Model.commodity != null)
+            if (Model != null && Model.commodity != null)
             {
                 // Starting from true, each required missing field turns the result false and it
                 // can never turn back within one call.

@@ -246,6 +246,13 @@ namespace DorroRen.eCommerce.DalreTra
                             string strippedPhoneNbr = PhoneNumberUtils.StripSeparators(cellPhone.Value);
                             this.Model.Load.CarrierProNumber = proNumber.Value;
 
+                            // An empty entry leaves the previously stored DriverCellPhone
+                            // untouched rather than clearing it.
+                            if (!string.IsNullOrEmpty(strippedPhoneNbr))
+                            {                                
+                                this.Model.Load.DriverCellPhone = strippedPhoneNbr;
+                            }
+
                             // The missing-value check runs before the phone check. When required
                             // fields are missing, the user sees that message rather than the phone
                             // error.
@@ -264,13 +271,6 @@ namespace DorroRen.eCommerce.DalreTra
                             {
                                     updateHint = Resources.GetString(Resource.String.my_loads_phone_number_required);
                                     return;
-                            }
-
-                            // An empty entry leaves the previously stored DriverCellPhone
-                            // untouched rather than clearing it.
-                            if (!string.IsNullOrEmpty(strippedPhoneNbr))
-                            {                                
-                                this.Model.Load.DriverCellPhone = strippedPhoneNbr;
                             }
 
                             var response = this.userService.UpdateLoad(this.Model.Load);                                                               
