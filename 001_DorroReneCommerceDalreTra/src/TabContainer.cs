@@ -47,6 +47,7 @@ namespace DorroRen.eCommerce.DalreTra
 		{
 			if (TabHost.TabWidget.ChildCount > 1)
 				return;
+			AddTab (MyLoadsGroup.Tag, Resource.String.my_loads, new Intent (this, typeof (MyLoadsGroup)));
 			AddTab (TruckGroup.Tag, Resource.String.post_truck, new Intent (this, typeof (TruckGroup)));
 		}
 
