@@ -47,6 +47,7 @@ namespace DalreTra.Tests
             using (var app = MyLoads ()) {
                 Assert.Contains ("#3 1002  Houston, TX To Tulsa, OK", app.Phone.Screen ());
                 app.Do ("tap 1002");
+                app.Do ("tap Driver Status");
                 Type (app, 0, "Dana");
                 Type (app, 1, "Reyes");
                 Type (app, 3, "TR-9");
@@ -60,6 +61,7 @@ namespace DalreTra.Tests
                 Assert.Contains ("The load was updated.", screen);
                 var load = app.Web.Server.Store.Account.Loads.Single (l => l.Load.LoadNumber == 1002).Load;
                 Assert.Equal (new[] { "Dana", "Reyes", "TR-9", "2145550199", "PRO-7" }, new[] { load.Driver1FirstName, load.Driver1LastName, load.TrailerNumber, load.DriverCellPhone, load.CarrierProNumber });
+                Assert.True (load.DriverEmpty);
             }
         }
 
