@@ -103,7 +103,7 @@ namespace DalreTra.Tests
 					bundle.PutString ("BranchName", "Dallas");
 					bundle.PutString ("PhoneNumber", "214-555-0100");
 					bundle.PutString ("EmailAddress", "sam@broker.example");
-					TabGroup.Instance.Navigate (typeof (TabContainer).Assembly.GetType ("DorroRen.eCommerce.DalreTra.CHRContactActivity"), bundle);
+					TabGroup.Instance.Navigate (typeof (CHRContactActivity), bundle);
 				});
 				Host.WaitIdle ();
 				Assert.Contains ("#1 Sam Ortiz | Dallas | 214-555-0100 | sam@broker.example | Phone | Email", app.Phone.Screen ());
