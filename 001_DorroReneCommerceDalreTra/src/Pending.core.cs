@@ -1,49 +1,5 @@
 // Placeholders (core branch) for types other helpers are writing; each block drops out as soon as
 // the real one is in the tree (see the NO_* constants in DalreTra.csproj). Not the app's code.
-#if NO_LOCK
-namespace LockScreen
-{
-	public class DefaultSettings
-	{
-	}
-
-	public class Locker<T>
-	{
-		public static void Activate (Android.Content.Context context)
-		{
-		}
-	}
-}
-
-namespace Android.Graphics
-{
-	public class Path
-	{
-	}
-}
-
-namespace Android.Graphics.Drawables
-{
-	public class Drawable
-	{
-	}
-}
-
-namespace Android.Provider
-{
-	public class Settings
-	{
-	}
-}
-#endif
-#if NO_CUSTOMLOCK
-namespace DorroRen.eCommerce.DalreTra.Widget.CustomLockScreen
-{
-	public class CustomSettings : LockScreen.DefaultSettings
-	{
-	}
-}
-#endif
 #if NO_DIALOG
 namespace DorroRen.eCommerce.DalreTra
 {
