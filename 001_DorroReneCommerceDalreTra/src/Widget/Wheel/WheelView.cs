@@ -22,10 +22,6 @@ namespace DorroRen.eCommerce.DalreTra.Widget.Wheel
 		readonly List<IOnWheelClickedListener> clickingListeners = new List<IOnWheelClickedListener> ();
 		readonly Observer observer;
 
-		public WheelView (Context context) : this (context, null)
-		{
-		}
-
 		public WheelView (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 			observer = new Observer { Wheel = this };
@@ -81,11 +77,8 @@ namespace DorroRen.eCommerce.DalreTra.Widget.Wheel
 		}
 
 		public void AddChangingListener (IOnWheelChangedListener listener) { changingListeners.Add (listener); }
-		public void RemoveChangingListener (IOnWheelChangedListener listener) { changingListeners.Remove (listener); }
 		public void AddScrollingListener (IOnWheelScrollListener listener) { scrollingListeners.Add (listener); }
-		public void RemoveScrollingListener (IOnWheelScrollListener listener) { scrollingListeners.Remove (listener); }
 		public void AddClickingListener (IOnWheelClickedListener listener) { clickingListeners.Add (listener); }
-		public void RemoveClickingListener (IOnWheelClickedListener listener) { clickingListeners.Remove (listener); }
 
 		void ShowItem ()
 		{
