@@ -12,11 +12,8 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 
-using Com.Google.Android.Gms.Maps;
-
 using MonoDroid.Dialog;
 
-using DorroRen.eCommerce.DalreTra.Common;
 using DorroRen.eCommerce.DalreTra.Services;
 
 namespace DorroRen.eCommerce.DalreTra
@@ -249,6 +246,13 @@ namespace DorroRen.eCommerce.DalreTra
                             string strippedPhoneNbr = PhoneNumberUtils.StripSeparators(cellPhone.Value);
                             this.Model.Load.CarrierProNumber = proNumber.Value;
 
+                            // An empty entry leaves the previously stored DriverCellPhone
+                            // untouched rather than clearing it.
+                            if (!string.IsNullOrEmpty(strippedPhoneNbr))
+                            {                                
+                                this.Model.Load.DriverCellPhone = strippedPhoneNbr;
+                            }
+
                             // The missing-value check runs before the phone check. When required
                             // fields are missing, the user sees that message rather than the phone
                             // error.
@@ -267,13 +271,6 @@ namespace DorroRen.eCommerce.DalreTra
                             {
                                     updateHint = Resources.GetString(Resource.String.my_loads_phone_number_required);
                                     return;
-                            }
-
-                            // An empty entry leaves the previously stored DriverCellPhone
-                            // untouched rather than clearing it.
-                            if (!string.IsNullOrEmpty(strippedPhoneNbr))
-                            {                                
-                                this.Model.Load.DriverCellPhone = strippedPhoneNbr;
                             }
 
                             var response = this.userService.UpdateLoad(this.Model.Load);                                                               
@@ -307,6 +304,7 @@ namespace DorroRen.eCommerce.DalreTra
                         
                             // in case the driver empty was flipped back and forth without save
                             partialContextLoad.DriverEmpty = this.Model.Load.DriverEmpty; // do not remove
+                            updateHint = Resources.GetString(Resource.String.changes_made);
                             // Navigation back to the list happens only after a save with no
                             // validation messages.
                             TabGroup.Instance.Navigate(typeof(MyLoadsActivity), null);
