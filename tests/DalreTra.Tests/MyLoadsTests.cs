@@ -76,6 +76,7 @@ namespace DalreTra.Tests
                 screen = app.Do ("tap #1");
                 Assert.Contains ("BOL | BOL-1001", screen);
                 Assert.DoesNotContain ("Update", screen);
+                Assert.Contains ("Pallets | 20", app.Do ("tap Commodities"));
             }
         }
 
