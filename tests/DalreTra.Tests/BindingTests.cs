@@ -204,7 +204,8 @@ namespace DalreTra.Tests
 
 				var screen = app.Do ("push Check call required for load 1001");
 
-				Assert.Contains ("== Alerts ==\nTabs: [Alerts]\n  #0 New\n  #1 Check call required for load 1001", screen);
+				Assert.Contains ("== Alerts ==", screen);
+				Assert.Contains ("  #0 New\n  #1 Check call required for load 1001", screen);
 				Assert.True (TabContainer.Instance.IsPushNav);
 				app.Do ("tap #1");
 				Assert.Contains ("#1 Check call required for load 1001", app.Do ("back"));

@@ -21,6 +21,8 @@ namespace DalreTra.Tests
 		/// <summary>Starts the app (again), as when the user opens it.</summary>
 		public string Start ()
 		{
+			// A new process has no device location yet.
+			User.CurrentCountry = User.CurrentState = User.CurrentCity = null;
 			Phone = new Phone (typeof (TabContainer).Assembly);
 			return Phone.Screen ();
 		}
