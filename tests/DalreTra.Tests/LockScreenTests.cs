@@ -111,5 +111,14 @@ namespace DalreTra.Tests
 			Assert.Contains ("Tabs: [Alerts]", screen);
 			Assert.Contains ("#1 Check call required for load 1001", screen);
 		}
+
+		[Fact]
+		public void SettingsOpensOnlyBehindThePin ()
+		{
+			app.SignIn ();
+			Assert.Contains (Lock, app.Do ("menu Settings"));
+			Assert.Contains (Lock, Type ("9999"));
+			Assert.Contains ("== Settings ==", Type ("1234"));
+		}
 	}
 }
