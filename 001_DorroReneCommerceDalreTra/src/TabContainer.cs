@@ -47,6 +47,7 @@ namespace DorroRen.eCommerce.DalreTra
 		{
 			if (TabHost.TabWidget.ChildCount > 1)
 				return;
+			AddTab (FindLoadGroup.Tag, Resource.String.find_loads, new Intent (this, typeof (FindLoadGroup)));
 			AddTab (TruckGroup.Tag, Resource.String.post_truck, new Intent (this, typeof (TruckGroup)));
 		}
 

@@ -1,10 +1,102 @@
+using System.Linq;
+using System.Text.RegularExpressions;
 using DorroRen.eCommerce.DalreTra;
+using DorroRen.eCommerce.DalreTra.Services;
 using Xunit;
 
 namespace DalreTra.Tests
 {
 	public class FindLoadTests
 	{
+		static string Search (AppHarness app, string country, string state, string city)
+		{
+			app.Do ("tap Find Loads");
+			app.Do ("tap Origin");
+			app.Do ("tap Origin City");
+			app.Do ("tap " + country);
+			app.Do ("tap " + state);
+			app.Do ("tap " + city);
+			return app.Do ("tap Search");
+		}
+
+		static int LoadRows (string screen)
+		{
+			return Regex.Matches (screen, @"#\d+ .*Equipment: ").Count;
+		}
+
+		[Fact]
+		public void SearchFromACityPagesThroughTheLoadsAndOpensOneWithItsDriverWork ()
+		{
+			using (var app = new AppHarness ()) {
+				var near = app.Web.Server.Store.Market.Loads.Count (l => l.Stops [0].Address.City == "Dallas");
+				app.SignIn ();
+				var screen = Search (app, "United States", "Texas", "Dallas");
+				Assert.Contains ("#0 - Miles", screen);
+				Assert.Equal (10, LoadRows (screen));
+				Assert.Contains ("#11 Loading more loads…", screen);
+
+				screen = app.Do ("tap Loading more loads…");
+				Assert.Equal (near, LoadRows (screen));
+				Assert.DoesNotContain ("Loading more loads…", screen);
+
+				screen = app.Do ("tap #1");
+				var number = int.Parse (Regex.Match (screen, @"Load #(\d+)").Groups [1].Value);
+				var load = app.Web.Server.Store.Market.Loads.Single (l => l.LoadNumber == number);
+				Assert.Contains (load.Contact.FirstName + " " + load.Contact.LastName, screen);
+				Assert.Contains ("Total Miles | " + load.Miles, screen);
+				Assert.Contains ("Total Weight | " + load.Weight, screen);
+
+				screen = app.Do ("tap Pick Up");
+				Assert.Contains (load.Stops [0].DriverWork ?? "No driver work for this stop.", screen);
+			}
+		}
+
+		[Fact]
+		public void SearchWithNoMatchShowsTheNoResultsRow ()
+		{
+			using (var app = new AppHarness ()) {
+				app.SignIn ();
+				var screen = Search (app, "Canada", "Ontario", "Toronto");
+				Assert.Contains ("#0 No loads found.", screen);
+				Assert.DoesNotContain ("#1", screen);
+			}
+		}
+
+		[Fact]
+		public void MetricUserSearchesKilometresAndSeesThemInTheHeader ()
+		{
+			using (var app = new AppHarness ()) {
+				app.Do ("tap Miles");
+				app.SignIn ();
+				var screen = Search (app, "United States", "Texas", "Dallas");
+				Assert.Contains ("#0 - Kilometers", screen);
+			}
+		}
+
+		[Fact]
+		public void ResultWithoutALoadListShowsTheNoResultsRow ()
+		{
+			using (var app = new AppHarness ()) {
+				app.SignIn ();
+				DalreTraApplication.Service [typeof (ILoadService)] = new NoLoadList ();
+				Search (app, "United States", "Texas", "Dallas");
+				Assert.Contains ("#0 No loads found.", app.Phone.Screen ());
+			}
+		}
+
+		class NoLoadList : ServiceBase, ILoadService
+		{
+			public ServiceResponse<FindLoadResult> GetLoads (FindLoad searchCriteria)
+			{
+				return new ServiceResponse<FindLoadResult> { Value = new FindLoadResult () };
+			}
+
+			public ServiceResponse<AvailableLoad> GetLoad (int loadId)
+			{
+				return null;
+			}
+		}
+
 		[Fact]
 		public void QueryFollowsTheSearchMode ()
 		{
