@@ -40,6 +40,12 @@ namespace DorroRen.eCommerce.DalreTra
 			AddTab (AlertGroup.Tag, Resource.String.alerts, alerts);
 		}
 
+		protected override void OnResume ()
+		{
+			base.OnResume ();
+			StartService (AndroidServices.ActiveTrackingReceiver.ServiceIntent (this, "/OnResume"));
+		}
+
 		/// <summary>
 		/// Adds the other tabs once; the Alerts screen calls it each time it is built.
 		/// </summary>

@@ -198,6 +198,10 @@ namespace DalreTra.Device
 				return Tap (top, arg);
 			case "push":
 				return Push (arg);
+			case "alarm":
+				return Alarm ();
+			case "location":
+				return Location (arg);
 			default:
 				return "!! unknown command " + verb;
 			}

@@ -8,6 +8,7 @@ namespace DalreTra.Device
 		static void Main ()
 		{
 			var phone = new Phone (typeof (DorroRen.eCommerce.DalreTra.TabContainer).Assembly);
+			Android.App.Host.Application.SendBroadcast (new Android.Content.Intent (Android.Content.Intent.ActionBootCompleted));
 			Console.WriteLine (phone.Screen ());
 			Console.WriteLine ("Commands: tap <text|#row>, type <id> <text>, back, menu [item], ok, cancel, quit");
 			while (true) {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using Android.App;
 using Android.Content;
 using Android.Gms.Location;
@@ -27,12 +28,14 @@ namespace DalreTra.Tests
 			app.SignIn ();
 			AlarmManager.Instance.Alarms.Clear ();
 			LocationClient.Geofences.Clear ();
+			CacheService.DeleteCacheFile<GeofenceSummary> ();
 			LocationClient.MoveTo (39.80, -89.66);
 			load = app.Web.Server.Store.Booked (1001).Load;
 		}
 
 		public void Dispose ()
 		{
+			typeof (LocationClient).GetField ("location", BindingFlags.NonPublic | BindingFlags.Static).SetValue (null, null);
 			app.Dispose ();
 		}
 
@@ -100,6 +103,14 @@ namespace DalreTra.Tests
 
 			Broadcast (Intent.ActionShutdown);
 			Assert.Empty (AlarmManager.Instance.Alarms);
+		}
+
+		[Fact]
+		public void ResumingTheAppStartsTheTracker ()
+		{
+			app.Start ();
+			Assert.Single (AlarmManager.Instance.Alarms);
+			Assert.Equal ("Springfield", Assert.Single (CheckCalls).City);
 		}
 
 		[Fact]
