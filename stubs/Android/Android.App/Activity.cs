@@ -76,7 +76,13 @@ namespace Android.App
 
 		internal void MoveTo (State target)
 		{
-			while (state < target && state != State.Destroyed) {
+			// Destroying goes down through pause and stop; a finishing activity never comes up again.
+			if (target == State.Destroyed) {
+				if (state != State.Initial)
+					MoveTo (State.Initial);
+				return;
+			}
+			while (state < target && !IsFinishing) {
 				state++;
 				if (state == State.Created)
 					OnCreate (null);
@@ -84,10 +90,8 @@ namespace Android.App
 					if (stopped)
 						OnRestart ();
 					OnStart ();
-				} else if (state == State.Resumed)
+				} else
 					OnResume ();
-				else
-					OnDestroy ();
 			}
 			while (state > target && state != State.Destroyed) {
 				if (state == State.Resumed)
