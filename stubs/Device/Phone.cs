@@ -198,6 +198,8 @@ namespace DalreTra.Device
 				return Tap (top, arg);
 			case "push":
 				return Push (arg);
+			case "set":
+				return Set (top, arg);
 			default:
 				return "!! unknown command " + verb;
 			}

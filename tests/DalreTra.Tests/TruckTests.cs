@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using Android.App;
 using DorroRen.eCommerce.DalreTra;
 using Xunit;
 
@@ -53,10 +52,11 @@ namespace DalreTra.Tests
 				PickCity (app, "ptOriginCity", "United States", "Texas", "Dallas");
 				PickCity (app, "ptDestinationCity", "United States", "Illinois", "Chicago");
 				app.Do ("tap ptAvailableDate");
-				Host.Run (() => ((DatePickerDialog) Host.TopDialog).UpdateDate (2026, 11, 24));
+				app.Do ("set 2026-12-24");
 				app.Do ("ok");
-				Host.Run (() => ((TimePickerDialog) Host.TopDialog).UpdateTime (14, 30));
+				app.Do ("set 14:30");
 				app.Do ("ok");
+				app.Do ("set ptEquipment Reefer");
 				app.Do ("tap Partial");
 				Tap (app, "truck_length_ones", 5);
 				Tap (app, "truck_weight_ten_thousands", 1);
@@ -71,7 +71,7 @@ namespace DalreTra.Tests
 				Assert.Equal ("Dallas", truck.EmptyAddress.County);
 				Assert.Equal ("Chicago,  IL, US", truck.DestinationAddress.ToString ());
 				Assert.Equal (new DateTime (2026, 12, 24, 14, 30, 0), truck.EmptyDateTime);
-				Assert.Equal ("V", truck.Equipment);
+				Assert.Equal ("R", truck.Equipment);
 				Assert.Equal (58, truck.Length);
 				Assert.Equal (22046, truck.GetWeight (US));
 				Assert.True (truck.Team);
@@ -84,6 +84,7 @@ namespace DalreTra.Tests
 				var kept = app.Do ("tap Post Truck");
 				Assert.Contains ("Chicago", kept);
 				Assert.Contains ("10000 kg", kept);
+				Assert.Contains ("Reefer", kept);
 			}
 		}
 
