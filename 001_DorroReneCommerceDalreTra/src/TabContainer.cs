@@ -40,6 +40,12 @@ namespace DorroRen.eCommerce.DalreTra
 			AddTab (AlertGroup.Tag, Resource.String.alerts, alerts);
 		}
 
+		protected override void OnResume ()
+		{
+			base.OnResume ();
+			StartService (AndroidServices.ActiveTrackingReceiver.ServiceIntent (this, "/OnResume"));
+		}
+
 		/// <summary>
 		/// Adds the other tabs once; the Alerts screen calls it each time it is built.
 		/// </summary>
@@ -47,6 +53,7 @@ namespace DorroRen.eCommerce.DalreTra
 		{
 			if (TabHost.TabWidget.ChildCount > 1)
 				return;
+			AddTab (FindLoadGroup.Tag, Resource.String.find_loads, new Intent (this, typeof (FindLoadGroup)));
 			AddTab (MyLoadsGroup.Tag, Resource.String.my_loads, new Intent (this, typeof (MyLoadsGroup)));
 			AddTab (TruckGroup.Tag, Resource.String.post_truck, new Intent (this, typeof (TruckGroup)));
 		}

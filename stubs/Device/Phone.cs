@@ -198,6 +198,12 @@ namespace DalreTra.Device
 				return Tap (top, arg);
 			case "push":
 				return Push (arg);
+			case "alarm":
+				return Alarm ();
+			case "location":
+				return Location (arg);
+			case "set":
+				return Set (top, arg);
 			default:
 				return "!! unknown command " + verb;
 			}
