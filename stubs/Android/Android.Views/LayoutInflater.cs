@@ -87,6 +87,9 @@ namespace Android.Views
 			var id = (string) e.Attribute (android + "id");
 			if (id != null)
 				view.Id = res.IdOf (id);
+			var tag = (string) e.Attribute (android + "tag");
+			if (tag != null)
+				view.Tag = new Java.Lang.String (tag);
 			var visibility = (string) e.Attribute (android + "visibility");
 			if (visibility != null)
 				view.Visibility = visibility == "gone" ? ViewStates.Gone : visibility == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
