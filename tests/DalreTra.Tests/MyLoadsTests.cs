@@ -66,6 +66,33 @@ namespace DalreTra.Tests
         }
 
         [Fact]
+        public void DriverEntersCommodityActualsPagesAndSavesTheStop ()
+        {
+            using (var app = MyLoads ()) {
+                app.Do ("tap #4");
+                Type (app, 0, "BOL-9");
+                Type (app, 1, "SEAL-9");
+                Assert.Contains ("Actual weight is required.", app.Do ("tap Update Pick"));
+                app.Do ("ok");
+                Assert.Contains ("1 of 2", app.Do ("tap Commodities"));
+                Assert.False (StopResult.CurrentStop.Commodities [0].isCompleted);
+                Type (app, 1, "41000");
+                Assert.True (StopResult.CurrentStop.Commodities [0].isCompleted);
+                Assert.Contains ("Please enter a whole number from 0 to 2147483647.", Type (app, 2, "-5"));
+                Assert.DoesNotContain ("-5", app.Do ("ok"));
+                var screen = app.Do ("tap imgArrRight");
+                Assert.Contains ("2 of 2", screen);
+                Assert.Contains ("Fasteners", screen);
+                Type (app, 1, "900");
+                app.Do ("back");
+                Assert.Contains ("The stop was updated.", app.Do ("tap Update Pick"));
+                var stop = app.Web.Server.Store.Account.Loads.Single (l => l.Load.LoadNumber == 1002);
+                Assert.Equal ("BOL-9", stop.Load.Stops [0].BOL);
+                Assert.Equal (new int? [] { 41000, 900 }, stop.Stops [0].Commodities.Select (c => c.ActualWeight));
+            }
+        }
+
+        [Fact]
         public void ALoadMarkedEmptyAndADepartedStopAreReadOnly ()
         {
             using (var app = MyLoads ()) {
