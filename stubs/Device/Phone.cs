@@ -181,6 +181,8 @@ namespace DalreTra.Device
 				activity.OnOptionsItemSelected (item);
 				return null;
 			case "type":
+				if (arg.StartsWith ("#"))
+					return TypeInRow (top, arg);
 				var words = arg.Split (new [] { ' ' }, 2);
 				var edit = Shown (top.Window.DecorView).OfType<EditText> ().FirstOrDefault (e => IdName (e) == words [0]);
 				if (edit == null)

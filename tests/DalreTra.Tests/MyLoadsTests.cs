@@ -1,11 +1,7 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Text;
-using Android.App;
-using Android.Views;
-using Android.Widget;
 using DorroRen.eCommerce.DalreTra;
 using Xunit;
 
@@ -13,26 +9,6 @@ namespace DalreTra.Tests
 {
     public class MyLoadsTests
     {
-        static IEnumerable<View> Shown (View v)
-        {
-            if (v.Visibility != ViewStates.Visible)
-                yield break;
-            yield return v;
-            var group = v as ViewGroup;
-            var children = v is ListView ? ((ListView) v).Rows : group != null ? Enumerable.Range (0, group.ChildCount).Select (group.GetChildAt) : Enumerable.Empty<View> ();
-            foreach (var child in children.ToList ())
-                foreach (var shown in Shown (child))
-                    yield return shown;
-        }
-
-        // Types into the n-th text field on the screen: the dialog screens' fields have no id.
-        static string Type (AppHarness app, int field, string text)
-        {
-            Host.Run (() => Shown (Host.Top.Window.DecorView).OfType<EditText> ().ElementAt (field).Text = text);
-            Host.WaitIdle ();
-            return app.Phone.Screen ();
-        }
-
         static AppHarness MyLoads ()
         {
             var app = new AppHarness ();
@@ -48,14 +24,14 @@ namespace DalreTra.Tests
                 Assert.Contains ("#3 1002  Houston, TX To Tulsa, OK", app.Phone.Screen ());
                 app.Do ("tap 1002");
                 app.Do ("tap Driver Status");
-                Type (app, 0, "Dana");
-                Type (app, 1, "Reyes");
-                Type (app, 3, "TR-9");
-                Type (app, 4, "555-12");
-                Type (app, 5, "PRO-7");
+                app.Do ("type #2 Dana");
+                app.Do ("type #3 Reyes");
+                app.Do ("type #5 TR-9");
+                app.Do ("type #6 555-12");
+                app.Do ("type #7 PRO-7");
                 Assert.Contains ("Please enter a 10-digit cell phone number.", app.Do ("tap Update"));
                 app.Do ("ok");
-                Type (app, 4, "(214) 555-0199");
+                app.Do ("type #6 (214) 555-0199");
                 var screen = app.Do ("tap Update");
                 Assert.Contains ("== My Loads ==", screen);
                 Assert.Contains ("The load was updated.", screen);
@@ -70,20 +46,20 @@ namespace DalreTra.Tests
         {
             using (var app = MyLoads ()) {
                 app.Do ("tap #4");
-                Type (app, 0, "BOL-9");
-                Type (app, 1, "SEAL-9");
+                app.Do ("type #5 BOL-9");
+                app.Do ("type #6 SEAL-9");
                 Assert.Contains ("Actual weight is required.", app.Do ("tap Update Pick"));
                 app.Do ("ok");
                 Assert.Contains ("1 of 2", app.Do ("tap Commodities"));
                 Assert.False (StopResult.CurrentStop.Commodities [0].isCompleted);
-                Type (app, 1, "41000");
+                app.Do ("type #2 41000");
                 Assert.True (StopResult.CurrentStop.Commodities [0].isCompleted);
-                Assert.Contains ("Please enter a whole number from 0 to 2147483647.", Type (app, 2, "-5"));
+                Assert.Contains ("Please enter a whole number from 0 to 2147483647.", app.Do ("type #3 -5"));
                 Assert.DoesNotContain ("-5", app.Do ("ok"));
                 var screen = app.Do ("tap imgArrRight");
                 Assert.Contains ("2 of 2", screen);
                 Assert.Contains ("Fasteners", screen);
-                Type (app, 1, "900");
+                app.Do ("type #2 900");
                 app.Do ("back");
                 Assert.Contains ("The stop was updated.", app.Do ("tap Update Pick"));
                 var stop = app.Web.Server.Store.Account.Loads.Single (l => l.Load.LoadNumber == 1002);
