@@ -207,6 +207,13 @@ namespace DalreTra.Device
 			}
 		}
 
+		static View Clickable (View v)
+		{
+			while (v != null && !v.Clickable)
+				v = v.Parent as View;
+			return v;
+		}
+
 		static string Tap (Activity top, string arg)
 		{
 			var shown = Shown (top.Window.DecorView).ToList ();
@@ -218,7 +225,7 @@ namespace DalreTra.Device
 					return "!! no row " + arg;
 				return list.ClickRow (row) ? null : "!! row " + arg + " is not clickable";
 			}
-			var view = shown.FirstOrDefault (v => v.Clickable && v is TextView && string.Equals (((TextView) v).Text, arg, StringComparison.OrdinalIgnoreCase))
+			var view = shown.OfType<TextView> ().Where (v => string.Equals (v.Text, arg, StringComparison.OrdinalIgnoreCase)).OrderBy (v => v is Button ? 0 : 1).Select (Clickable).FirstOrDefault (v => v != null)
 				?? shown.FirstOrDefault (v => v.Clickable && IdName (v) == arg);
 			if (view != null) {
 				view.PerformClick ();
