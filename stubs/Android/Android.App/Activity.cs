@@ -1,7 +1,9 @@
 // Stand-in for Android's android.app.Activity: its lifecycle driven by the Host, its window and
 // content view, options menu, title and the activities it starts.
 using System;
+using System.IO;
 using System.Reflection;
+using System.Xml.Linq;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -71,7 +73,7 @@ namespace Android.App
 			Caller = caller;
 			RequestCode = requestCode;
 			var a = GetType ().GetCustomAttribute<ActivityAttribute> ();
-			Title = a != null && a.Label != null ? Resources.Resolve (a.Label) : GetType ().Name;
+			Title = Resources.Resolve (a != null && a.Label != null ? a.Label : (string) XDocument.Load (Path.Combine (Path.GetDirectoryName (Android.Content.Res.Resources.Root.TrimEnd ('/')), "AndroidManifest.xml")).Root.Element ("application").Attribute (XNamespace.Get ("http://schemas.android.com/apk/res/android") + "label"));
 		}
 
 		internal void MoveTo (State target)
