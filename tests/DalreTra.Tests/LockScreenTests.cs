@@ -13,6 +13,7 @@ namespace DalreTra.Tests
 {
 	public class LockScreenTests : IDisposable
 	{
+		[Activity (Label = "Protected")]
 		public class Protected : PasscodeProtectedActivity<ProtectedSettings>
 		{
 		}
