@@ -147,6 +147,7 @@ namespace DorroRen.eCommerce.DalreTra
 					this.titles.Pop();
 					count++;
 				}
+				this.titles.Pop();
 
                 // Refresh is set on each resume, so the first navigation after resuming fades in;
                 // later back-navigation slides.

@@ -52,6 +52,17 @@ namespace DalreTra.Tests
 		}
 
 		[Fact]
+		public void BackAfterAPickerReturnsShowsTheTitleOfTheScreenBelow ()
+		{
+			using (var app = new AppHarness ()) {
+				app.SignIn ();
+				foreach (var step in new [] { "tap #1", "tap #1", "tap United States", "tap Texas", "tap Dallas" })
+					app.Phone.Do (step);
+				Assert.Contains ("== Alerts ==", app.Phone.Do ("back"));
+			}
+		}
+
+		[Fact]
 		public void PinSessionTimesOutAppTimeSecondsAfterTheLastAction ()
 		{
 			DalreTraApplication.LAST_ACTION_TIME = DateTime.Now.AddSeconds (-App.TIME - 1);
