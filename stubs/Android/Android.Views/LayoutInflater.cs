@@ -1,6 +1,6 @@
 // Stand-in for Android's android.view.LayoutInflater: builds the stand-in views from a layout XML
 // resource. Element names are Android.Widget/Android.Views classes, or full .NET names of custom
-// views; id, text, hint and visibility attributes are applied.
+// views; id, tag, text, hint and visibility attributes are applied.
 using System;
 using System.Linq;
 using System.Xml.Linq;
@@ -87,6 +87,9 @@ namespace Android.Views
 			var id = (string) e.Attribute (android + "id");
 			if (id != null)
 				view.Id = res.IdOf (id);
+			var tag = (string) e.Attribute (android + "tag");
+			if (tag != null)
+				view.Tag = tag;
 			var visibility = (string) e.Attribute (android + "visibility");
 			if (visibility != null)
 				view.Visibility = visibility == "gone" ? ViewStates.Gone : visibility == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
