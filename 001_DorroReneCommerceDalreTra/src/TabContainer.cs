@@ -54,6 +54,7 @@ namespace DorroRen.eCommerce.DalreTra
 			if (TabHost.TabWidget.ChildCount > 1)
 				return;
 			AddTab (FindLoadGroup.Tag, Resource.String.find_loads, new Intent (this, typeof (FindLoadGroup)));
+			AddTab (MyLoadsGroup.Tag, Resource.String.my_loads, new Intent (this, typeof (MyLoadsGroup)));
 			AddTab (TruckGroup.Tag, Resource.String.post_truck, new Intent (this, typeof (TruckGroup)));
 		}
 

@@ -202,6 +202,8 @@ namespace DalreTra.Device
 				return Alarm ();
 			case "location":
 				return Location (arg);
+			case "set":
+				return Set (top, arg);
 			default:
 				return "!! unknown command " + verb;
 			}
