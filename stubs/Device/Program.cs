@@ -10,7 +10,7 @@ namespace DalreTra.Device
 			var phone = new Phone (typeof (DorroRen.eCommerce.DalreTra.TabContainer).Assembly);
 			Android.App.Host.Application.SendBroadcast (new Android.Content.Intent (Android.Content.Intent.ActionBootCompleted));
 			Console.WriteLine (phone.Screen ());
-			Console.WriteLine ("Commands: tap <text|#row>, type <id> <text>, back, menu [item], ok, cancel, push <alert>, alarm, location <lat>,<lon>, set <yyyy-mm-dd|hh:mm|id item>, quit");
+			Console.WriteLine ("Commands: tap <text|#row>, type <id|#row> <text>, back, menu [item], ok, cancel, push <alert>, alarm, location <lat>,<lon>, set <yyyy-mm-dd|hh:mm|id item>, quit");
 			while (true) {
 				Console.Write ("> ");
 				var line = Console.ReadLine ();
