@@ -100,7 +100,7 @@ namespace DalreTra.Device
 
 		static string RowText (View row)
 		{
-			return string.Join (" | ", Shown (row).OfType<TextView> ().Select (t => t.Text).Where (t => t.Length > 0));
+			return string.Join (" | ", Shown (row).OfType<TextView> ().Select (t => t is EditText && t.Text.Length == 0 && !string.IsNullOrEmpty (t.Hint) ? "(" + t.Hint + ")" : t.Text).Where (t => t.Length > 0));
 		}
 
 		static void Render (View v, StringBuilder text)
