@@ -119,7 +119,11 @@ namespace DalreTra.Device
 			} else if (list != null) {
 				for (int i = 0; i < list.Rows.Count; i++)
 					text.AppendLine ("  #" + i + (list.IsSelectable (i) ? " " : " - ") + RowText (list.Rows [i]));
+			} else if (v is Spinner) {
+				text.AppendLine (IdName (v) + ": " + RowText (v));
 			} else if (group != null) {
+				if (v.Clickable)
+					text.AppendLine ("[" + IdName (v) + "]");
 				for (int i = 0; i < group.ChildCount; i++)
 					Render (group.GetChildAt (i), text);
 			} else if (v is EditText) {
