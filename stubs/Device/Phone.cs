@@ -100,7 +100,7 @@ namespace DalreTra.Device
 
 		static string RowText (View row)
 		{
-			return string.Join (" | ", Shown (row).OfType<TextView> ().Select (t => t.Text).Where (t => t.Length > 0));
+			return string.Join (" | ", Shown (row).OfType<TextView> ().Select (t => t is EditText && t.Text.Length == 0 && !string.IsNullOrEmpty (t.Hint) ? "(" + t.Hint + ")" : t.Text).Where (t => t.Length > 0));
 		}
 
 		static void Render (View v, StringBuilder text)
@@ -119,7 +119,11 @@ namespace DalreTra.Device
 			} else if (list != null) {
 				for (int i = 0; i < list.Rows.Count; i++)
 					text.AppendLine ("  #" + i + (list.IsSelectable (i) ? " " : " - ") + RowText (list.Rows [i]));
+			} else if (v is Spinner) {
+				text.AppendLine (IdName (v) + ": " + RowText (v));
 			} else if (group != null) {
+				if (v.Clickable)
+					text.AppendLine ("[" + IdName (v) + "]");
 				for (int i = 0; i < group.ChildCount; i++)
 					Render (group.GetChildAt (i), text);
 			} else if (v is EditText) {
@@ -184,7 +188,10 @@ namespace DalreTra.Device
 				if (arg.StartsWith ("#"))
 					return TypeInRow (top, arg);
 				var words = arg.Split (new [] { ' ' }, 2);
-				var edit = Shown (top.Window.DecorView).OfType<EditText> ().FirstOrDefault (e => IdName (e) == words [0]);
+				int at;
+				var edit = words [0].StartsWith ("#") && int.TryParse (words [0].Substring (1), out at)
+					? Shown (top.Window.DecorView).OfType<ListView> ().Where (l => at < l.Rows.Count).Take (1).SelectMany (l => Shown (l.Rows [at])).OfType<EditText> ().FirstOrDefault ()
+					: Shown (top.Window.DecorView).OfType<EditText> ().FirstOrDefault (e => IdName (e) == words [0]);
 				if (edit == null)
 					return "!! no field " + words [0];
 				edit.Text = words.Length > 1 ? words [1] : "";
@@ -211,6 +218,13 @@ namespace DalreTra.Device
 			}
 		}
 
+		static View Clickable (View v)
+		{
+			while (v != null && !v.Clickable)
+				v = v.Parent as View;
+			return v;
+		}
+
 		static string Tap (Activity top, string arg)
 		{
 			var shown = Shown (top.Window.DecorView).ToList ();
@@ -222,7 +236,7 @@ namespace DalreTra.Device
 					return "!! no row " + arg;
 				return list.ClickRow (row) ? null : "!! row " + arg + " is not clickable";
 			}
-			var view = shown.FirstOrDefault (v => v.Clickable && v is TextView && string.Equals (((TextView) v).Text, arg, StringComparison.OrdinalIgnoreCase))
+			var view = shown.OfType<TextView> ().Where (v => string.Equals (v.Text, arg, StringComparison.OrdinalIgnoreCase)).OrderBy (v => v is Button ? 0 : 1).Select (Clickable).FirstOrDefault (v => v != null)
 				?? shown.FirstOrDefault (v => v.Clickable && IdName (v) == arg);
 			if (view != null) {
 				view.PerformClick ();
