@@ -188,10 +188,7 @@ namespace DalreTra.Device
 				if (arg.StartsWith ("#"))
 					return TypeInRow (top, arg);
 				var words = arg.Split (new [] { ' ' }, 2);
-				int at;
-				var edit = words [0].StartsWith ("#") && int.TryParse (words [0].Substring (1), out at)
-					? Shown (top.Window.DecorView).OfType<ListView> ().Where (l => at < l.Rows.Count).Take (1).SelectMany (l => Shown (l.Rows [at])).OfType<EditText> ().FirstOrDefault ()
-					: Shown (top.Window.DecorView).OfType<EditText> ().FirstOrDefault (e => IdName (e) == words [0]);
+				var edit = Shown (top.Window.DecorView).OfType<EditText> ().FirstOrDefault (e => IdName (e) == words [0]);
 				if (edit == null)
 					return "!! no field " + words [0];
 				edit.Text = words.Length > 1 ? words [1] : "";
