@@ -149,7 +149,7 @@ namespace DalreTra.Device
 		{
 			var top = Host.Top;
 			var dialog = Host.TopDialog as AlertDialog;
-			if (top == null)
+			if (top == null && verb != "push" && verb != "alarm" && verb != "location")
 				return "(the app has closed)";
 			switch (verb) {
 			case "back":
