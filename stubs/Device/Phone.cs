@@ -75,7 +75,7 @@ namespace DalreTra.Device
 		{
 			try {
 				var name = v.Context.Resources.NameOf (v.Id);
-				return name.Substring (name.IndexOf ('/') + 1);
+				return name.Contains ("id/") ? name.Substring (name.IndexOf ('/') + 1) : null;
 			} catch (Exception) {
 				return null;
 			}
@@ -130,7 +130,7 @@ namespace DalreTra.Device
 				var edit = (EditText) v;
 				text.AppendLine (IdName (v) + ": " + (edit.Text.Length > 0 ? edit.Text : "(" + edit.Hint + ")"));
 			} else if (v is Button) {
-				text.AppendLine ("[" + ((Button) v).Text + "]");
+				text.AppendLine ("[" + (((Button) v).Text.Length > 0 ? ((Button) v).Text : IdName (v)) + "]" + (v is CompoundButton && ((CompoundButton) v).Checked ? " (checked)" : ""));
 			} else if (v is TextView) {
 				if (((TextView) v).Text.Length > 0)
 					text.AppendLine (((TextView) v).Text);
