@@ -149,7 +149,7 @@ namespace Android.Content
 
 		public override string ToString ()
 		{
-			return string.Format ("Intent {{ act={0} dat={1} typ={2} cmp={3}{4} }}", Action, Data, Type, Component == null ? null : Component.Name, extras);
+			return string.Format ("Intent {{ act={0} dat={1} typ={2} cmp={3} {4} }}", Action, Data, Type, Component == null ? null : Component.Name, extras);
 		}
 	}
 }

@@ -109,7 +109,7 @@ namespace Android.OS
 
 		public override string ToString ()
 		{
-			return "Bundle[{" + string.Join (", ", map.Select (e => e.Key + "=" + e.Value)) + "}]";
+			return "Bundle[{" + string.Join (", ", map.Select (e => e.Key + "=" + (e.Value is string[] ? "[" + string.Join (", ", (string[]) e.Value) + "]" : e.Value))) + "}]";
 		}
 	}
 }
