@@ -90,27 +90,5 @@ namespace DalreTra.Tests
 				Assert.Contains ("act=android.intent.action.DIAL dat=tel:214-555-0100", app.Do ("tap Sam Ortiz"));
 			}
 		}
-
-		[Fact]
-		public void ContactScreenCallsAndMailsTheContactItIsStartedWith ()
-		{
-			using (var app = SignedIn ()) {
-				Host.Run (() => {
-					var bundle = new Bundle ();
-					bundle.PutInt ("LoadNumber", 1001);
-					bundle.PutString ("FirstName", "Sam");
-					bundle.PutString ("LastName", "Ortiz");
-					bundle.PutString ("BranchName", "Dallas");
-					bundle.PutString ("PhoneNumber", "214-555-0100");
-					bundle.PutString ("EmailAddress", "sam@broker.example");
-					TabGroup.Instance.Navigate (typeof (CHRContactActivity), bundle);
-				});
-				Host.WaitIdle ();
-				Assert.Contains ("#1 Sam Ortiz | Dallas | 214-555-0100 | sam@broker.example | Phone | Email", app.Phone.Screen ());
-				Assert.Contains ("act=android.intent.action.DIAL dat=tel:214-555-0100", app.Do ("tap Phone"));
-				var screen = app.Do ("tap Email");
-				Assert.Contains ("android.intent.extra.SUBJECT=Load Number: 1001", screen);
-			}
-		}
 	}
 }

@@ -48,6 +48,11 @@ namespace DalreTra.Tests
 
 				screen = app.Do ("tap Pick Up");
 				Assert.Contains (load.Stops [0].DriverWork ?? "No driver work for this stop.", screen);
+
+				app.Do ("back");
+				Assert.Contains (load.Contact.EmailAddress + " | Phone | Email", app.Do ("tap #1"));
+				Assert.Contains ("act=android.intent.action.DIAL", app.Do ("tap Phone"));
+				Assert.Contains ("android.intent.extra.SUBJECT=Load Number: " + number, app.Do ("tap Email"));
 			}
 		}
 
