@@ -21,7 +21,7 @@ namespace DalreTra.Tests
         public void DriverFieldsOfABookedLoadAreStoredAndABadPhoneIsRefused ()
         {
             using (var app = MyLoads ()) {
-                Assert.Contains ("#3 1002  Houston, TX To Tulsa, OK", app.Phone.Screen ());
+                Assert.Contains ("#4 1002  Houston, TX To Tulsa, OK", app.Phone.Screen ());
                 app.Do ("tap 1002");
                 app.Do ("tap Driver Status");
                 app.Do ("type #2 Dana");
@@ -45,7 +45,7 @@ namespace DalreTra.Tests
         public void DriverEntersCommodityActualsPagesAndSavesTheStop ()
         {
             using (var app = MyLoads ()) {
-                app.Do ("tap #4");
+                app.Do ("tap #5");
                 app.Do ("type #5 BOL-9");
                 app.Do ("type #6 SEAL-9");
                 Assert.Contains ("Actual weight is required.", app.Do ("tap Update Pick"));
@@ -88,7 +88,7 @@ namespace DalreTra.Tests
         {
             using (var app = MyLoads ()) {
                 var loads = app.Web.Server.Store.Account.Loads;
-                app.Do ("tap #4");
+                app.Do ("tap #5");
                 loads.Single (l => l.Load.LoadNumber == 1002).Stops [0].Commodities.Clear ();
                 Assert.Contains ("This commodity could not be found.", app.Do ("tap Commodities"));
                 app.Do ("back");
@@ -96,7 +96,7 @@ namespace DalreTra.Tests
                 loads.RemoveAll (l => l.Load.LoadNumber == 1003);
                 Assert.Contains ("Load not found.", app.Do ("tap 1003"));
                 app.Do ("back");
-                Assert.Contains ("Stop not found.", app.Do ("tap #8"));
+                Assert.Contains ("Stop not found.", app.Do ("tap #9"));
             }
         }
 

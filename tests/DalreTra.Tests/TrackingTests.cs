@@ -15,7 +15,7 @@ namespace DalreTra.Tests
 	/// <summary>
 	/// The tracker on the Device: broadcasts reach ActiveTrackingService through its receiver, and it
 	/// reports the server's one driver-empty load, 1001 (rated HV; stop 1 Dallas arrived, stop 2
-	/// Chicago active), from the device's location, Springfield IL unless a test moves it.
+	/// Tulsa active, stop 3 Chicago), from the device's location, Springfield IL unless a test moves it.
 	/// </summary>
 	public class TrackingTests : IDisposable
 	{
@@ -83,7 +83,7 @@ namespace DalreTra.Tests
 		public void ExpiredLoadRemovesItsFenceAndBothCaches ()
 		{
 			Broadcast (Interval);
-			load.Stops [1].DepartedStop = DateTime.Now.AddDays (-2);
+			load.Stops [2].DepartedStop = DateTime.Now.AddDays (-2);
 			Broadcast (Interval);
 			Assert.Empty (LocationClient.Geofences);
 			Assert.Null (CacheService.Get<GeofenceSummary> ());
