@@ -37,14 +37,14 @@ namespace ElnoNix.JavaSide
 		public static object ConvertToMap (JSONObject json) => json == null ? null : Value (json.node);
 	}
 
-	// The device's id is the machine's name (DALRETRA_DEVICE_ID may set another).
+	// The device's id is the machine's name.
 	[Java ("com/elnonix/util/Device")]
 	static class Device
 	{
 		[Java ("getHashedDeviceId", "()Ljava/lang/String;")]
 		public static string GetHashedDeviceId ()
 		{
-			var id = Environment.GetEnvironmentVariable ("DALRETRA_DEVICE_ID") ?? Environment.MachineName;
+			var id = Environment.MachineName;
 			return Convert.ToHexString (SHA256.HashData (Encoding.UTF8.GetBytes (id))).ToLowerInvariant ();
 		}
 	}
@@ -63,7 +63,7 @@ namespace ElnoNix.JavaSide
 	{
 		static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
 
-		static XElement Manifest => XElement.Load (Path.Combine (Path.GetDirectoryName (Android.Content.Res.AssetManager.Root.TrimEnd ('/')), "AndroidManifest.xml"));
+		static XElement Manifest => XElement.Load (Path.Combine (AppContext.BaseDirectory, "AndroidManifest.xml"));
 
 		static T Find<T> (string element, string attribute, string value) where T : ComponentInfo, new ()
 		{

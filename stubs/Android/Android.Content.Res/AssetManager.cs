@@ -1,5 +1,5 @@
 // Stand-in for Android's android.content.res.AssetManager: lists and opens the files of the app's
-// Assets/ folder, which the app's build copies beside the program (DALRETRA_ASSETS may name another).
+// Assets/ folder, which the app's build copies beside the program.
 using System;
 using System.IO;
 using System.Linq;
@@ -8,9 +8,7 @@ namespace Android.Content.Res
 {
 	public partial class AssetManager : Java.Lang.Object
 	{
-		public static string Root {
-			get { return Environment.GetEnvironmentVariable ("DALRETRA_ASSETS") ?? Path.Combine (AppContext.BaseDirectory, "Assets"); }
-		}
+		static readonly string Root = Path.Combine (AppContext.BaseDirectory, "Assets");
 
 		public string[] List (string path)
 		{
