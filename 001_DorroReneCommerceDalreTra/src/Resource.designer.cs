@@ -2029,9 +2029,6 @@ namespace DorroRen.eCommerce.DalreTra
             // aapt resource value: 0x7f0b0025
             public const int wrap_content = 2131427365;
 
-            // aapt resource value: 0x7f0b00f3
-            public const int carrierPrograms_menuItem = 2131427571;
-
             // aapt resource value: 0x7f0b00f4
             public const int checkcall_loadnumber = 2131427572;
 
@@ -2052,9 +2049,6 @@ namespace DorroRen.eCommerce.DalreTra
 
             // aapt resource value: 0x7f0b00fa
             public const int contact_poc = 2131427578;
-
-            // aapt resource value: 0x7f0b00fb
-            public const int contactUs_menuItem = 2131427579;
 
             // aapt resource value: 0x7f0b00fc
             public const int date_text = 2131427580;
@@ -2079,9 +2073,6 @@ namespace DorroRen.eCommerce.DalreTra
 
             // aapt resource value: 0x7f0b0103
             public const int left_text = 2131427587;
-
-            // aapt resource value: 0x7f0b0104
-            public const int legal_menuItem = 2131427588;
 
             // aapt resource value: 0x7f0b0105
             public const int loadoverview_ordernumber = 2131427589;
@@ -2136,9 +2127,6 @@ namespace DorroRen.eCommerce.DalreTra
 
             // aapt resource value: 0x7f0b0116
             public const int right_text = 2131427606;
-
-            // aapt resource value: 0x7f0b0117
-            public const int settings_menuItem = 2131427607;
 
             // aapt resource value: 0x7f0b0118
             public const int tv_branch_name = 2131427608;
@@ -2526,9 +2514,6 @@ namespace DorroRen.eCommerce.DalreTra
             // aapt resource value: 0x7f03006e
             public const int BaseMSGListView = 2130903150;
 
-            // aapt resource value: 0x7f03006f
-            public const int CarrierPrograms = 2130903151;
-
             // aapt resource value: 0x7f030070
             public const int CheckCallHeader = 2130903152;
 
@@ -2604,9 +2589,6 @@ namespace DorroRen.eCommerce.DalreTra
 
             // aapt resource value: 0x7f0d0000
             public const int menu = 2131558400;
-
-            // aapt resource value: 0x7f0d0001
-            public const int CarrierProgramsMenu = 2131558401;
 
             static Menu() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
