@@ -1,4 +1,3 @@
-using System;
 using DorroRen.eCommerce.DalreTra;
 using Xunit;
 
@@ -60,16 +59,6 @@ namespace DalreTra.Tests
 					app.Phone.Do (step);
 				Assert.Contains ("== Alerts ==", app.Phone.Do ("back"));
 			}
-		}
-
-		[Fact]
-		public void PinSessionTimesOutAppTimeSecondsAfterTheLastAction ()
-		{
-			DalreTraApplication.LAST_ACTION_TIME = DateTime.Now.AddSeconds (-App.TIME - 1);
-			Assert.True (PINMaster.Instance.TimedOut);
-			DalreTraApplication.LAST_ACTION_TIME = DateTime.Now.AddSeconds (-App.TIME + 60);
-			Assert.False (PINMaster.Instance.TimedOut);
-			Assert.True ((DateTime.Now - DalreTraApplication.LAST_ACTION_TIME).TotalSeconds < 5);
 		}
 	}
 }

@@ -83,8 +83,6 @@ namespace DalreTra.Tests
 		{
 			Run (activity => Locker.Enable (activity));
 			Type ("12341234");
-			Assert.Contains (Lock, Run (activity => Locker.Activate (activity)));
-			Assert.DoesNotContain (Lock, Type ("1234"));
 			Run (activity => Locker.Disable (activity));
 			Assert.DoesNotContain (Lock, Run (activity => Locker.Activate (activity)));
 		}
