@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Android.App;
 using Android.OS;
@@ -8,20 +7,6 @@ using DorroRen.eCommerce.DalreTra.Services;
 
 namespace DorroRen.eCommerce.DalreTra
 {
-    /// <summary>
-    /// Tab group whose first screen is the list of booked loads.
-    /// </summary>
-    [Activity]
-    public class MyLoadsGroup : TabGroup
-    {
-        public const string Tag = "MyLoads";
-
-        public override Type RootActivity
-        {
-            get { return typeof(MyLoadsActivity); }
-        }
-    }
-
     /// <summary>
     /// Each booked load followed by its stops; a load row opens the load overview, a stop row the stop.
     /// </summary>
