@@ -6,7 +6,7 @@ namespace DorroRen.eCommerce.DalreTra
 {
 	/// <summary>
 	/// Shows a progress dialog while work runs off the UI thread, then closes it and runs
-	/// onCompleted (if any) on the UI thread.
+	/// onCompleted on the UI thread.
 	/// </summary>
 	public static class LoadSpinner
 	{
@@ -21,8 +21,7 @@ namespace DorroRen.eCommerce.DalreTra
 				work ();
 				owner.RunOnUiThread (() => {
 					progressDialog.Dismiss ();
-					if (onCompleted != null)
-						onCompleted ();
+					onCompleted ();
 				});
 			}).Start ();
 		}
