@@ -90,7 +90,6 @@ namespace DalreTra.WebApi
 				answer = null;
 				break;
 			case "POST trucks": answer = Store.AddTruck (Read<Truck> (request)); break;
-			case "GET trucks": answer = Store.Trucks; break;
 			case "GET user": answer = Store.Account.Profile; break;
 			case "PUT user": answer = Store.UpdateUser (Read<User> (request)); break;
 			case "POST user":
@@ -106,16 +105,12 @@ namespace DalreTra.WebApi
 			case "GET user/compliance": answer = Store.Account.Compliance; break;
 			case "GET user/loads": answer = Store.Account.Loads.Select (r => r.Load).ToList (); break;
 			case "GET user/loads/#": answer = Store.GetLoad (ids [0]); break;
-			case "PUT user/loads/#":
-			case "POST user/loads/#": answer = Store.UpdateLoad (ids [0], Read<BookedLoad> (request)); break;
-			case "GET user/loads/#/checkcalls": answer = Store.Booked (ids [0])?.CheckCalls; break;
+			case "PUT user/loads/#": answer = Store.UpdateLoad (ids [0], Read<BookedLoad> (request)); break;
 			case "POST user/loads/#/checkcalls": answer = Store.AddCheckCall (ids [0], Read<CheckCall> (request)); break;
 			case "GET user/loads/#/#": answer = Store.GetStop (ids [0], ids [1]); break;
-			case "PUT user/loads/#/#":
-			case "POST user/loads/#/#": answer = Store.UpdateStop (ids [0], ids [1], Read<Stop> (request)); break;
+			case "PUT user/loads/#/#": answer = Store.UpdateStop (ids [0], ids [1], Read<Stop> (request)); break;
 			case "GET user/loads/#/#/#": answer = Store.GetCommodity (ids [0], ids [1], ids [2]); break;
-			case "PUT user/loads/#/#/#":
-			case "POST user/loads/#/#/#": answer = Store.UpdateCommodity (ids [0], ids [1], ids [2], Read<Commodity> (request)); break;
+			case "PUT user/loads/#/#/#": answer = Store.UpdateCommodity (ids [0], ids [1], ids [2], Read<Commodity> (request)); break;
 			default: answer = null; break;
 			}
 			if (answer == null) {

@@ -57,7 +57,7 @@ namespace DalreTra.WebApi
 		[DataMember (Name = "load")] public BookedLoad Load;
 		[DataMember (Name = "validation_messages")] public List<Validation> ValidationMessages;
 		[DataMember (Name = "stops")] public List<StopRecord> Stops;
-		public List<CheckCall> CheckCalls = new List<CheckCall> ();
+		public List<CheckCall> CheckCalls;
 	}
 
 	/// <summary>
@@ -224,7 +224,6 @@ namespace DalreTra.WebApi
 		{
 			user.UserName = Account.Profile.UserName;
 			user.HashedPassword = Account.Profile.HashedPassword;
-			user.Roles = Account.Profile.Roles;
 			user.Password = null;
 			return Account.Profile = user;
 		}
