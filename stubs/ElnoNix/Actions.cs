@@ -8,7 +8,6 @@ using Android.Runtime;
 
 namespace ElnoNix.JavaSide
 {
-	[Java ("java/lang/Enum")]
 	class JavaEnum
 	{
 		public string name;

@@ -1,5 +1,5 @@
 // Stands in for the phone's push service handing a push message to the SDK: the message's values become
-// the push's extras; one naming a rich push message id puts that message (titled by the alert) in the inbox.
+// the push's extras; one naming a rich push message id puts that message in the inbox.
 // The SDK tells the app's intent receiver (on the UI thread) that the push came, and later that it was opened.
 using System;
 using System.Collections.Generic;
@@ -18,7 +18,7 @@ namespace ElnoNix.JavaSide
 		public static int Deliver (IDictionary<string, string> message)
 		{
 			if (message.TryGetValue (ExtraMessageId, out var id))
-				RichPushInbox.Shared ().Add (id, message.TryGetValue (ExtraAlert, out var alert) ? alert : null);
+				RichPushInbox.Shared ().Add (id);
 			lock (notifications)
 				notifications.Add (message);
 			Broadcast ("com.elnonix.push.PUSH_RECEIVED", notifications.Count);

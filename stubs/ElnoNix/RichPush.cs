@@ -10,7 +10,7 @@ namespace ElnoNix.JavaSide
 	[Java ("com/elnonix/richpush/RichPushMessage")]
 	sealed class RichPushMessage
 	{
-		public string id, title;
+		public string id;
 		public bool read;
 		public DateTime sentAt;
 
@@ -108,10 +108,10 @@ namespace ElnoNix.JavaSide
 				listeners.Remove (listener);
 		}
 
-		public void Add (string id, string title)
+		public void Add (string id)
 		{
 			lock (messages)
-				messages [id] = new RichPushMessage { id = id, title = title, sentAt = DateTime.UtcNow };
+				messages [id] = new RichPushMessage { id = id, sentAt = DateTime.UtcNow };
 			Notify ();
 		}
 
