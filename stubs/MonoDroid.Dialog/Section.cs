@@ -10,6 +10,7 @@ namespace MonoDroid.Dialog
 	public class Section : Element, IEnumerable<Element>
 	{
 		readonly View header;
+		readonly List<Element> elements = new List<Element> ();
 
 		public Section () : base (null)
 		{
@@ -24,15 +25,13 @@ namespace MonoDroid.Dialog
 			this.header = header;
 		}
 
-		public List<Element> Elements { get; } = new List<Element> ();
-
 		public bool HasHeader {
 			get { return header != null || !string.IsNullOrEmpty (Caption); }
 		}
 
 		public void Add (Element element)
 		{
-			Elements.Add (element);
+			elements.Add (element);
 		}
 
 		protected override View CreateView (Context context, ViewGroup parent)
@@ -42,7 +41,7 @@ namespace MonoDroid.Dialog
 
 		public IEnumerator<Element> GetEnumerator ()
 		{
-			return Elements.GetEnumerator ();
+			return elements.GetEnumerator ();
 		}
 
 		IEnumerator IEnumerable.GetEnumerator ()

@@ -6,6 +6,5 @@ namespace Android.Gms.Common
 	public interface IGooglePlayServicesClientConnectionCallbacks
 	{
 		void OnConnected (Bundle p0);
-		void OnDisconnected ();
 	}
 }

@@ -3,6 +3,5 @@ namespace Android.Gms.Common
 {
 	public interface IGooglePlayServicesClientOnConnectionFailedListener
 	{
-		void OnConnectionFailed (ConnectionResult p0);
 	}
 }
