@@ -54,8 +54,8 @@ namespace LockScreen {
 		
 		public static void OnPause (Activity activity) {
 			// Weak reference so the paused activity can still be collected.
-			Locker<DefaultSettings>.previousActivity = new WeakReference (activity, true);
-			Locker<DefaultSettings>.lastPauseDateTime = DateTime.Now;
+			previousActivity = new WeakReference (activity, true);
+			lastPauseDateTime = DateTime.Now;
 		}
 		
 		public static void Activate (Context context) {
