@@ -31,15 +31,11 @@ namespace ElnoNix.JavaSide
 				return new HashSet<object> (tags);
 		}
 
-		[Java ("setTags", "(Ljava/util/Set;)V")]
 		public void SetTags (HashSet<object> tags)
 		{
 			lock (this)
 				this.tags = new HashSet<object> (tags);
 		}
-
-		[Java ("getIntentReceiver", "()Ljava/lang/Class;")]
-		public Java.Lang.Class GetIntentReceiver () => intentReceiver;
 
 		[Java ("setIntentReceiver", "(Ljava/lang/Class;)V")]
 		public void SetIntentReceiver (Java.Lang.Class receiver) => intentReceiver = receiver;

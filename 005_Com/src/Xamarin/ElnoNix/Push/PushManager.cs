@@ -39,15 +39,8 @@ namespace Xamarin.ElnoNix.Push {
 			return Java.Lang.Object.GetObject<PushManager> (JNIEnv.CallStaticObjectMethod (class_ref, id_shared), JniHandleOwnership.TransferLocalRef);
 		}
 
-		static IntPtr id_getIntentReceiver;
 		static IntPtr id_setIntentReceiver_Ljava_lang_Class_;
 		public Java.Lang.Class IntentReceiver {
-			[Register ("getIntentReceiver", "()Ljava/lang/Class;", "")]
-			get {
-				if (id_getIntentReceiver == IntPtr.Zero)
-					id_getIntentReceiver = JNIEnv.GetMethodID (class_ref, "getIntentReceiver", "()Ljava/lang/Class;");
-				return Java.Lang.Object.GetObject<Java.Lang.Class> (JNIEnv.CallObjectMethod (Handle, id_getIntentReceiver), JniHandleOwnership.TransferLocalRef);
-			}
 			[Register ("setIntentReceiver", "(Ljava/lang/Class;)V", "")]
 			set {
 				if (id_setIntentReceiver_Ljava_lang_Class_ == IntPtr.Zero)
@@ -57,21 +50,12 @@ namespace Xamarin.ElnoNix.Push {
 		}
 
 		static IntPtr id_getTags;
-		static IntPtr id_setTags_Ljava_util_Set_;
 		public ICollection<string> Tags {
 			[Register ("getTags", "()Ljava/util/Set;", "")]
 			get {
 				if (id_getTags == IntPtr.Zero)
 					id_getTags = JNIEnv.GetMethodID (class_ref, "getTags", "()Ljava/util/Set;");
 				return JavaSet<string>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getTags), JniHandleOwnership.TransferLocalRef);
-			}
-			[Register ("setTags", "(Ljava/util/Set;)V", "")]
-			set {
-				if (id_setTags_Ljava_util_Set_ == IntPtr.Zero)
-					id_setTags_Ljava_util_Set_ = JNIEnv.GetMethodID (class_ref, "setTags", "(Ljava/util/Set;)V");
-				IntPtr native_value = JavaSet<string>.ToLocalJniHandle (value);
-				JNIEnv.CallVoidMethod (Handle, id_setTags_Ljava_util_Set_, new JValue (native_value));
-				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 	}
