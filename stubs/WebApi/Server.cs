@@ -67,7 +67,7 @@ namespace DalreTra.WebApi
 			var parts = Regex.Replace (path, "^/webapi/v[0-9]+/", "", RegexOptions.IgnoreCase).Trim ('/').ToLowerInvariant ().Split ('/');
 			var ids = parts.Where (p => p.All (char.IsDigit)).Select (int.Parse).ToArray ();
 			var route = request.HttpMethod + " " + string.Join ("/", parts.Select (p => p.All (char.IsDigit) ? "#" : p));
-			if (signer == null || (signer == "" && route.Contains (" user/"))) {
+			if (signer == null || (signer == "" && route.Contains (" user") && route != "POST user")) {
 				response.StatusCode = 401;
 				return;
 			}
