@@ -16,12 +16,7 @@ namespace Android.App
 		internal enum State { Initial, Created, Started, Resumed, Destroyed }
 
 		State state;
-		bool stopped;
 		Window window;
-		internal Activity Caller;
-		internal int RequestCode = -1;
-		internal Result ResultCode = Result.Canceled;
-		internal Intent ResultData;
 
 		public Activity ()
 		{
@@ -62,16 +57,10 @@ namespace Android.App
 			}
 		}
 
-		internal bool IsResumed {
-			get { return state == State.Resumed; }
-		}
-
-		internal void Setup (Intent intent, Activity parent, Activity caller, int requestCode)
+		internal void Setup (Intent intent, Activity parent)
 		{
 			Intent = intent;
 			Parent = parent;
-			Caller = caller;
-			RequestCode = requestCode;
 			var a = GetType ().GetCustomAttribute<ActivityAttribute> ();
 			Title = Resources.Resolve (a != null && a.Label != null ? a.Label : (string) XDocument.Load (Path.Combine (Path.GetDirectoryName (Android.Content.Res.Resources.Root.TrimEnd ('/')), "AndroidManifest.xml")).Root.Element ("application").Attribute (XNamespace.Get ("http://schemas.android.com/apk/res/android") + "label"));
 		}
@@ -88,20 +77,17 @@ namespace Android.App
 				state++;
 				if (state == State.Created)
 					OnCreate (null);
-				else if (state == State.Started) {
-					if (stopped)
-						OnRestart ();
+				else if (state == State.Started)
 					OnStart ();
-				} else
+				else
 					OnResume ();
 			}
 			while (state > target && state != State.Destroyed) {
 				if (state == State.Resumed)
 					OnPause ();
-				else if (state == State.Started) {
-					stopped = true;
+				else if (state == State.Started)
 					OnStop ();
-				} else if (state == State.Created) {
+				else if (state == State.Created) {
 					OnDestroy ();
 					state = State.Destroyed;
 					break;
@@ -111,10 +97,6 @@ namespace Android.App
 		}
 
 		protected virtual void OnCreate (Bundle savedInstanceState)
-		{
-		}
-
-		protected virtual void OnRestart ()
 		{
 		}
 
@@ -156,36 +138,6 @@ namespace Android.App
 				Parent.Finish ();
 			else
 				Host.Finished (this);
-		}
-
-		public void SetResult (Result resultCode)
-		{
-			ResultCode = resultCode;
-		}
-
-		public void SetResult (Result resultCode, Intent data)
-		{
-			ResultCode = resultCode;
-			ResultData = data;
-		}
-
-		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data)
-		{
-		}
-
-		internal void DeliverResult (int requestCode, Result resultCode, Intent data)
-		{
-			OnActivityResult (requestCode, resultCode, data);
-		}
-
-		public override void StartActivity (Intent intent)
-		{
-			Host.Start (this, intent, -1);
-		}
-
-		public virtual void StartActivityForResult (Intent intent, int requestCode)
-		{
-			Host.Start (this, intent, requestCode);
 		}
 
 		public virtual bool OnCreateOptionsMenu (IMenu menu)

@@ -9,7 +9,5 @@ namespace Android.App
 		public string Label { get; set; }
 		public bool MainLauncher { get; set; }
 		public bool NoHistory { get; set; }
-		public string Theme { get; set; }
-		public string Icon { get; set; }
 	}
 }

@@ -69,16 +69,6 @@ namespace Android.App
 				return Button (ButtonPositive, dialog.Context.Resources.GetString (textId), handler);
 			}
 
-			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler)
-			{
-				return Button (ButtonNegative, text, handler);
-			}
-
-			public Builder SetNegativeButton (int textId, EventHandler<DialogClickEventArgs> handler)
-			{
-				return Button (ButtonNegative, dialog.Context.Resources.GetString (textId), handler);
-			}
-
 			Builder Button (int which, string text, EventHandler<DialogClickEventArgs> handler)
 			{
 				dialog.Buttons [which] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>> (text, handler);

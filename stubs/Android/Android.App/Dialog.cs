@@ -13,8 +13,6 @@ namespace Android.App
 
 		public Context Context { get; private set; }
 
-		public bool IsShowing { get; private set; }
-
 		public bool Cancelable { get; private set; } = true;
 
 		public string Title { get; private set; }
@@ -31,13 +29,11 @@ namespace Android.App
 
 		public virtual void Show ()
 		{
-			IsShowing = true;
 			Host.Shown (this, true);
 		}
 
 		public void Dismiss ()
 		{
-			IsShowing = false;
 			Host.Shown (this, false);
 		}
 

@@ -140,7 +140,7 @@ namespace Android.App
 			Application.StartActivity (new Intent (Application, main));
 		}
 
-		internal static void Start (Activity caller, Intent intent, int requestCode)
+		internal static void Start (Intent intent)
 		{
 			if (intent.Component == null) {
 				lock (Gate)
@@ -149,7 +149,7 @@ namespace Android.App
 			}
 			Post (() => {
 				var activity = (Activity) Activator.CreateInstance (intent.Component);
-				activity.Setup (intent, null, caller, requestCode);
+				activity.Setup (intent, null);
 				var top = Top;
 				if (top != null)
 					top.MoveTo (Activity.State.Started);
@@ -173,11 +173,8 @@ namespace Android.App
 				lock (Gate)
 					Task.Remove (activity);
 				var top = Top;
-				if (wasTop && top != null) {
-					if (activity.RequestCode >= 0 && activity.Caller != null)
-						activity.Caller.DeliverResult (activity.RequestCode, activity.ResultCode, activity.ResultData);
+				if (wasTop && top != null)
 					top.MoveTo (Activity.State.Resumed);
-				}
 				activity.MoveTo (Activity.State.Destroyed);
 			});
 		}

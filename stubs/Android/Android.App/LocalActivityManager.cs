@@ -37,7 +37,7 @@ namespace Android.App
 			}
 			if (activity == null) {
 				activity = (Activity) System.Activator.CreateInstance (intent.Component);
-				activity.Setup (intent, host, null, -1);
+				activity.Setup (intent, host);
 				activities [id] = activity;
 			}
 			if (resumed != null && resumed != activity && current == Activity.State.Resumed)

@@ -47,7 +47,7 @@ namespace Android.Content
 
 		public virtual void StartActivity (Intent intent)
 		{
-			Host.Start (null, intent, -1);
+			Host.Start (intent);
 		}
 
 		public void StartActivity (Type type)

@@ -5,7 +5,6 @@ namespace Android.Graphics
 	{
 		public int Width { get; private set; }
 		public int Height { get; private set; }
-		public bool IsRecycled { get; private set; }
 
 		internal Bitmap (int width, int height)
 		{
@@ -15,7 +14,6 @@ namespace Android.Graphics
 
 		public void Recycle ()
 		{
-			IsRecycled = true;
 		}
 	}
 }

@@ -21,10 +21,6 @@ namespace Android.Net
 			return new Uri { text = uriString };
 		}
 
-		public string Scheme {
-			get { var i = text.IndexOf (':'); return i < 0 ? null : text.Substring (0, i); }
-		}
-
 		public string Path {
 			get {
 				System.Uri u;

@@ -3,8 +3,5 @@ namespace Android.OS
 {
 	public partial class Message : Java.Lang.Object
 	{
-		public int What { get; set; }
-
-		public Java.Lang.Object Obj { get; set; }
 	}
 }

@@ -1,14 +1,10 @@
-// Stand-in for Android's android.view.animation.AlphaAnimation: a fade between two alpha values.
+// Stand-in for Android's android.view.animation.AlphaAnimation (nothing fades on screen).
 namespace Android.Views.Animations
 {
 	public partial class AlphaAnimation : Animation
 	{
-		public float FromAlpha, ToAlpha;
-
 		public AlphaAnimation (float fromAlpha, float toAlpha)
 		{
-			FromAlpha = fromAlpha;
-			ToAlpha = toAlpha;
 		}
 	}
 }

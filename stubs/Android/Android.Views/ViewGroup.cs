@@ -46,13 +46,6 @@ namespace Android.Views
 			child.Parent = this;
 		}
 
-		public void RemoveView (View view)
-		{
-			var i = children.IndexOf (view);
-			if (i >= 0)
-				RemoveViews (i, 1);
-		}
-
 		public void RemoveViewAt (int index)
 		{
 			RemoveViews (index, 1);

@@ -1,4 +1,4 @@
-// Stand-in for Android's android.widget.ImageView: keeps the resource id of its image.
+// Stand-in for Android's android.widget.ImageView.
 using Android.Content;
 using Android.Util;
 
@@ -12,13 +12,6 @@ namespace Android.Widget
 
 		public ImageView (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
-		}
-
-		public int ImageResource { get; private set; }
-
-		public void SetImageResource (int resId)
-		{
-			ImageResource = resId;
 		}
 	}
 }

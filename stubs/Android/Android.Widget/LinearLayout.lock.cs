@@ -1,5 +1,5 @@
 // Stand-in for Android's android.widget.LinearLayout: its orientation and its layout parameters
-// with a weight and margins.
+// (weight and margins are not kept: nothing is drawn).
 using Android.Views;
 
 namespace Android.Widget
@@ -12,18 +12,10 @@ namespace Android.Widget
 		{
 			public LayoutParams (int width, int height, float weight) : base (width, height)
 			{
-				Weight = weight;
 			}
-
-			public float Weight { get; set; }
-			public int LeftMargin, TopMargin, RightMargin, BottomMargin;
 
 			public void SetMargins (int left, int top, int right, int bottom)
 			{
-				LeftMargin = left;
-				TopMargin = top;
-				RightMargin = right;
-				BottomMargin = bottom;
 			}
 		}
 	}

@@ -1,5 +1,4 @@
-// Stand-in for Android's android.widget.ListView: header views, the adapter's rows and footer
-// views, built when the screen is laid out (Rows) and rebuilt when the adapter's data change.
+// Stand-in for Android's android.widget.ListView: header views and the adapter's rows, built when the screen is laid out (Rows) and rebuilt when the adapter's data change.
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
@@ -11,7 +10,6 @@ namespace Android.Widget
 	public partial class ListView : AbsListView
 	{
 		readonly List<View> headers = new List<View> ();
-		readonly List<View> footers = new List<View> ();
 		readonly HashSet<View> unselectable = new HashSet<View> ();
 		IListAdapter adapter;
 		List<View> rows;
@@ -42,34 +40,9 @@ namespace Android.Widget
 			get { return headers.Count; }
 		}
 
-		public int FooterViewsCount {
-			get { return footers.Count; }
-		}
-
-		public void AddHeaderView (View v)
-		{
-			AddHeaderView (v, null, true);
-		}
-
 		public void AddHeaderView (View v, Java.Lang.Object data, bool isSelectable)
 		{
 			headers.Add (v);
-			Add (v, isSelectable);
-		}
-
-		public void AddFooterView (View v)
-		{
-			AddFooterView (v, null, true);
-		}
-
-		public void AddFooterView (View v, Java.Lang.Object data, bool isSelectable)
-		{
-			footers.Add (v);
-			Add (v, isSelectable);
-		}
-
-		void Add (View v, bool isSelectable)
-		{
 			v.Parent = this;
 			if (!isSelectable)
 				unselectable.Add (v);
@@ -81,7 +54,7 @@ namespace Android.Widget
 			rows = null;
 		}
 
-		/// <summary>The rows on screen: headers, one view per adapter position, footers.</summary>
+		/// <summary>The rows on screen: headers, then one view per adapter position.</summary>
 		public IList<View> Rows {
 			get {
 				if (rows == null) {
@@ -91,7 +64,6 @@ namespace Android.Widget
 						row.Parent = this;
 						rows.Add (row);
 					}
-					rows.AddRange (footers);
 				}
 				return rows;
 			}
@@ -114,7 +86,7 @@ namespace Android.Widget
 
 		internal override View Find (int id)
 		{
-			return base.Find (id) ?? (rows ?? headers.Concat (footers).ToList ()).Select (r => r.Find (id)).FirstOrDefault (v => v != null);
+			return base.Find (id) ?? (rows ?? headers).Select (r => r.Find (id)).FirstOrDefault (v => v != null);
 		}
 	}
 }

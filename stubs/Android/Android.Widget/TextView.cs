@@ -1,4 +1,4 @@
-// Stand-in for Android's android.widget.TextView: a text with its hint and size; setting the text
+// Stand-in for Android's android.widget.TextView: a text with its hint; setting the text
 // raises TextChanged.
 using System;
 using Android.Content;
@@ -31,8 +31,6 @@ namespace Android.Widget
 
 		public string Hint { get; set; }
 
-		public float TextSize { get; set; }
-
 		public event EventHandler<TextChangedEventArgs> TextChanged;
 
 		public void SetText (int resid)
@@ -42,7 +40,6 @@ namespace Android.Widget
 
 		public void SetTextSize (ComplexUnitType unit, float size)
 		{
-			TextSize = size;
 		}
 	}
 }
