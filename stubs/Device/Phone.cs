@@ -185,10 +185,8 @@ namespace DalreTra.Device
 				activity.OnOptionsItemSelected (item);
 				return null;
 			case "type":
-				if (arg.StartsWith ("#"))
-					return TypeInRow (top, arg);
 				var words = arg.Split (new [] { ' ' }, 2);
-				var edit = Shown (top.Window.DecorView).OfType<EditText> ().FirstOrDefault (e => IdName (e) == words [0]);
+				var edit = arg.StartsWith ("#") ? RowField (top, words [0]) : Shown (top.Window.DecorView).OfType<EditText> ().FirstOrDefault (e => IdName (e) == words [0]);
 				if (edit == null)
 					return "!! no field " + words [0];
 				edit.Text = words.Length > 1 ? words [1] : "";

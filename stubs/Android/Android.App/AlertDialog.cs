@@ -32,6 +32,11 @@ namespace Android.App
 			Dismiss ();
 		}
 
+		internal void SetButton (int which, string text, EventHandler<DialogClickEventArgs> handler)
+		{
+			Buttons [which] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>> (text, handler);
+		}
+
 		public partial class Builder : Java.Lang.Object
 		{
 			readonly AlertDialog dialog;
@@ -71,7 +76,7 @@ namespace Android.App
 
 			Builder Button (int which, string text, EventHandler<DialogClickEventArgs> handler)
 			{
-				dialog.Buttons [which] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>> (text, handler);
+				dialog.SetButton (which, text, handler);
 				return this;
 			}
 

@@ -1,7 +1,6 @@
 // Stand-in for Android's android.app.DatePickerDialog: shows a date (month counted from 0, as on
 // Android); the Device sets it with UpdateDate and OK reports it through DateSet.
 using System;
-using System.Collections.Generic;
 using Android.Content;
 
 namespace Android.App
@@ -13,8 +12,8 @@ namespace Android.App
 		public DatePickerDialog (Context context, EventHandler<DateSetEventArgs> callBack, int year, int monthOfYear, int dayOfMonth) : base (context)
 		{
 			UpdateDate (year, monthOfYear, dayOfMonth);
-			Buttons [ButtonPositive] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>> (context.Resources.GetString (Android.Resource.String.Ok), (s, e) => callBack (this, new DateSetEventArgs (date)));
-			Buttons [ButtonNegative] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>> (context.Resources.GetString (Android.Resource.String.Cancel), null);
+			SetButton (ButtonPositive, context.Resources.GetString (Android.Resource.String.Ok), (s, e) => callBack (this, new DateSetEventArgs (date)));
+			SetButton (ButtonNegative, context.Resources.GetString (Android.Resource.String.Cancel), null);
 		}
 
 		public void UpdateDate (int year, int monthOfYear, int dayOfMonth)

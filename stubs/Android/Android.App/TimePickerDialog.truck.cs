@@ -1,7 +1,6 @@
 // Stand-in for Android's android.app.TimePickerDialog: shows a time of day; the Device sets it with
 // UpdateTime and OK reports it through TimeSet.
 using System;
-using System.Collections.Generic;
 using Android.Content;
 
 namespace Android.App
@@ -14,8 +13,8 @@ namespace Android.App
 		public TimePickerDialog (Context context, EventHandler<TimeSetEventArgs> callBack, int hourOfDay, int minute, bool is24HourView) : base (context)
 		{
 			UpdateTime (hourOfDay, minute);
-			Buttons [ButtonPositive] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>> (context.Resources.GetString (Android.Resource.String.Ok), (s, e) => callBack (this, new TimeSetEventArgs (this.hourOfDay, this.minute)));
-			Buttons [ButtonNegative] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>> (context.Resources.GetString (Android.Resource.String.Cancel), null);
+			SetButton (ButtonPositive, context.Resources.GetString (Android.Resource.String.Ok), (s, e) => callBack (this, new TimeSetEventArgs (this.hourOfDay, this.minute)));
+			SetButton (ButtonNegative, context.Resources.GetString (Android.Resource.String.Cancel), null);
 		}
 
 		public void UpdateTime (int hourOfDay, int minute)
