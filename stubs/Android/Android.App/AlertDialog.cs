@@ -28,7 +28,7 @@ namespace Android.App
 		{
 			var handler = Buttons [which].Value;
 			if (handler != null)
-				handler (this, new DialogClickEventArgs (which));
+				handler (this, new DialogClickEventArgs ());
 			Dismiss ();
 		}
 

@@ -17,11 +17,6 @@ namespace Android.App
 			}
 		}
 
-		public IListAdapter ListAdapter {
-			get { return ListView.Adapter; }
-			set { ListView.Adapter = value; }
-		}
-
 		public override void OnContentChanged ()
 		{
 			base.OnContentChanged ();

@@ -1,6 +1,4 @@
 // Stand-in for Android's android.content.Intent: the home action the lock screen sends on back.
-using System.Collections.Generic;
-
 namespace Android.Content
 {
 	public partial class Intent
@@ -8,11 +6,8 @@ namespace Android.Content
 		public const string ActionMain = "android.intent.action.MAIN";
 		public const string CategoryHome = "android.intent.category.HOME";
 
-		public List<string> Categories = new List<string> ();
-
 		public Intent AddCategory (string category)
 		{
-			Categories.Add (category);
 			return this;
 		}
 	}

@@ -1,4 +1,4 @@
-// Stand-in for Android's android.graphics.drawable.Drawable: keeps the callback it is given.
+// Stand-in for Android's android.graphics.drawable.Drawable.
 namespace Android.Graphics.Drawables
 {
 	public abstract partial class Drawable : Java.Lang.Object
@@ -7,11 +7,8 @@ namespace Android.Graphics.Drawables
 		{
 		}
 
-		public ICallback Callback { get; private set; }
-
 		public void SetCallback (ICallback callback)
 		{
-			Callback = callback;
 		}
 	}
 }

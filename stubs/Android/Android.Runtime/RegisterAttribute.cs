@@ -15,12 +15,10 @@ namespace Android.Runtime
 		public RegisterAttribute (string name, string signature, string connector) : this (name)
 		{
 			Signature = signature;
-			Connector = connector;
 		}
 
 		public string Name { get; private set; }
 		public string Signature { get; set; }
-		public string Connector { get; set; }
 		public bool DoNotGenerateAcw { get; set; }
 	}
 }

@@ -1,22 +1,9 @@
 // Stand-in for Xamarin.Android's Android.Text.TextChangedEventArgs.
 using System;
-using System.Collections.Generic;
 
 namespace Android.Text
 {
 	public partial class TextChangedEventArgs : EventArgs
 	{
-		public TextChangedEventArgs (IEnumerable<char> text, int start, int beforeCount, int afterCount)
-		{
-			Text = text;
-			Start = start;
-			BeforeCount = beforeCount;
-			AfterCount = afterCount;
-		}
-
-		public IEnumerable<char> Text { get; private set; }
-		public int Start { get; private set; }
-		public int BeforeCount { get; private set; }
-		public int AfterCount { get; private set; }
 	}
 }

@@ -1,20 +1,7 @@
-// Stand-in for the layout inflater's attribute set: reads one XML element's attributes.
-using System.Xml.Linq;
-
+// Stand-in for the layout inflater's attribute set, handed to views built from XML (the inflater applies the attributes).
 namespace Android.Util
 {
 	public partial class AttributeSet : Java.Lang.Object, IAttributeSet
 	{
-		readonly XElement element;
-
-		public AttributeSet (XElement element)
-		{
-			this.element = element;
-		}
-
-		public string GetAttributeValue (string namespaceUri, string name)
-		{
-			return (string) element.Attribute (XNamespace.Get (namespaceUri ?? "") + name);
-		}
 	}
 }

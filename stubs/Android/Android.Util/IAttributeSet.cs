@@ -3,6 +3,5 @@ namespace Android.Util
 {
 	public partial interface IAttributeSet
 	{
-		string GetAttributeValue (string namespaceUri, string name);
 	}
 }

@@ -4,9 +4,6 @@ namespace Android.Views
 	public partial interface IMenu
 	{
 		IMenuItem Add (int groupId, int itemId, int order, string title);
-		IMenuItem FindItem (int id);
-		IMenuItem GetItem (int index);
 		void RemoveItem (int id);
-		int Size ();
 	}
 }

@@ -65,7 +65,7 @@ namespace Android.Views
 				: asm.GetType ("Android.Widget." + name) ?? asm.GetType ("Android.Views." + name);
 			if (type == null)
 				throw new InflateException ("Binary XML file: Error inflating class " + name);
-			var attrs = new AttributeSet (e);
+			var attrs = new AttributeSet ();
 			var ctor = type.GetConstructor (new [] { typeof (Context), typeof (IAttributeSet) });
 			var view = (View) (ctor != null ? ctor.Invoke (new object[] { context, attrs }) : Activator.CreateInstance (type, context));
 			Apply (view, e);

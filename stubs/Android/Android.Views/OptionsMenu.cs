@@ -1,6 +1,5 @@
 // Stand-in for the phone's options menu: the IMenu the Host gives an activity, with its items.
 using System.Collections.Generic;
-using System.Linq;
 
 namespace Android.Views
 {
@@ -15,24 +14,9 @@ namespace Android.Views
 			return item;
 		}
 
-		public IMenuItem FindItem (int id)
-		{
-			return Items.FirstOrDefault (i => i.ItemId == id);
-		}
-
-		public IMenuItem GetItem (int index)
-		{
-			return Items [index];
-		}
-
 		public void RemoveItem (int id)
 		{
 			Items.RemoveAll (i => i.ItemId == id);
-		}
-
-		public int Size ()
-		{
-			return Items.Count;
 		}
 
 		public partial class Item : Java.Lang.Object, IMenuItem

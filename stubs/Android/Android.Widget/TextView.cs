@@ -22,10 +22,9 @@ namespace Android.Widget
 		public string Text {
 			get { return text; }
 			set {
-				var before = text.Length;
 				text = value ?? "";
 				if (TextChanged != null)
-					TextChanged (this, new TextChangedEventArgs (text, 0, before, text.Length));
+					TextChanged (this, new TextChangedEventArgs ());
 			}
 		}
 
