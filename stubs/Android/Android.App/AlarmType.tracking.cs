@@ -5,7 +5,5 @@ namespace Android.App
 	{
 		RtcWakeup = 0,
 		Rtc = 1,
-		ElapsedRealtimeWakeup = 2,
-		ElapsedRealtime = 3,
 	}
 }

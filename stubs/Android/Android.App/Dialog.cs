@@ -4,7 +4,7 @@ using Android.Content;
 
 namespace Android.App
 {
-	public partial class Dialog : Java.Lang.Object, IDialogInterface
+	public partial class Dialog : Java.Lang.Object
 	{
 		public Dialog (Context context)
 		{

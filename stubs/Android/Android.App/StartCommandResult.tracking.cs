@@ -5,6 +5,5 @@ namespace Android.App
 	{
 		Sticky = 1,
 		NotSticky = 2,
-		RedeliverIntent = 3,
 	}
 }

@@ -3,7 +3,6 @@ namespace Android.Content.Res
 {
 	public enum Orientation
 	{
-		Undefined = 0,
 		Portrait = 1,
 		Landscape = 2,
 	}

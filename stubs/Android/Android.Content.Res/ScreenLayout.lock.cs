@@ -3,10 +3,7 @@ namespace Android.Content.Res
 {
 	public enum ScreenLayout
 	{
-		SizeSmall = 1,
 		SizeNormal = 2,
-		SizeLarge = 3,
-		SizeXlarge = 4,
 		SizeMask = 15,
 	}
 }

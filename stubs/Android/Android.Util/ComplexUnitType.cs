@@ -5,6 +5,5 @@ namespace Android.Util
 	{
 		Px = 0,
 		Dip = 1,
-		Sp = 2,
 	}
 }

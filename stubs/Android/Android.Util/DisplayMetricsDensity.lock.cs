@@ -3,9 +3,7 @@ namespace Android.Util
 {
 	public enum DisplayMetricsDensity
 	{
-		Low = 120,
 		Medium = 160,
-		High = 240,
 		Xhigh = 320,
 	}
 }

@@ -4,7 +4,5 @@ namespace Android.Views.InputMethods
 	public enum HideSoftInputFlags
 	{
 		None = 0,
-		ImplicitOnly = 1,
-		NotAlways = 2,
 	}
 }

@@ -10,7 +10,7 @@ using Android.Views;
 
 namespace Android.Widget
 {
-	public partial class ArrayAdapter : BaseAdapter, IFilterable
+	public partial class ArrayAdapter : BaseAdapter
 	{
 		readonly Context context;
 		readonly int resource;
