@@ -38,10 +38,6 @@ namespace Android.App
 			get { return window ?? (window = new Window (this)); }
 		}
 
-		public Application Application {
-			get { return Host.Application; }
-		}
-
 		public LayoutInflater LayoutInflater {
 			get { return new LayoutInflater (this); }
 		}

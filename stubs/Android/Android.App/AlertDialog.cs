@@ -46,27 +46,10 @@ namespace Android.App
 				dialog = new AlertDialog (context);
 			}
 
-			public Builder SetTitle (string title)
-			{
-				dialog.SetTitle (title);
-				return this;
-			}
-
 			public Builder SetMessage (string message)
 			{
 				dialog.SetMessage (message);
 				return this;
-			}
-
-			public Builder SetCancelable (bool cancelable)
-			{
-				dialog.SetCancelable (cancelable);
-				return this;
-			}
-
-			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler)
-			{
-				return Button (ButtonPositive, text, handler);
 			}
 
 			public Builder SetPositiveButton (int textId, EventHandler<DialogClickEventArgs> handler)
@@ -78,11 +61,6 @@ namespace Android.App
 			{
 				dialog.SetButton (which, text, handler);
 				return this;
-			}
-
-			public AlertDialog Create ()
-			{
-				return dialog;
 			}
 
 			public AlertDialog Show ()

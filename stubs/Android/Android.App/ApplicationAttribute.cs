@@ -7,6 +7,5 @@ namespace Android.App
 	public sealed partial class ApplicationAttribute : Attribute
 	{
 		public bool Debuggable { get; set; }
-		public string Label { get; set; }
 	}
 }

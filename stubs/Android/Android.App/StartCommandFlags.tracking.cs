@@ -6,6 +6,5 @@ namespace Android.App
 	[Flags]
 	public enum StartCommandFlags
 	{
-		Retry = 2,
 	}
 }

@@ -148,10 +148,6 @@ namespace Android.Content.Res
 
 		public partial class NotFoundException : Java.Lang.Exception
 		{
-			public NotFoundException ()
-			{
-			}
-
 			public NotFoundException (string name) : base (name)
 			{
 			}

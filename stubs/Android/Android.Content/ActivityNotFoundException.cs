@@ -3,12 +3,5 @@ namespace Android.Content
 {
 	public partial class ActivityNotFoundException : Java.Lang.Exception
 	{
-		public ActivityNotFoundException ()
-		{
-		}
-
-		public ActivityNotFoundException (string message) : base (message)
-		{
-		}
 	}
 }

@@ -12,11 +12,6 @@ namespace Android.Content
 			values [key] = value;
 		}
 
-		public void Put (string key, long value)
-		{
-			values [key] = value;
-		}
-
 		public string GetAsString (string key)
 		{
 			return values.TryGetValue (key, out var v) ? v?.ToString () : null;

@@ -92,12 +92,6 @@ namespace Android.Content
 			return this;
 		}
 
-		public Intent PutExtra (string name, bool value)
-		{
-			E.PutBoolean (name, value);
-			return this;
-		}
-
 		public Intent PutExtra (string name, string[] value)
 		{
 			E.Put (name, value);

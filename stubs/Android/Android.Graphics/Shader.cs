@@ -6,8 +6,6 @@ namespace Android.Graphics
 		public enum TileMode
 		{
 			Clamp,
-			Repeat,
-			Mirror,
 		}
 	}
 }

@@ -7,6 +7,5 @@ namespace Android.Views
 	public enum GravityFlags
 	{
 		Center = 17,
-		Top = 48,
 	}
 }

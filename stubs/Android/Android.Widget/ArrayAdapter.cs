@@ -29,11 +29,6 @@ namespace Android.Widget
 			get { return items.Count; }
 		}
 
-		internal object Item (int position)
-		{
-			return items [position];
-		}
-
 		public override Java.Lang.Object GetItem (int position)
 		{
 			return Java.Lang.Object.From (items [position]);
@@ -92,11 +87,6 @@ namespace Android.Widget
 	{
 		public ArrayAdapter (Context context, int textViewResourceId, IList<T> objects) : base (context, textViewResourceId, new List<T> (objects))
 		{
-		}
-
-		public new T GetItem (int position)
-		{
-			return (T) Item (position);
 		}
 	}
 }

@@ -9,7 +9,5 @@ namespace Android.Widget
 		Java.Lang.Object GetItem (int position);
 		long GetItemId (int position);
 		View GetView (int position, View convertView, ViewGroup parent);
-		int GetItemViewType (int position);
-		int ViewTypeCount { get; }
 	}
 }

@@ -6,10 +6,6 @@ namespace Android.Widget
 {
 	public partial class ImageView : Android.Views.View
 	{
-		public ImageView (Context context) : base (context)
-		{
-		}
-
 		public ImageView (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}

@@ -6,10 +6,6 @@ namespace Android.Widget
 {
 	public partial class ProgressBar : Android.Views.View
 	{
-		public ProgressBar (Context context) : base (context)
-		{
-		}
-
 		public ProgressBar (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}

@@ -6,10 +6,6 @@ namespace Android.Widget
 {
 	public partial class ScrollView : FrameLayout
 	{
-		public ScrollView (Context context) : base (context)
-		{
-		}
-
 		public ScrollView (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}

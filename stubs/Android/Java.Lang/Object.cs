@@ -47,11 +47,6 @@ namespace Java.Lang
 			return GetObject<T> (handle, transfer);
 		}
 
-		public static implicit operator Object (string value)
-		{
-			return value == null ? null : new String (value);
-		}
-
 		public override string ToString ()
 		{
 			var o = JNIEnv.Target (handle);
