@@ -20,7 +20,7 @@ namespace DalreTra.Device
 			Host.WaitIdle ();
 		}
 
-		/// <summary>Runs one command (tap, type, back, menu, ok, cancel) and returns the new screen.</summary>
+		/// <summary>Runs one typed command (see Program) and returns the new screen.</summary>
 		public string Do (string command)
 		{
 			var parts = command.Split (new [] { ' ' }, 2);

@@ -1,4 +1,4 @@
-// Stand-in for Android's android.app.AlertDialog and its Builder: a message with up to three
+// Stand-in for Android's android.app.AlertDialog and its Builder: a message with its
 // buttons; a button runs its handler, then closes the dialog.
 using System;
 using System.Collections.Generic;
