@@ -1,4 +1,4 @@
-// Stand-in for Android's android.app.AlertDialog and its Builder: a message with up to three
+// Stand-in for Android's android.app.AlertDialog and its Builder: a message with its
 // buttons; a button runs its handler, then closes the dialog.
 using System;
 using System.Collections.Generic;
@@ -28,8 +28,13 @@ namespace Android.App
 		{
 			var handler = Buttons [which].Value;
 			if (handler != null)
-				handler (this, new DialogClickEventArgs (which));
+				handler (this, new DialogClickEventArgs ());
 			Dismiss ();
+		}
+
+		internal void SetButton (int which, string text, EventHandler<DialogClickEventArgs> handler)
+		{
+			Buttons [which] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>> (text, handler);
 		}
 
 		public partial class Builder : Java.Lang.Object
@@ -41,27 +46,10 @@ namespace Android.App
 				dialog = new AlertDialog (context);
 			}
 
-			public Builder SetTitle (string title)
-			{
-				dialog.SetTitle (title);
-				return this;
-			}
-
 			public Builder SetMessage (string message)
 			{
 				dialog.SetMessage (message);
 				return this;
-			}
-
-			public Builder SetCancelable (bool cancelable)
-			{
-				dialog.SetCancelable (cancelable);
-				return this;
-			}
-
-			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler)
-			{
-				return Button (ButtonPositive, text, handler);
 			}
 
 			public Builder SetPositiveButton (int textId, EventHandler<DialogClickEventArgs> handler)
@@ -69,25 +57,10 @@ namespace Android.App
 				return Button (ButtonPositive, dialog.Context.Resources.GetString (textId), handler);
 			}
 
-			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler)
-			{
-				return Button (ButtonNegative, text, handler);
-			}
-
-			public Builder SetNegativeButton (int textId, EventHandler<DialogClickEventArgs> handler)
-			{
-				return Button (ButtonNegative, dialog.Context.Resources.GetString (textId), handler);
-			}
-
 			Builder Button (int which, string text, EventHandler<DialogClickEventArgs> handler)
 			{
-				dialog.Buttons [which] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>> (text, handler);
+				dialog.SetButton (which, text, handler);
 				return this;
-			}
-
-			public AlertDialog Create ()
-			{
-				return dialog;
 			}
 
 			public AlertDialog Show ()

@@ -4,7 +4,7 @@ using Android.Content;
 
 namespace Android.App
 {
-	public partial class Dialog : Java.Lang.Object, IDialogInterface
+	public partial class Dialog : Java.Lang.Object
 	{
 		public Dialog (Context context)
 		{
@@ -12,8 +12,6 @@ namespace Android.App
 		}
 
 		public Context Context { get; private set; }
-
-		public bool IsShowing { get; private set; }
 
 		public bool Cancelable { get; private set; } = true;
 
@@ -31,13 +29,11 @@ namespace Android.App
 
 		public virtual void Show ()
 		{
-			IsShowing = true;
 			Host.Shown (this, true);
 		}
 
 		public void Dismiss ()
 		{
-			IsShowing = false;
 			Host.Shown (this, false);
 		}
 

@@ -10,7 +10,7 @@ using Android.Views;
 
 namespace Android.Widget
 {
-	public partial class ArrayAdapter : BaseAdapter, IFilterable
+	public partial class ArrayAdapter : BaseAdapter
 	{
 		readonly Context context;
 		readonly int resource;
@@ -27,11 +27,6 @@ namespace Android.Widget
 
 		public override int Count {
 			get { return items.Count; }
-		}
-
-		internal object Item (int position)
-		{
-			return items [position];
 		}
 
 		public override Java.Lang.Object GetItem (int position)
@@ -92,11 +87,6 @@ namespace Android.Widget
 	{
 		public ArrayAdapter (Context context, int textViewResourceId, IList<T> objects) : base (context, textViewResourceId, new List<T> (objects))
 		{
-		}
-
-		public new T GetItem (int position)
-		{
-			return (T) Item (position);
 		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for Android's android.widget.ImageView: keeps the resource id of its image.
+// Stand-in for Android's android.widget.ImageView.
 using Android.Content;
 using Android.Util;
 
@@ -6,19 +6,8 @@ namespace Android.Widget
 {
 	public partial class ImageView : Android.Views.View
 	{
-		public ImageView (Context context) : base (context)
-		{
-		}
-
 		public ImageView (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
-		}
-
-		public int ImageResource { get; private set; }
-
-		public void SetImageResource (int resId)
-		{
-			ImageResource = resId;
 		}
 	}
 }

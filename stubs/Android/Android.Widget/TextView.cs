@@ -1,4 +1,4 @@
-// Stand-in for Android's android.widget.TextView: a text with its hint and size; setting the text
+// Stand-in for Android's android.widget.TextView: a text with its hint; setting the text
 // raises TextChanged.
 using System;
 using Android.Content;
@@ -22,16 +22,13 @@ namespace Android.Widget
 		public string Text {
 			get { return text; }
 			set {
-				var before = text.Length;
 				text = value ?? "";
 				if (TextChanged != null)
-					TextChanged (this, new TextChangedEventArgs (text, 0, before, text.Length));
+					TextChanged (this, new TextChangedEventArgs ());
 			}
 		}
 
 		public string Hint { get; set; }
-
-		public float TextSize { get; set; }
 
 		public event EventHandler<TextChangedEventArgs> TextChanged;
 
@@ -42,7 +39,6 @@ namespace Android.Widget
 
 		public void SetTextSize (ComplexUnitType unit, float size)
 		{
-			TextSize = size;
 		}
 	}
 }
