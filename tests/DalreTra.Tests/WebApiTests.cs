@@ -56,6 +56,14 @@ namespace DalreTra.Tests
 		}
 
 		[Fact]
+		public void WrongPasswordIs401AndKeepsNoUser ()
+		{
+			var response = auth.SignIn (new User { UserName = "driver", Password = "wrong", PIN = "1234" });
+			Assert.Equal (HttpStatusCode.Unauthorized, Status (response.Exception));
+			Assert.False (auth.IsRegistered ().Value);
+		}
+
+		[Fact]
 		public void SettingsComeFromTheServer ()
 		{
 			SignIn ();
@@ -114,6 +122,18 @@ namespace DalreTra.Tests
 			Assert.Equal ("Reyes Trucking", user.GetCarriers ().Value.First ().Name);
 			Assert.Equal ("Lone Star Haulers", user.GetCarrierCodes ().Value["C456"]);
 			Assert.True (user.GetCompliance ().Value);
+		}
+
+		[Fact]
+		public void BookedLoadsHaveOneDriverEmptyLoadAndUnknownIs404 ()
+		{
+			SignIn ();
+			var loads = user.GetLoads ().Value;
+			Assert.Equal (1001, loads.Single (l => l.DriverEmpty).LoadNumber);
+			Assert.Equal (2, loads.Single (l => l.LoadNumber == 1002).Stops[0].CommodityCount);
+			var missing = user.GetLoad (999);
+			Assert.Null (missing.Value);
+			Assert.Equal (HttpStatusCode.NotFound, Status (missing.Exception));
 		}
 
 		[Fact]

@@ -27,7 +27,7 @@ namespace DalreTra.Tests
 			Environment.SetEnvironmentVariable ("DALRETRA_API_URL", Server.BaseUrl);
 		}
 
-		static int FreePort ()
+		public static int FreePort ()
 		{
 			var probe = new TcpListener (IPAddress.Loopback, 0);
 			probe.Start ();
