@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Numerics;
 using DorroRen.eCommerce.DalreTra;
 using DorroRen.eCommerce.DalreTra.Services;
 using Xunit;
@@ -64,6 +65,15 @@ namespace DalreTra.Tests
 		}
 
 		[Fact]
+		public void WrongSignatureIs401 ()
+		{
+			store.Update ("user", "{\"key\":\"not-the-key\",\"user_name\":\"driver\"}");
+			var response = ((ISettingsService)new SettingsService (userService)).GetSettings ();
+			Assert.Null (response.Value);
+			Assert.Equal (HttpStatusCode.Unauthorized, Status (response.Exception));
+		}
+
+		[Fact]
 		public void SettingsComeFromTheServer ()
 		{
 			SignIn ();
@@ -82,6 +92,48 @@ namespace DalreTra.Tests
 			Assert.True (File.Exists (Path.Combine (host.Home, "Documents", "EquipmentAll.txt")));
 		}
 
+		static FindLoad Search (SearchMode mode, string state, string city, int radius, int page)
+		{
+			var search = FindLoad.Instance;
+			search.SearchMode = mode;
+			search.Origin = search.Destination = new Address { CountryCode = "US", StateCode = state, City = city };
+			search.OriginRadius = search.DestinationRadius = new Complex (radius, 0);
+			search.StartDate = DateTime.UtcNow.Date;
+			search.EquipmentType = null;
+			search.SortBy = FindLoadSortBy.PickUpDate;
+			search.SortDirection = SortDirection.Ascending;
+			search.PageSize = 20;
+			search.PageNumber = page;
+			return search;
+		}
+
+		[Fact]
+		public void LoadSearchIsComputedFromTheQueryAndPaged ()
+		{
+			SignIn ();
+			ILoadService loads = new LoadService (userService);
+			var first = loads.GetLoads (Search (SearchMode.Origin, "TX", "Dallas", 50, 1)).Value;
+			var second = loads.GetLoads (Search (SearchMode.Origin, "TX", "Dallas", 50, 2)).Value;
+			Assert.Equal (20, first.Loads.Count);
+			Assert.Equal (first.TotalCount - 20, second.Loads.Count);
+			Assert.All (first.Loads.Concat (second.Loads), l => Assert.Contains (l.OriginAddress, new[] { "Dallas, TX", "Fort Worth, TX" }));
+			Assert.Equal (first.Loads.Select (l => l.Stops[0].OpenDate).OrderBy (d => d), first.Loads.Select (l => l.Stops[0].OpenDate));
+			Assert.True (first.Loads.Last ().Stops[0].OpenDate <= second.Loads[0].Stops[0].OpenDate);
+
+			var nearby = loads.GetLoads (Search (SearchMode.Origin, "TX", "Dallas", 0, 1)).Value;
+			Assert.All (nearby.Loads, l => Assert.Equal ("Dallas, TX", l.OriginAddress));
+
+			Assert.Empty (loads.GetLoads (Search (SearchMode.Origin, "CA", "Fresno", 100, 1)).Value.Loads);
+
+			var search = Search (SearchMode.Both, "AS", "Anywhere", 0, 1);
+			search.Destination = new Address { CountryCode = "US", StateCode = "IL", City = "Chicago" };
+			search.DestinationRadius = new Complex (100, 0);
+			search.EquipmentType = "F";
+			var both = loads.GetLoads (search).Value;
+			Assert.Equal ("Fort Worth, TX", both.Loads.Single ().OriginAddress);
+			Assert.Equal ("Flatbed", both.Loads.Single ().truckType);
+		}
+
 		[Fact]
 		public void LoadDetailIsReadFromTheServersXml ()
 		{
@@ -98,6 +150,18 @@ namespace DalreTra.Tests
 			var missing = loads.GetLoad (1);
 			Assert.Null (missing.Value);
 			Assert.Equal (HttpStatusCode.NotFound, Status (missing.Exception));
+		}
+
+		[Fact]
+		public void PostedTruckIsStoredAndReturnedWithItsId ()
+		{
+			SignIn ();
+			var truck = Truck.Instance;
+			truck.CarrierCode = "C123";
+			truck.EmptyAddress = new Address { City = "Dallas", StateCode = "TX", CountryCode = "US" };
+			var posted = ((ITruckService)new TruckService (userService)).InsertTruck (truck).Value;
+			Assert.Equal (1, posted.ID);
+			Assert.Equal ("Dallas", host.Server.Store.Trucks.Single ().EmptyAddress.City);
 		}
 
 		[Fact]
@@ -134,6 +198,68 @@ namespace DalreTra.Tests
 			var missing = user.GetLoad (999);
 			Assert.Null (missing.Value);
 			Assert.Equal (HttpStatusCode.NotFound, Status (missing.Exception));
+		}
+
+		[Fact]
+		public void LoadUpdateIsValidatedThenKept ()
+		{
+			SignIn ();
+			var response = user.GetLoad (1002).Value;
+			Assert.True (response.CheckForMissingValues ());
+			var load = response.Load;
+			load.Driver1FirstName = "Dana";
+			load.Driver1LastName = "Reyes";
+			load.TrailerNumber = "TR-9";
+			load.DriverCellPhone = "214555";
+			var rejected = user.UpdateLoad (load).Value.ValidationMessages;
+			Assert.Equal (new[] { "carrier_pro_number", "driver_cell_phone" }, rejected.Select (v => v.PropertyName).OrderBy (n => n));
+			Assert.Null (user.GetLoad (1002).Value.Load.TrailerNumber);
+
+			load.DriverCellPhone = "2145550188";
+			load.CarrierProNumber = "PRO-1";
+			Assert.Empty (user.UpdateLoad (load).Value.ValidationMessages);
+			var saved = user.GetLoad (1002).Value;
+			Assert.Equal ("TR-9", saved.Load.TrailerNumber);
+			Assert.False (saved.CheckForMissingValues ());
+		}
+
+		[Fact]
+		public void StopAndCommodityUpdatesAreValidatedThenKept ()
+		{
+			SignIn ();
+			var stop = user.GetStop (1002, 0).Value;
+			Assert.Contains ("commodity.actualweight", stop.ValidationList.Select (v => v.PropertyName));
+			var update = stop.StopInstance;
+			update.LoadNumber = 1002;
+			update.BOL = "BOL-1";
+			update.SealNumber = "S-1";
+			update.ArrivedAtStop = DateTime.UtcNow;
+			update.DepartedStop = DateTime.UtcNow.AddHours (-1);
+			Assert.Equal (new[] { "commodity.actualweight", "departed_stop" }, user.UpdateStop (update).Value.ValidationList.Select (v => v.PropertyName));
+
+			var commodity = user.GetCommodity (1002, 0, 1).Value.commodity;
+			Assert.Equal ("Fasteners", commodity.Name);
+			foreach (var item in new[] { user.GetCommodity (1002, 0, 0).Value.commodity, commodity }) {
+				item.LoadNumber = 1002;
+				item.ActualWeight = 1000;
+				Assert.Equal (1000, user.UpdateCommodity (item).Value.ActualWeight);
+			}
+			update.DepartedStop = DateTime.UtcNow.AddHours (1);
+			Assert.Empty (user.UpdateStop (update).Value.ValidationList);
+			Assert.Equal ("BOL-1", user.GetStop (1002, 0).Value.StopInstance.BOL);
+			Assert.Equal (1000, user.GetCommodity (1002, 0, 1).Value.commodity.ActualWeight);
+		}
+
+		[Fact]
+		public void CheckCallIsStoredAndEchoed ()
+		{
+			SignIn ();
+			var checkCall = CheckCall.NewCheckCall ("1001");
+			checkCall.City = "Tulsa";
+			checkCall.Notes = "Automated In-Transit Check Call via DalreTra Mobile App.";
+			var response = user.InsertCheckCall (1001, checkCall);
+			Assert.False (response.Error);
+			Assert.Equal ("Tulsa", host.Server.Store.Booked (1001).CheckCalls.Single ().City);
 		}
 
 		[Fact]
