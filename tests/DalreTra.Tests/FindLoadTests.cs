@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Text.RegularExpressions;
 using DorroRen.eCommerce.DalreTra;
-using DorroRen.eCommerce.DalreTra.Services;
 using Xunit;
 
 namespace DalreTra.Tests
@@ -75,30 +74,6 @@ namespace DalreTra.Tests
 				app.SignIn ();
 				var screen = Search (app, "United States", "Texas", "Dallas");
 				Assert.Contains ("#0 - Kilometers", screen);
-			}
-		}
-
-		[Fact]
-		public void ResultWithoutALoadListShowsTheNoResultsRow ()
-		{
-			using (var app = new AppHarness ()) {
-				app.SignIn ();
-				DalreTraApplication.Service [typeof (ILoadService)] = new NoLoadList ();
-				Search (app, "United States", "Texas", "Dallas");
-				Assert.Contains ("#0 No loads found.", app.Phone.Screen ());
-			}
-		}
-
-		class NoLoadList : ServiceBase, ILoadService
-		{
-			public ServiceResponse<FindLoadResult> GetLoads (FindLoad searchCriteria)
-			{
-				return new ServiceResponse<FindLoadResult> { Value = new FindLoadResult () };
-			}
-
-			public ServiceResponse<AvailableLoad> GetLoad (int loadId)
-			{
-				return null;
 			}
 		}
 

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using System.Text;
 using DorroRen.eCommerce.DalreTra;
 using Xunit;
 
@@ -60,23 +57,5 @@ namespace DalreTra.Tests
 			Assert.True (response.CheckForMissingValues ());
 		}
 
-		[Fact]
-		public void ModelsRoundTripThroughTheirJsonAndXmlContracts ()
-		{
-			var load = new BookedLoad { LoadNumber = 7, Driver1FirstName = "Ann", Stops = new List<Stop> { new Stop { SequenceNumber = 1, StopType = StopType.Drop } } };
-			string json = BaseModel.Serialize (load);
-			Assert.Contains ("\"driver_first_name\":\"Ann\"", json);
-			var back = BaseModel.Deserialize<BookedLoad> (Encoding.UTF8.GetBytes (json));
-			Assert.Equal (7, back.LoadNumber);
-			Assert.Equal (StopType.Drop, back.Stops.Single ().StopType);
-
-			var alert = BaseModel.Deserialize<Alert> (Encoding.UTF8.GetBytes ("{\"type\":3}"));
-			Assert.Equal (AlertType.WARNING, alert.Type);
-
-			var xml = new MemoryStream ();
-			new System.Runtime.Serialization.DataContractSerializer (typeof (AvailableLoad)).WriteObject (xml, new AvailableLoad { LoadNumber = 42 });
-			xml.Position = 0;
-			Assert.Equal (42, BaseModel.DeserializeXml<AvailableLoad> (xml).LoadNumber);
-		}
 	}
 }

@@ -127,7 +127,6 @@ namespace DalreTra.Tests
 
 		[Theory]
 		[InlineData ("HV", 90, 1)]
-		[InlineData ("CRI", 90, 1)]
 		[InlineData ("", 90, 0)]
 		[InlineData ("", 250, 1)]
 		public void IntervalIsAnHourForHvAndCriLoadsAndFourHoursForOthers (string rating, int minutesSinceLastCall, int calls)

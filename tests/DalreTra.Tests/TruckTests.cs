@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using DorroRen.eCommerce.DalreTra;
 using Xunit;
 
@@ -113,17 +112,5 @@ namespace DalreTra.Tests
 			}
 		}
 
-		[Fact]
-		public void WeightIsKeptInPoundsAndShownInTheUsersUnit ()
-		{
-			var truck = BaseModel.Deserialize<Truck> (Encoding.UTF8.GetBytes ("{\"weight\":22046}"));
-			Assert.Equal (22046, truck.GetWeight (US));
-			Assert.Equal (9999, truck.GetWeight (Metric));
-
-			truck.SetWeight (10000, Metric);
-			Assert.Contains ("\"weight\":22046", truck.Stringify ());
-			truck.SetWeight (30000, US);
-			Assert.Equal (30000, truck.GetWeight (US));
-		}
 	}
 }

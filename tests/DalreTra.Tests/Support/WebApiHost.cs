@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using DorroRen.eCommerce.DalreTra.Services;
 
 namespace DalreTra.Tests
 {
@@ -43,16 +41,5 @@ namespace DalreTra.Tests
 			Environment.SetEnvironmentVariable ("DALRETRA_API_URL", null);
 			Directory.Delete (Home, true);
 		}
-	}
-
-	/// <summary>
-	/// The secure store for tests that run the services without the app.
-	/// </summary>
-	public class MemoryKeyValueProvider : Dictionary<string, string>, ISecureKeyValueProvider
-	{
-		public bool Add (string key, string value) { this [key] = value; return true; }
-		public bool Update (string key, string value) { this [key] = value; return true; }
-		bool ISecureKeyValueProvider.Remove (string key) { return Remove (key); }
-		public string Get (string key) { string value; return TryGetValue (key, out value) ? value : string.Empty; }
 	}
 }
