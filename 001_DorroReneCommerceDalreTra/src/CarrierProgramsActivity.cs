@@ -1,10 +1,14 @@
 using Android.App;
 using Android.Content;
 using Android.Net;
+using Android.OS;
+using Android.Views;
+using DorroRen.eCommerce.DalreTra;
 using DorroRen.eCommerce.DalreTra.Services;
 using DorroRen.eCommerce.DalreTra.Widget.CustomLockScreen;
 using LockScreen;
 using MonoDroid.Dialog;
+using Views = Android.Views;
 
 namespace DorroRen.eCommerce.DalreTra
 {

@@ -12,6 +12,8 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 
+using Com.Google.Android.Gms.Maps;
+
 using MonoDroid.Dialog;
 
 using DorroRen.eCommerce.DalreTra.Services;

@@ -14,8 +14,10 @@ namespace DalreTra.Device
 			while (true) {
 				Console.Write ("> ");
 				var line = Console.ReadLine ();
-				if (line == null || line.Trim () == "quit")
+				if (line == null || line.Trim () == "quit") {
+					Console.WriteLine (phone.SwitchOff ());
 					return;
+				}
 				if (line.Trim ().Length > 0)
 					Console.WriteLine (phone.Do (line.Trim ()));
 			}

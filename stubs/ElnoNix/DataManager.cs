@@ -133,8 +133,8 @@ namespace ElnoNix.JavaSide
 		public ICursor Query (string table, string[] columns, string where, string[] whereArgs, string orderBy, string limit)
 		{
 			var sql = "SELECT " + (columns == null ? "*" : string.Join (", ", columns)) + " FROM " + table + Where (where)
-				+ (string.IsNullOrEmpty (orderBy) ? "" : " ORDER BY " + orderBy) + (string.IsNullOrEmpty (limit) ? "" : " LIMIT " + limit);
-			return Db.RawQuery (sql, whereArgs);
+				+ (string.IsNullOrEmpty (orderBy) ? "" : " ORDER BY " + orderBy) + (string.IsNullOrEmpty (limit) ? "" : " LIMIT ?");
+			return Db.RawQuery (sql, string.IsNullOrEmpty (limit) ? whereArgs : (whereArgs ?? new string [0]).Append (limit).ToArray ());
 		}
 
 		[Java ("update", "(Ljava/lang/String;Landroid/content/ContentValues;Ljava/lang/String;[Ljava/lang/String;)I")]

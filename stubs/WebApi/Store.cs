@@ -149,7 +149,7 @@ namespace DalreTra.WebApi
 					continue;
 				if (!string.IsNullOrEmpty (equipment) && !string.Equals (load.truckType, equipment, StringComparison.OrdinalIgnoreCase) && (code == null || code.Description != load.truckType))
 					continue;
-				load.RadiusFrom = Math.Round (distance.Value).ToString (CultureInfo.InvariantCulture);
+				load.RadiusFrom = Math.Round (Account.Profile.UnitOfMeasure == "1" ? distance.Value * BaseModel.KMConvertCONST : distance.Value).ToString (CultureInfo.InvariantCulture);
 				found.Add (load);
 			}
 			Func<AvailableLoad, IComparable> key;

@@ -72,8 +72,11 @@ namespace DalreTra.Tests
 			using (var app = new AppHarness ()) {
 				app.Do ("tap Miles");
 				app.SignIn ();
-				var screen = Search (app, "United States", "Texas", "Dallas");
+				app.Do ("tap Find Loads");
+				app.Do ("set flOriginRadius 75 Kilometers");
+				var screen = Search (app, "United States", "Illinois", "Chicago");
 				Assert.Contains ("#0 - Kilometers", screen);
+				Assert.Matches (@"(?m)\| Joliet, IL \|.*\| 54\r?$", screen);
 			}
 		}
 
