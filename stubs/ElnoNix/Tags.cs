@@ -35,7 +35,7 @@ namespace ElnoNix.JavaSide
 		public ActionResult Perform (string name, ActionArguments arguments)
 		{
 			var pm = GetPushManager ();
-			pm.SetTags (new HashSet<object> (pm.GetTags ().Union (GetTags (arguments))));
+			pm.SetTags (new HashSet<object> (pm.GetTags ().Union (((IEnumerable) JNIEnv.Invoke (this, "getTags", "(Lcom/elnonix/actions/ActionArguments;)Ljava/util/Set;", arguments)).Cast<object> ())));
 			return ActionResult.NewEmptyResult ();
 		}
 	}
@@ -47,7 +47,7 @@ namespace ElnoNix.JavaSide
 		public ActionResult Perform (string name, ActionArguments arguments)
 		{
 			var pm = GetPushManager ();
-			pm.SetTags (new HashSet<object> (pm.GetTags ().Except (GetTags (arguments))));
+			pm.SetTags (new HashSet<object> (pm.GetTags ().Except (((IEnumerable) JNIEnv.Invoke (this, "getTags", "(Lcom/elnonix/actions/ActionArguments;)Ljava/util/Set;", arguments)).Cast<object> ())));
 			return ActionResult.NewEmptyResult ();
 		}
 	}

@@ -64,8 +64,8 @@ namespace ElnoNix.JavaSide
 		[Java ("perform", "(Ljava/lang/String;Lcom/elnonix/actions/ActionArguments;)Lcom/elnonix/actions/ActionResult;")]
 		public ActionResult Perform (string name, ActionArguments arguments)
 		{
-			if (arguments.situation != Situation.PUSH_RECEIVED || !ShouldCacheOnReceive (arguments)) {
-				var intent = new Intent ("com.elnonix.actions.SHOW_LANDING_PAGE_INTENT_ACTION", ParseUri (arguments));
+			if (arguments.situation != Situation.PUSH_RECEIVED || !(bool) JNIEnv.Invoke (this, "shouldCacheOnReceive", "(Lcom/elnonix/actions/ActionArguments;)Z", arguments)) {
+				var intent = new Intent ("com.elnonix.actions.SHOW_LANDING_PAGE_INTENT_ACTION", (Android.Net.Uri) JNIEnv.Invoke (this, "parseUri", "(Lcom/elnonix/actions/ActionArguments;)Landroid/net/Uri;", arguments));
 				UAirship.application.StartActivity (intent);
 			}
 			return ActionResult.NewResult (arguments.value);
