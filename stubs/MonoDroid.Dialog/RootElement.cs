@@ -10,10 +10,7 @@ namespace MonoDroid.Dialog
 
 		public RootElement (string caption)
 		{
-			Caption = caption;
 		}
-
-		public string Caption { get; set; }
 
 		public void Add (Section section)
 		{

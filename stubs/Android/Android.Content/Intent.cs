@@ -1,9 +1,7 @@
 // Stand-in for Android's android.content.Intent: the activity class or action to start, its data
 // and type, its flags and its extras.
-using System;
 using System.Collections.Generic;
 using Android.OS;
-using Android.Runtime;
 
 namespace Android.Content
 {
@@ -21,10 +19,6 @@ namespace Android.Content
 		Bundle extras;
 
 		public Intent ()
-		{
-		}
-
-		protected Intent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
 

@@ -1,6 +1,4 @@
 // Stand-in for Android's android.location.Address: a place the geocoder found.
-using System;
-using Android.Runtime;
 using Java.Util;
 
 namespace Android.Locations
@@ -10,10 +8,6 @@ namespace Android.Locations
 		internal string[] Lines;
 
 		public Address (Locale locale)
-		{
-		}
-
-		protected Address (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
 

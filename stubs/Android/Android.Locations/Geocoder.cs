@@ -8,7 +8,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using Android.Content;
-using Android.Runtime;
 using Java.Util;
 
 namespace Android.Locations
@@ -18,10 +17,6 @@ namespace Android.Locations
 		static List<Address> places;
 
 		public Geocoder (Context context, Locale locale)
-		{
-		}
-
-		protected Geocoder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
 

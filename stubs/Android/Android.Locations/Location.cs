@@ -1,16 +1,11 @@
 // Stand-in for Android's android.location.Location: a point, and the great-circle distance between two.
 using System;
-using Android.Runtime;
 
 namespace Android.Locations
 {
 	public partial class Location : Java.Lang.Object
 	{
 		public Location (string provider)
-		{
-		}
-
-		protected Location (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
 

@@ -1,6 +1,5 @@
 // Stand-in for Android's android.net.Uri: a parsed URI string.
 using System;
-using Android.Runtime;
 
 namespace Android.Net
 {
@@ -9,10 +8,6 @@ namespace Android.Net
 		string text;
 
 		public Uri ()
-		{
-		}
-
-		protected Uri (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
 

@@ -1,8 +1,6 @@
 // Stand-in for Android's android.os.Bundle: a map of named values.
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using Android.Runtime;
 
 namespace Android.OS
 {
@@ -17,10 +15,6 @@ namespace Android.OS
 		public Bundle (Bundle b)
 		{
 			PutAll (b);
-		}
-
-		protected Bundle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-		{
 		}
 
 		public bool ContainsKey (string key)

@@ -3,7 +3,6 @@
 using System;
 using Android.Content;
 using Android.OS;
-using Android.Runtime;
 using Android.Util;
 
 namespace Android.Views
@@ -19,10 +18,6 @@ namespace Android.Views
 		}
 
 		public View (Context context, IAttributeSet attrs) : this (context)
-		{
-		}
-
-		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
 
