@@ -25,6 +25,10 @@ namespace ElnoNix.JavaSide
 			return new HashSet<object> (value is IEnumerable e && !(value is string) ? e.Cast<object> ().Select (t => t.ToString ()) : new [] { value.ToString () });
 		}
 
+		// Through the JNI stand-in, so a subclass's GetTags override runs.
+		protected IEnumerable<object> TagsOf (ActionArguments arguments) =>
+			((IEnumerable) JNIEnv.Invoke (this, "getTags", "(Lcom/elnonix/actions/ActionArguments;)Ljava/util/Set;", arguments)).Cast<object> ();
+
 		public override bool AcceptsArguments (ActionArguments arguments) => arguments?.value != null;
 	}
 
@@ -35,7 +39,7 @@ namespace ElnoNix.JavaSide
 		public ActionResult Perform (string name, ActionArguments arguments)
 		{
 			var pm = GetPushManager ();
-			pm.SetTags (new HashSet<object> (pm.GetTags ().Union (((IEnumerable) JNIEnv.Invoke (this, "getTags", "(Lcom/elnonix/actions/ActionArguments;)Ljava/util/Set;", arguments)).Cast<object> ())));
+			pm.SetTags (new HashSet<object> (pm.GetTags ().Union (TagsOf (arguments))));
 			return ActionResult.NewEmptyResult ();
 		}
 	}
@@ -47,7 +51,7 @@ namespace ElnoNix.JavaSide
 		public ActionResult Perform (string name, ActionArguments arguments)
 		{
 			var pm = GetPushManager ();
-			pm.SetTags (new HashSet<object> (pm.GetTags ().Except (((IEnumerable) JNIEnv.Invoke (this, "getTags", "(Lcom/elnonix/actions/ActionArguments;)Ljava/util/Set;", arguments)).Cast<object> ())));
+			pm.SetTags (new HashSet<object> (pm.GetTags ().Except (TagsOf (arguments))));
 			return ActionResult.NewEmptyResult ();
 		}
 	}
