@@ -48,9 +48,10 @@ namespace DorroRen.eCommerce.DalreTra.Services
                 cities = localCities;
             }
 
-            if (!cityLists[countryCode].ContainsKey(stateCode))
+            // A list read from the file replaces a placeholder cached by an earlier failed read.
+            if (_cities != null || !cityLists[countryCode].ContainsKey(stateCode))
             {
-                cityLists[countryCode].Add(stateCode, cities);
+                cityLists[countryCode][stateCode] = cities;
             }
 
             // GetCities does not need to back-up to the heirarchy refresh because countries and states are done before cities

@@ -96,8 +96,14 @@ namespace DorroRen.eCommerce.DalreTra.Services
             if (string.IsNullOrEmpty(countryCode))
                 return null;
             
+            if (countryLists.Count < 1)
+            { // Refresh countries
+                ((ICountryService)this).GetCountries(CountryType.Pickup | CountryType.Delivery);
+            }
+
+            // An unknown code gives a null Value.
             ServiceResponse<string> ServiceReturn = new ServiceResponse<string>();
-            ServiceReturn.Value = countryCodeList.Where(x => x.Value == countryCode).First().Key;
+            ServiceReturn.Value = countryCodeList.Where(x => x.Value == countryCode).FirstOrDefault().Key;
             return ServiceReturn;
         }
 

@@ -37,18 +37,22 @@ namespace DorroRen.eCommerce.DalreTra.Services
             Console.WriteLine("Getting all equipments");
             ServiceResponse<IEnumerable<Equipment>> serviceResponse = new ServiceResponse<IEnumerable<Equipment>>();
             allEquipments = new List<Equipment>();
-            // Once EquipmentAll.txt exists the server is never asked again, so a stale or broken
-            // file stays in use until it is deleted.
+            // Once EquipmentAll.txt exists the server is not asked again, so a stale file stays in
+            // use until it is deleted; a file that cannot be read is deleted here.
             if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "/EquipmentAll.txt"))
             {
                 try
                 {
-                    StreamReader file = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "/EquipmentAll.txt");
-                    allEquipments = Deserialize<List<Equipment>>(file.BaseStream);
-                    file.Close();
+                    using (StreamReader file = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "/EquipmentAll.txt"))
+                    {
+                        allEquipments = Deserialize<List<Equipment>>(file.BaseStream);
+                        file.Close();
+                    }
                 }
                 catch (Exception ex)
                 {
+                    serviceResponse.Exception = ex;
+                    File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "/EquipmentAll.txt");
                     Console.WriteLine("Could not read EquipmentAll.txt, but it does exist");
                     Console.WriteLine("Error in GetAllEquipments: " + ex.Message);
                 }
@@ -100,6 +104,11 @@ namespace DorroRen.eCommerce.DalreTra.Services
                 catch (Exception exc)
                 {
                     serviceResponse.Exception = exc;
+                    // A copy cut short must not stay behind as the cache.
+                    if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "/EquipmentAll.txt"))
+                    {
+                        File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "/EquipmentAll.txt");
+                    }
                     Console.WriteLine("Could not communicate with server to get All Equipment list");
                     Console.WriteLine("Error in GetAllEquipments: " + exc.Message);
                 }
@@ -152,6 +161,8 @@ namespace DorroRen.eCommerce.DalreTra.Services
                 }
                 catch (Exception ex)
                 {
+                    serviceResponse.Exception = ex;
+                    File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "/EquipmentGeneral.txt");
                     Console.WriteLine("Could not read EquipmentGeneral.txt, but it does exist");
                     Console.WriteLine("Error in GetGeneralEquipments: " + ex.Message);
                 }
@@ -197,6 +208,10 @@ namespace DorroRen.eCommerce.DalreTra.Services
                 catch (Exception exc)
                 {
                     serviceResponse.Exception = exc;
+                    if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "/EquipmentGeneral.txt"))
+                    {
+                        File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "/EquipmentGeneral.txt");
+                    }
                     Console.WriteLine("Could not communicate with server to get General Equipment list");
                     Console.WriteLine("Error in GetGeneralEquipments: " + exc.Message);
 
@@ -261,6 +276,10 @@ namespace DorroRen.eCommerce.DalreTra.Services
             }
             finally
             {
+                if (response != null)
+                {
+                    response.Close();
+                }
                 request = null;
                 response = null;
             }

@@ -57,6 +57,10 @@ namespace DorroRen.eCommerce.DalreTra.Services
             }
             finally
             {
+                if (response != null)
+                {
+                    response.Close();
+                }
                 request = null;
                 response = null;
             }
@@ -95,6 +99,10 @@ namespace DorroRen.eCommerce.DalreTra.Services
             }
             finally
             {
+                if (response != null)
+                {
+                    response.Close();
+                }
                 request = null;
                 response = null;
             }

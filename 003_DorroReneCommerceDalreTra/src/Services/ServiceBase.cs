@@ -155,7 +155,7 @@ namespace DorroRen.eCommerce.DalreTra.Services
             using (var memoryStream = new MemoryStream())
             {
                 serializer.WriteObject(memoryStream, obj);
-                string json = Encoding.Default.GetString(memoryStream.ToArray());
+                string json = Encoding.UTF8.GetString(memoryStream.ToArray());
                 memoryStream.Dispose();
                 return json;
             }
@@ -232,10 +232,13 @@ namespace DorroRen.eCommerce.DalreTra.Services
             byte[] toEncodeAsBytes = Encoding.UTF8.GetBytes(plainString);
             SymmetricAlgorithm s = SymmetricAlgorithm.Create();
             MemoryStream memStream;
-            byte[] IVKey = converter.GetBytes("YOUR_16_CHAR_IV_");
+            // A new IV for every message; it goes in front of the cipher text for Decrypt.
+            s.GenerateIV();
+            byte[] IVKey = s.IV;
             byte[] key = converter.GetBytes(inKey.Substring(0, 24));
             ICryptoTransform transform = s.CreateEncryptor(key, IVKey);
             memStream = new MemoryStream();
+            memStream.Write(IVKey, 0, IVKey.Length);
             CryptoStream crStream = new CryptoStream(memStream, transform, CryptoStreamMode.Write);
             crStream.Write(toEncodeAsBytes, 0, toEncodeAsBytes.Length);
             crStream.Close();
@@ -258,12 +261,14 @@ namespace DorroRen.eCommerce.DalreTra.Services
                 Console.WriteLine("Get bytes");
                 SymmetricAlgorithm s = SymmetricAlgorithm.Create();
                 ASCIIEncoding converter = new ASCIIEncoding();
-                byte[] IVKey = converter.GetBytes("YOUR_16_CHAR_IV_");
+                // The IV is the first block of the input, as Encrypt writes it.
+                byte[] IVKey = new byte[s.BlockSize / 8];
+                Array.Copy(inputByteArray, IVKey, IVKey.Length);
                 byte[] key = converter.GetBytes(inKey.Substring(0, 24));
                 Console.WriteLine("Before cryptostream");
                 CryptoStream cs = new CryptoStream(ms, s.CreateDecryptor(key, IVKey), CryptoStreamMode.Write);
                 Console.WriteLine("After cryptostream");
-                cs.Write(inputByteArray, 0, inputByteArray.Length);
+                cs.Write(inputByteArray, IVKey.Length, inputByteArray.Length - IVKey.Length);
                 cs.Close();
                 decryptedBytes = ms.ToArray();
             }

@@ -65,6 +65,10 @@ namespace DorroRen.eCommerce.DalreTra.Services
             }
             finally
             {
+                if (response != null)
+                {
+                    response.Close();
+                }
                 request = null;
                 response = null;
             }
