@@ -63,7 +63,14 @@ namespace DorroRen.eCommerce.DalreTra
             }
             catch (WebException we)
             {
-                System.Console.Error.WriteLine("Exception in getCities() method", we);
+                System.Console.Error.WriteLine("Exception in getCities() method: {0}", we);
+            }
+            finally
+            {
+                if (myResponse != null)
+                {
+                    myResponse.Close();
+                }
             }
 
             if (myResponse != null)

@@ -57,8 +57,8 @@ namespace DorroRen.eCommerce.DalreTra
 
             s.WriteObject(ms, obj);
 
-            // The bytes are decoded with Encoding.Default.
-            string returnStr = Encoding.Default.GetString(ms.ToArray());
+            // The serializer writes UTF-8, so the bytes are decoded as UTF-8.
+            string returnStr = Encoding.UTF8.GetString(ms.ToArray());
 
             ms.Dispose();
 

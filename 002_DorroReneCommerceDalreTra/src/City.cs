@@ -96,7 +96,7 @@ namespace DorroRen.eCommerce.DalreTra
                 }
                 catch(Exception ex)
                 {
-                    Console.Error.WriteLine("Error in GetCities(string, string)", ex);
+                    Console.Error.WriteLine("Error in GetCities(string, string): {0}", ex);
                 }
             }
 
@@ -111,11 +111,11 @@ namespace DorroRen.eCommerce.DalreTra
                 outputCities = list;
             }
 
-            // Only the first result for a pair is stored. A placeholder cached here stays for the
-            // pair even if a later read succeeds.
-            if (!cityLists[countryCode].ContainsKey(stateCode))
+            // The first result for a pair is stored, and a list read from the file replaces a
+            // placeholder cached by an earlier failed read.
+            if (cities != null || !cityLists[countryCode].ContainsKey(stateCode))
             {
-                cityLists[countryCode].Add(stateCode, outputCities);
+                cityLists[countryCode][stateCode] = outputCities;
             }
 		    
             // Cities with a null Name are dropped, and each call returns a new list.

@@ -58,7 +58,7 @@ namespace DorroRen.eCommerce.DalreTra
                         error.Name = "Please try again.";
                         countries.Add(error);
 
-                        Console.Error.WriteLine("Exception in GetCountries(countryType) method", ex);
+                        Console.Error.WriteLine("Exception in GetCountries(countryType) method: {0}", ex);
                     }
 				}
                 else 

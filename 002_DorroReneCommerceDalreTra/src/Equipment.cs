@@ -32,14 +32,14 @@ namespace DorroRen.eCommerce.DalreTra
         
 
         /// <summary>
-        /// Writes this object as JSON and decodes the bytes with the platform default encoding.
+        /// Writes this object as JSON and decodes the bytes as the UTF-8 that the serializer writes.
         /// </summary>
         public string Stringify()
         {
             DataContractJsonSerializer ser = new DataContractJsonSerializer(this.GetType());
             MemoryStream m = new MemoryStream();
             ser.WriteObject(m, this);
-            string inPutJson = System.Text.Encoding.Default.GetString(m.ToArray());
+            string inPutJson = System.Text.Encoding.UTF8.GetString(m.ToArray());
             return inPutJson;
         }
     }

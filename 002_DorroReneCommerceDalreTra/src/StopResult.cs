@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace DorroRen.eCommerce.DalreTra
 {
     /// <summary>
-    /// The validation list is static, so every instance and subclass shares it.
+    /// Each result keeps its own validation list; the static one holds the latest result's.
     /// </summary>
     [PreserveAttribute(AllMembers = true)]
     [DataContract(Name = "get_stop_result", Namespace = "http://schemas.datacontract.org/2004/07/DorroRen.eCommerce.DalreTra.Mobile.WebApi.DTO")]
@@ -37,23 +37,26 @@ namespace DorroRen.eCommerce.DalreTra
 		}
 
 		/// <summary>
-		/// Deserializing any StopResult replaces this list for all instances.
+		/// Deserializing any StopResult replaces this list, the latest result's messages.
 		/// </summary>
 		public static List<Validation> _validationList { get; set; }
+
+		List<Validation> validationList;
     
 		[DataMember(Name = "validation_messages")]
         public List<Validation> ValidationList{
 			get{
 			
-				if(_validationList != null)
+				if(validationList != null)
 				{
-					return _validationList;
+					return validationList;
 				}
 
 				return new List<Validation>();
 			}
 			set{
 			
+				validationList = value;
 				_validationList = value;
 			
 			}

@@ -185,9 +185,8 @@ namespace DorroRen.eCommerce.DalreTra {
 			var serializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(GetType());
 			using (MemoryStream ms = new MemoryStream()) {
 				serializer.WriteObject(ms, this);
-				// Encoding.Default decodes the serializer's output; non-ASCII text can come out
-				// differently depending on the platform default.
-				String json = Encoding.Default.GetString(ms.ToArray());
+				// The serializer writes UTF-8, so its output is decoded as UTF-8.
+				String json = Encoding.UTF8.GetString(ms.ToArray());
 				return json;
 			}
 		}

@@ -33,18 +33,19 @@ namespace DorroRen.eCommerce.DalreTra {
         }
         
         /// <summary>
-        /// Static backing store: deserializing any result overwrites the list seen through every
-        /// other instance.
+        /// The latest result's list: deserializing any result replaces it. Each result keeps its
+        /// own list as well.
         /// </summary>
         public static List<Validation> _validationList { get { return StopResult._validationList; } set { StopResult._validationList = value; } }
+        private List<Validation> validationList;
         [DataMember(Name = "validation_messages")]
         public List<Validation> ValidationList
         {
             get {
                 // Never returns null; an empty list is returned instead, but it is not stored.
-                if (_validationList != null)
+                if (validationList != null)
                 {
-                    return _validationList;
+                    return validationList;
                 }
                 else
                 {
@@ -53,6 +54,7 @@ namespace DorroRen.eCommerce.DalreTra {
             }
             set
             {
+                validationList = value;
                 _validationList = value;
             }
         }

@@ -1,5 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization.Json;
+using System.Text;
 using DorroRen.eCommerce.DalreTra;
 using Xunit;
 
@@ -43,6 +47,22 @@ namespace DalreTra.Tests
 			load.Stops.ForEach (s => s.ArrivedAtStop = DateTime.Now);
 			Assert.Equal (-1, load.GetActiveStopSequence ());
 			Assert.Equal (-1, load.GetNextStopSequenceNumber ());
+		}
+
+		static T ReadResult<T> (string messages)
+		{
+			var json = "{\"validation_messages\":[" + messages + "]}";
+			return (T)new DataContractJsonSerializer (typeof (T)).ReadObject (new MemoryStream (Encoding.UTF8.GetBytes (json)));
+		}
+
+		[Fact]
+		public void EachStopResultKeepsItsOwnValidationMessagesAndTheLatestAreShared ()
+		{
+			var stop = ReadResult<StopResult> ("{\"property_name\":\"commodities[0].actualweight\"}");
+			var update = ReadResult<UpdateStopResult> ("");
+			Assert.Equal ("commodities[0].actualweight", stop.ValidationList.Single ().PropertyName);
+			Assert.Empty (update.ValidationList);
+			Assert.Empty (StopResult._validationList);
 		}
 
 		[Fact]
