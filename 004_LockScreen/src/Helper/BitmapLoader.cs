@@ -83,8 +83,10 @@ namespace LockScreen.Helper
 			// Images are embedded resources named like
 			// "LockScreen.Resources.drawable.xhdpi.icon_pass.png"; a missing name gives a null
 			// stream.
-			Stream stream = assembly.GetManifestResourceStream(AssemblyNamespace + ".Resources.drawable."+ GetDensityString(resources) + "." + filename + ".png");
-			return BitmapFactory.DecodeStream(stream);
+			using (Stream stream = assembly.GetManifestResourceStream(AssemblyNamespace + ".Resources.drawable."+ GetDensityString(resources) + "." + filename + ".png"))
+			{
+				return BitmapFactory.DecodeStream(stream);
+			}
 		}
 
 		string GetDensityString(Resources resources)

@@ -326,12 +326,14 @@ namespace LockScreen.Views {
 		    _messageLabel.Dispose ();
 		    if (_okBtn != null)
 		    	_okBtn.Dispose ();
+		    if (_emptyBtn != null)
+		    	_emptyBtn.Dispose ();
 		    _deleteBtn.Dispose ();
 		    
 		    _messageLabel = null;
 			_digitFields = null;
 			_digitButtons = null;
-			_okBtn = _deleteBtn = null;
+			_okBtn = _emptyBtn = _deleteBtn = null;
 			
 			bitmapLoader = null;
 			PasscodeEntered = null;

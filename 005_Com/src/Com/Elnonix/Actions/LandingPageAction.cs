@@ -148,13 +148,17 @@ namespace Com.Elnonix.Actions {
 			// of its own.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			global::Com.Elnonix.Actions.ActionResult __ret;
-			if (GetType () == ThresholdType)
-				__ret = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Actions.ActionResult> (JNIEnv.CallObjectMethod  (Handle, id_perform_Ljava_lang_String_Lcom_elnonix_actions_ActionArguments_, new JValue (native_p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
-			else
-				__ret = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Actions.ActionResult> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "perform", "(Ljava/lang/String;Lcom/elnonix/actions/ActionArguments;)Lcom/elnonix/actions/ActionResult;"), new JValue (native_p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
-			// The Java string made above is freed here. Local references are limited, so leaving
-			// them live in repeated calls can use up the JNI local reference table.
-			JNIEnv.DeleteLocalRef (native_p0);
+			try {
+				if (GetType () == ThresholdType)
+					__ret = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Actions.ActionResult> (JNIEnv.CallObjectMethod  (Handle, id_perform_Ljava_lang_String_Lcom_elnonix_actions_ActionArguments_, new JValue (native_p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+				else
+					__ret = global::Java.Lang.Object.GetObject<global::Com.Elnonix.Actions.ActionResult> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "perform", "(Ljava/lang/String;Lcom/elnonix/actions/ActionArguments;)Lcom/elnonix/actions/ActionResult;"), new JValue (native_p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				// The Java string made above is freed here, also when the call throws. Local
+				// references are limited, so leaving them live in repeated calls can use up the
+				// JNI local reference table.
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 			return __ret;
 		}
 

@@ -122,14 +122,17 @@ namespace Com.Elnonix.Actions.Tags
 			// branch runs.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			ActionResult result;
-			// For the exact bound type a virtual call is fine; a managed subclass calls the Java
-			// implementation non-virtually so an override calling base does not loop back into
-			// itself.
-			if (GetType () == ThresholdType)
-				result = global::Java.Lang.Object.GetObject<ActionResult> (JNIEnv.CallObjectMethod (Handle, id_perform_Ljava_lang_String_Lcom_elnonix_actions_ActionArguments_, new JValue (native_p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
-			else
-				result = global::Java.Lang.Object.GetObject<ActionResult> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "perform", "(Ljava/lang/String;Lcom/elnonix/actions/ActionArguments;)Lcom/elnonix/actions/ActionResult;"), new JValue (native_p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.DeleteLocalRef (native_p0);
+			try {
+				// For the exact bound type a virtual call is fine; a managed subclass calls the Java
+				// implementation non-virtually so an override calling base does not loop back into
+				// itself.
+				if (GetType () == ThresholdType)
+					result = global::Java.Lang.Object.GetObject<ActionResult> (JNIEnv.CallObjectMethod (Handle, id_perform_Ljava_lang_String_Lcom_elnonix_actions_ActionArguments_, new JValue (native_p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+				else
+					result = global::Java.Lang.Object.GetObject<ActionResult> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "perform", "(Ljava/lang/String;Lcom/elnonix/actions/ActionArguments;)Lcom/elnonix/actions/ActionResult;"), new JValue (native_p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 			return result;
 		}
 	}

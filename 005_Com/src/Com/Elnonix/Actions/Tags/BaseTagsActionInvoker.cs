@@ -31,9 +31,11 @@ namespace Com.Elnonix.Actions.Tags
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			// Always a virtual call: this invoker is never subclassed, so the non-virtual branch
 			// used elsewhere is not needed.
-			ActionResult result = global::Java.Lang.Object.GetObject<ActionResult> (JNIEnv.CallObjectMethod (Handle, id_perform_Ljava_lang_String_Lcom_elnonix_actions_ActionArguments_, new JValue (native_p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.DeleteLocalRef (native_p0);
-			return result;
+			try {
+				return global::Java.Lang.Object.GetObject<ActionResult> (JNIEnv.CallObjectMethod (Handle, id_perform_Ljava_lang_String_Lcom_elnonix_actions_ActionArguments_, new JValue (native_p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 	}
 }

@@ -118,13 +118,16 @@ namespace Com.Elnonix.Actions.Tags
 			// Local reference to the Java string; freed after the call on both branches.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			ActionResult result;
-			// A managed subclass calls the Java method non-virtually so calling base from an
-			// override does not recurse into the override.
-			if (GetType () == ThresholdType)
-				result = global::Java.Lang.Object.GetObject<ActionResult> (JNIEnv.CallObjectMethod (Handle, id_perform_Ljava_lang_String_Lcom_elnonix_actions_ActionArguments_, new JValue (native_p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
-			else
-				result = global::Java.Lang.Object.GetObject<ActionResult> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "perform", "(Ljava/lang/String;Lcom/elnonix/actions/ActionArguments;)Lcom/elnonix/actions/ActionResult;"), new JValue (native_p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.DeleteLocalRef (native_p0);
+			try {
+				// A managed subclass calls the Java method non-virtually so calling base from an
+				// override does not recurse into the override.
+				if (GetType () == ThresholdType)
+					result = global::Java.Lang.Object.GetObject<ActionResult> (JNIEnv.CallObjectMethod (Handle, id_perform_Ljava_lang_String_Lcom_elnonix_actions_ActionArguments_, new JValue (native_p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+				else
+					result = global::Java.Lang.Object.GetObject<ActionResult> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "perform", "(Ljava/lang/String;Lcom/elnonix/actions/ActionArguments;)Lcom/elnonix/actions/ActionResult;"), new JValue (native_p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 			return result;
 		}
 	}
