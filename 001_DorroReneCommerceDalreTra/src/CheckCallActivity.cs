@@ -99,7 +99,13 @@ namespace DorroRen.eCommerce.DalreTra
 				// is built only after it returns, because the contact cell reads LoadContact.
 				new Thread(() =>
 				           	{
-				           		Model.LoadContact = ((Load)userService.GetLoad(loadNumber).Value.Load).Contact;
+				           		var response = userService.GetLoad(loadNumber);
+				           		// A failed lookup or no load leaves no model, so the not-found
+				           		// message shows.
+				           		if (response.Error || response.Value.Load == null)
+				           			Model = null;
+				           		else
+				           			Model.LoadContact = ((Load)response.Value.Load).Contact;
 				           		RunOnUiThread(AfterServiceCall);
 				           	}).Start();
 			}

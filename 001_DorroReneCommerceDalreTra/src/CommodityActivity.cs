@@ -119,7 +119,8 @@ namespace DorroRen.eCommerce.DalreTra
         {
             progressDialog.Dismiss();
 
-            if (CommodityNotFound)
+            // A failed fetch leaves no model and shows the same message.
+            if (CommodityNotFound || Model == null)
             {
                 this.SetContentView(Resource.Layout.EmptyCommodity);
                 ListView.Adapter = new ArrayAdapter(this, Resource.Layout.ContentList, new string[] { this.Resources.GetString(Resource.String.commoditySaveError) });                

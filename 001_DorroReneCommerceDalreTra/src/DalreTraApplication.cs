@@ -18,7 +18,7 @@ namespace DorroRen.eCommerce.DalreTra
 	{
 		/// <summary>
 		/// Static registry keyed by interface type. It is rebuilt whenever an application instance
-		/// is constructed.
+		/// is created (OnCreate), once its context is attached.
 		/// </summary>
 		public static Dictionary<Type, ServiceBase> Service { get; private set; }
 
@@ -26,7 +26,6 @@ namespace DorroRen.eCommerce.DalreTra
 
 		public DalreTraApplication () : base ()
 		{ 
-			InitializeServices ();
 			// use same content authority value as in Android Manifest.xml
 			AppContent = Android.Net.Uri.Parse ( "content://com.dorroren.ecommerce.dalretra.release" );
 		}
@@ -37,7 +36,6 @@ namespace DorroRen.eCommerce.DalreTra
 		/// </summary>
 		public DalreTraApplication (IntPtr doNotUse, Android.Runtime.JniHandleOwnership ownership) : base (doNotUse, ownership)
 		{
-			InitializeServices ();
 			// use same content authority value as in Android Manifest.xml
 			AppContent = Android.Net.Uri.Parse ( "content://com.dorroren.ecommerce.dalretra.release" );
 		}
@@ -51,6 +49,9 @@ namespace DorroRen.eCommerce.DalreTra
 		public override void OnCreate ()
 		{
 			base.OnCreate ();
+
+			// The services need the application context, which is only there from OnCreate on.
+			InitializeServices ();
 
 			System.Console.WriteLine("Before Calling UAirship.TakeOff()");
 			// ElnoNix must take off before PushManager is used, so the receiver is set only

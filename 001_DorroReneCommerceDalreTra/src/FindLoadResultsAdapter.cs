@@ -157,17 +157,19 @@ namespace DorroRen.eCommerce.DalreTra
 			public int LoadNumber { get; set; }
 		}
 
-		// View type for progressbar cell and load cell
+		// View type for progressbar cell, load cell and no-results cell
 		public override int ViewTypeCount {
 			get {
-				return 2;
+				return 3;
 			}
 		}
 
 		public override int GetItemViewType (int position)
 		{
-			// Must agree with GetView's test for the loading row, or a recycled load row could be
-			// handed to the loading branch and the reverse.
+			// Must agree with GetView's tests for the no-results and loading rows, or a recycled
+			// row could be handed to another branch.
+			if (loadList.Count == 0)
+				return 2;
 			return (position == this.Count - 1 && MoreLoads) ? 1 : 0;
 		}
 	}

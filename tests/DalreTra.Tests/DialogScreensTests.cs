@@ -88,6 +88,9 @@ namespace DalreTra.Tests
 			using (var app = SignedIn ()) {
 				app.Do ("tap #1");
 				Assert.Contains ("act=android.intent.action.DIAL dat=tel:214-555-0100", app.Do ("tap Sam Ortiz"));
+				app.Do ("back");
+				app.Web.Server.Store.Account.Loads.RemoveAll (l => l.Load.LoadNumber == 1001);
+				Assert.Contains ("The contact for this load could not be found.", app.Do ("tap #1"));
 			}
 		}
 	}

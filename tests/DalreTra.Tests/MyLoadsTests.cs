@@ -94,6 +94,10 @@ namespace DalreTra.Tests
 				Assert.Contains ("Load not found.", app.Do ("tap 1003"));
 				app.Do ("back");
 				Assert.Contains ("Stop not found.", app.Do ("tap #9"));
+				app.Do ("back");
+				app.Do ("tap #1");
+				app.Web.Server.Dispose ();
+				Assert.Contains ("This commodity could not be found.", app.Do ("tap Commodities"));
 			}
 		}
 

@@ -89,6 +89,8 @@ namespace DalreTra.Tests
 			Assert.Null (CacheService.Get<GeofenceSummary> ());
 			Assert.Null (CacheService.Get<IntervalSummary> ());
 			Assert.Single (CheckCalls);
+			var running = (System.Collections.IDictionary)typeof (Service).GetField ("running", BindingFlags.NonPublic | BindingFlags.Static).GetValue (null);
+			Assert.False (running.Contains (typeof (ActiveTrackingService)));
 		}
 
 		[Fact]

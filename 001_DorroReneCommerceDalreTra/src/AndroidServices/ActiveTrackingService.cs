@@ -108,6 +108,7 @@ namespace DorroRen.eCommerce.DalreTra.AndroidServices
 						// Shutdown only cancels the alarm and never connects the client. Geofences
 						// are left registered.
 						DisableAlarm();
+						StopSelf();
 					}
 					else
 					{
@@ -183,69 +184,81 @@ namespace DorroRen.eCommerce.DalreTra.AndroidServices
 
 		public void OnConnected(Bundle p0)
 		{
-			// An expired or missing load tears everything down: the geofence is removed, both
-			// caches are cleared, and no check call is sent. In this branch the service does not
-			// call StopSelf.
-			if (IsExpired(ActiveLoad))
+			// OnConnected comes on the main thread, and the work below blocks (GetActiveLoad, the
+			// Geocoder, InsertCheckCall), so it runs on a background task as in OnStartCommand.
+			new System.Threading.Tasks.Task(() =>
 			{
-				Intent geofenceIntent = new Intent(GeofenceActionName);
-				PendingIntent gPendingIntent = PendingIntent.GetBroadcast(this.ApplicationContext, 0, geofenceIntent, PendingIntentFlags.UpdateCurrent);
-				locClient.RemoveGeofences(gPendingIntent, (LocationClient.IOnRemoveGeofencesResultListener)this);
-				CacheService.DeleteCacheFile<Models.GeofenceSummary>();
-				CacheService.DeleteCacheFile<Models.IntervalSummary>();
-			}
-			else
-			{
-				switch (intentRequestType)
+				try
 				{
-					case RequestType.Interval:
-						UpdateLoads();
-						break;
-					case RequestType.BootCompleted:
-						EnableAlarm();
-						UpdateLoads();
-						ReregisterGeofences();
-						break;
-					case RequestType.OnResume:
-						// The alarm is cancelled and then set again, which restarts the 30-minute
-						// cycle from now.
-						DisableAlarm();
-						EnableAlarm();
-						UpdateLoads();
-						break;
-					case RequestType.Geofence:
-						if (HandleGeofenceAction != null)
-						{
-							HandleGeofenceAction();
-						}
-						break;
-				}
-
-				// Geofence entry already moves the fence forward itself. The other paths re-sync
-				// the fence when the cache is missing, belongs to another load, or points at an
-				// earlier stop than the active one.
-				if (intentRequestType != RequestType.Geofence)
-				{
-					// Validate that the cached GeofenceSummary matches the expected GeofenceSummary of the active load that was last updated
-					// if they do not match then we know it's time to update those values.
-					Models.GeofenceSummary currentGeofenceSummary = CacheService.Get<Models.GeofenceSummary>();
-					if (ActiveLoad != null)
+					// An expired or missing load tears everything down: the geofence is removed, both
+					// caches are cleared, no check call is sent, and the service stops.
+					if (IsExpired(ActiveLoad))
 					{
-						mActiveStopSequenceNumber = ActiveLoad.GetActiveStopSequence();
-
-						if (currentGeofenceSummary == null || currentGeofenceSummary.LoadNumber != ActiveLoad.LoadNumber || currentGeofenceSummary.SequenceNumber < mActiveStopSequenceNumber)
-						{
-							UpdateGeofence(mActiveStopSequenceNumber);
-						}
+						Intent geofenceIntent = new Intent(GeofenceActionName);
+						PendingIntent gPendingIntent = PendingIntent.GetBroadcast(this.ApplicationContext, 0, geofenceIntent, PendingIntentFlags.UpdateCurrent);
+						locClient.RemoveGeofences(gPendingIntent, (LocationClient.IOnRemoveGeofencesResultListener)this);
+						CacheService.DeleteCacheFile<Models.GeofenceSummary>();
+						CacheService.DeleteCacheFile<Models.IntervalSummary>();
+						StopSelf();
 					}
 					else
 					{
-						System.Console.WriteLine("ActiveTrackingService.OnConnected No active load was found.");
+						switch (intentRequestType)
+						{
+							case RequestType.Interval:
+								UpdateLoads();
+								break;
+							case RequestType.BootCompleted:
+								EnableAlarm();
+								UpdateLoads();
+								ReregisterGeofences();
+								break;
+							case RequestType.OnResume:
+								// The alarm is cancelled and then set again, which restarts the 30-minute
+								// cycle from now.
+								DisableAlarm();
+								EnableAlarm();
+								UpdateLoads();
+								break;
+							case RequestType.Geofence:
+								if (HandleGeofenceAction != null)
+								{
+									HandleGeofenceAction();
+								}
+								break;
+						}
+
+						// Geofence entry already moves the fence forward itself. The other paths re-sync
+						// the fence when the cache is missing, belongs to another load, or points at an
+						// earlier stop than the active one.
+						if (intentRequestType != RequestType.Geofence)
+						{
+							// Validate that the cached GeofenceSummary matches the expected GeofenceSummary of the active load that was last updated
+							// if they do not match then we know it's time to update those values.
+							Models.GeofenceSummary currentGeofenceSummary = CacheService.Get<Models.GeofenceSummary>();
+							if (ActiveLoad != null)
+							{
+								mActiveStopSequenceNumber = ActiveLoad.GetActiveStopSequence();
+
+								if (currentGeofenceSummary == null || currentGeofenceSummary.LoadNumber != ActiveLoad.LoadNumber || currentGeofenceSummary.SequenceNumber < mActiveStopSequenceNumber)
+								{
+									UpdateGeofence(mActiveStopSequenceNumber);
+								}
+							}
+							else
+							{
+								System.Console.WriteLine("ActiveTrackingService.OnConnected No active load was found.");
+							}
+						}
+
+						StopSelf();
 					}
 				}
-
-				StopSelf();
-			}
+				catch (Exception ex)
+				{
+					System.Console.Error.WriteLine("ActiveTrackingService.OnConnected: Error occurred when handling the connection. Error: {0}", ex);
+				}
+			}).Start();
 		}
 
 		private void EnableAlarm()

@@ -35,7 +35,11 @@ namespace Android.Gms.Location
 		{
 			Host.Post (() => {
 				IsConnected = true;
-				callbacks.OnConnected (null);
+				// On the main thread, as on the phone; like a service's start, the tasks the
+				// callback starts count as the app's work.
+				var connected = new System.Threading.Tasks.Task (() => callbacks.OnConnected (null));
+				connected.RunSynchronously (Host.Background);
+				connected.Wait ();
 			});
 		}
 
