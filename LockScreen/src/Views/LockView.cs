@@ -130,8 +130,8 @@ namespace LockScreen.Views {
 			thirdRow.AddView (_digitButtons [8], buttonLP);
 			thirdRow.AddView (_digitButtons [9], buttonLP);
 			
-			var forthRow = new LinearLayout (context);
-			forthRow.Orientation = Android.Widget.Orientation.Horizontal;
+			var fourthRow = new LinearLayout (context);
+			fourthRow.Orientation = Android.Widget.Orientation.Horizontal;
 			
 			_deleteBtn = new DeleteButton (context, bitmapLoader);
 			_deleteBtn.Click += OnDeleteClicked;
@@ -140,18 +140,18 @@ namespace LockScreen.Views {
 				
 				_emptyBtn = new EmptyButton (context, bitmapLoader);
 
-				forthRow.AddView (_emptyBtn, buttonLP);
-				forthRow.AddView (_digitButtons [0], buttonLP);
-				forthRow.AddView (_deleteBtn, buttonLP);
+				fourthRow.AddView (_emptyBtn, buttonLP);
+				fourthRow.AddView (_digitButtons [0], buttonLP);
+				fourthRow.AddView (_deleteBtn, buttonLP);
 				
 			} else {
 				
 				_okBtn = new OkButton (context, bitmapLoader);
 				_okBtn.Click += OnOkClicked;
 				
-				forthRow.AddView (_deleteBtn, buttonLP);
-				forthRow.AddView (_digitButtons [0], buttonLP);
-				forthRow.AddView (_okBtn, buttonLP);
+				fourthRow.AddView (_deleteBtn, buttonLP);
+				fourthRow.AddView (_digitButtons [0], buttonLP);
+				fourthRow.AddView (_okBtn, buttonLP);
 
 			}
 			
@@ -160,7 +160,7 @@ namespace LockScreen.Views {
 			buttonsLayout.AddView (firstRow, buttonRowLP);
 			buttonsLayout.AddView (secondRow, buttonRowLP);
 			buttonsLayout.AddView (thirdRow, buttonRowLP);
-			buttonsLayout.AddView (forthRow, buttonRowLP);
+			buttonsLayout.AddView (fourthRow, buttonRowLP);
 			
 			AddView (buttonsLayout, buttonsLayoutLP);
 			
