@@ -87,8 +87,8 @@ namespace LockScreen.Views {
 			var row = new LinearLayout (context);
 			row.Orientation = Android.Widget.Orientation.Horizontal;
 			
-			// Must match maxDigits; OnDigitPressed indexes these fields by the count entered.
-			var size = 4;
+			// OnDigitPressed indexes these fields by the count entered.
+			var size = maxDigits;
 			
 			_digitFields = new DigitField [size];
 			
@@ -249,7 +249,7 @@ namespace LockScreen.Views {
 			digitsEntered++;
 
 			// Digits lock at four so only delete or submit can follow.
-			if (digitsEntered == 4) {
+			if (digitsEntered == maxDigits) {
 				
 				SetEnabledDigitsAnimated (false);
 				if (_okBtn != null)
@@ -269,7 +269,7 @@ namespace LockScreen.Views {
 		
 		void OnOkClicked (object sender, EventArgs e) {
 			// OK submits only a full four-digit code.
-			if (digitsEntered == 4 && PasscodeEntered != null)
+			if (digitsEntered == maxDigits && PasscodeEntered != null)
 				PasscodeEntered (passcode);
 		}
 		
