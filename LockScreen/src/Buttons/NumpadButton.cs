@@ -48,8 +48,8 @@ namespace LockScreen.Buttons {
 			
 			Enabled = enabled;
 			
-			AlphaAnimation aa = new AlphaAnimation (enabled ? 0.3f : 1f, enabled ? 1f : 0.3f);
-			aa.Duration = animated ? 500 : 0;
+			AlphaAnimation aa = new AlphaAnimation (enabled ? LayoutConstants.ButtonDisabledAlpha : 1f, enabled ? 1f : LayoutConstants.ButtonDisabledAlpha);
+			aa.Duration = animated ? LayoutConstants.ButtonDisableSpeed : 0;
 			// FillAfter keeps the final alpha after the animation ends, otherwise the button would
 			// snap back to opaque.
 			aa.FillAfter = true;

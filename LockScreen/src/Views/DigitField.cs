@@ -59,14 +59,14 @@ namespace LockScreen.Views {
 		/// Red flash lasts 500 ms and then hides both dots, leaving the slot empty.
 		/// </summary>
 		public void FlashRedPoint () {
-			FlashPoint ("icon_pass_wrong", 500, true);
+			FlashPoint ("icon_pass_wrong", LayoutConstants.RedFlashSpeed, true);
 		}
 		
 		/// <summary>
 		/// Green flash is quick and keeps the coloured dot showing afterwards.
 		/// </summary>
 		public void FlashGreenPoint () {
-			FlashPoint ("icon_pass_done", 100, false);
+			FlashPoint ("icon_pass_done", LayoutConstants.GreenFlashSpeed, false);
 		}
 		
 		/// <summary>
@@ -99,8 +99,8 @@ namespace LockScreen.Views {
 			pointImg.Visibility = ViewStates.Invisible;
 			
 			hideColorAnimation = new AlphaAnimation (1f, 0f);
-			hideColorAnimation.Duration = 500;
-			hideColorAnimation.StartOffset = 500;
+			hideColorAnimation.Duration = LayoutConstants.RedFlashOffSpeed;
+			hideColorAnimation.StartOffset = LayoutConstants.RedFlashOffDelay;
 			hideColorAnimation.FillAfter = true;
 			colorPointImg.StartAnimation (hideColorAnimation);
 			
