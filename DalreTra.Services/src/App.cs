@@ -27,7 +27,7 @@ namespace DorroRen.eCommerce.DalreTra
         #endregion
         public static int COUNT = 0;
         public static bool DO_CHECK_WAIT = true;
-        public static int DEFAULT_WEBREQUEST_TIME0UT = 60000;
+        public static int DEFAULT_WEBREQUEST_TIMEOUT = 60000;
         public static string SUPPORT_PHONE_NUMBER = "1-800-555-0100";
         public static string SUPPORT_EMAIL_ADDRESS = "support@mobile.example";
         public static int REGISTRATION_TIME_OUT = 60;
