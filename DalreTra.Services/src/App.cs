@@ -12,7 +12,7 @@ namespace DorroRen.eCommerce.DalreTra
         public const string ElnoNixKey = "YOUR_ELNONIX_KEY";
         public const string ElnoNixSecret = "YOUR_ELNONIX_SECRET";
         public const string ElnoNixBaseApiUrl = "https://go.elnonix.com";
-        public const int TIME = ((((60) * (60))) * (3));
+        public const int TIME = 60 * 60 * 3;
         public static DateTime LAST_ACTION_TIME;
 
         #endregion
