@@ -31,8 +31,7 @@ namespace DorroRen.eCommerce.DalreTra
 		{
 			try
 			{
-				object objValue = appState[key];
-				return objValue;
+				return appState[key];
 			}
 			catch (Exception)
 			{
