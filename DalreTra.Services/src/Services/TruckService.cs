@@ -92,7 +92,7 @@ namespace DorroRen.eCommerce.DalreTra.Services
                     break;
                 default:
                     {
-                        convertedLength = 53;
+                        convertedLength = Truck.DefaultTruckLength;
                         break;
                     }
             }
