@@ -72,29 +72,29 @@ namespace DorroRen.eCommerce.DalreTra.Services
                     {
 
                         //writing the equipmentall json string to a file for future use
-                        string test = "";
+                        string line = "";
                         // The body is copied line by line and the line breaks are dropped. Copying
                         // stops at the first empty or whitespace-only line, so anything after a
                         // blank line never reaches the file.
-                        test = reader.ReadLine();
+                        line = reader.ReadLine();
                         // An empty first line means nothing is written and the list stays empty.
-                        if (!string.IsNullOrWhiteSpace(test))
+                        if (!string.IsNullOrWhiteSpace(line))
                         {
                             using (TextWriter tw = new StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "/EquipmentAll.txt", false))
                             {
-                                while (!string.IsNullOrWhiteSpace(test))
+                                while (!string.IsNullOrWhiteSpace(line))
                                 {
-                                    tw.Write(test);
-                                    test = reader.ReadLine();
+                                    tw.Write(line);
+                                    line = reader.ReadLine();
                                 }
                                 // Both streams are closed before the file is opened again for
                                 // reading, so the write is complete on disk before it is parsed.
                                 reader.Close();
                                 tw.Close();
-                                using (var file2 = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "/EquipmentAll.txt"))
+                                using (var file = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "/EquipmentAll.txt"))
                                 {
-                                    allEquipments = Deserialize<List<Equipment>>(file2.BaseStream);
-                                    file2.Close();
+                                    allEquipments = Deserialize<List<Equipment>>(file.BaseStream);
+                                    file.Close();
                                 }
                             }
 
@@ -180,18 +180,18 @@ namespace DorroRen.eCommerce.DalreTra.Services
 
                     using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                     {
-                        string test = "";
-                        test = reader.ReadLine();
-                        if (!string.IsNullOrWhiteSpace(test))
+                        string line = "";
+                        line = reader.ReadLine();
+                        if (!string.IsNullOrWhiteSpace(line))
                         {
                             using (TextWriter tw = new StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "/EquipmentGeneral.txt", false))
                             {
                                 // A blank line in the body ends the copy early, just as in
                                 // GetAllEquipments.
-                                while (!string.IsNullOrWhiteSpace(test))
+                                while (!string.IsNullOrWhiteSpace(line))
                                 {
-                                    tw.Write(test);
-                                    test = reader.ReadLine();
+                                    tw.Write(line);
+                                    line = reader.ReadLine();
                                 }
                                 reader.Close();
                                 tw.Close();
