@@ -30,11 +30,11 @@ namespace DorroRen.eCommerce.DalreTra.Services
             ServiceResponse<FindLoadResult> serviceResponse = new ServiceResponse<FindLoadResult>();
             HttpWebRequest request = null;
             HttpWebResponse response = null;
-            FindLoadResult aLoad = null;
+            FindLoadResult findLoadResult = null;
 
             try
             {
-                aLoad = new FindLoadResult();
+                findLoadResult = new FindLoadResult();
                 // UrlEncode returns a format string whose {0} is filled with the API base URL.
                 string url = string.Format(FindLoad.Instance.UrlEncode(), App.GetApiUrl());
                 Console.WriteLine(url);
@@ -42,11 +42,11 @@ namespace DorroRen.eCommerce.DalreTra.Services
                 response = (HttpWebResponse)request.GetResponse();
                 // The body is parsed before the status check, and GetResponse throws on most error
                 // statuses, so the check only filters other non-200 success codes.
-                aLoad = Deserialize<FindLoadResult>(response.GetResponseStream());
+                findLoadResult = Deserialize<FindLoadResult>(response.GetResponseStream());
 
                 if(response != null && response.StatusCode == HttpStatusCode.OK)
                 {
-                    serviceResponse.Value = aLoad;
+                    serviceResponse.Value = findLoadResult;
                 }
             }
             catch (Exception exception)

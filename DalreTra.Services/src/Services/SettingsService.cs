@@ -39,11 +39,11 @@ namespace DorroRen.eCommerce.DalreTra.Services
                 response = (HttpWebResponse)request.GetResponse();
                 // Parsing happens before the status check, so a body that does not parse fails as
                 // an exception, not as a missing Value.
-                List<Setting> shippingSettings = Deserialize<List<Setting>>(response.GetResponseStream());
+                List<Setting> settings = Deserialize<List<Setting>>(response.GetResponseStream());
 
                 if (response != null && response.StatusCode == HttpStatusCode.OK)
                 {
-                    serviceResponse.Value = shippingSettings;
+                    serviceResponse.Value = settings;
                 }
             }
             catch (Exception exception)
