@@ -11,7 +11,7 @@ namespace DorroRen.eCommerce.DalreTra
 
 
         /// <summary>
-        /// LoadId, LoadContact and IgnoreLocationRetreival have no DataMember, so they are not
+        /// LoadId, LoadContact and IgnoreLocationRetrieval have no DataMember, so they are not
         /// serialized.
         /// </summary>
         public int LoadId;
@@ -33,7 +33,7 @@ namespace DorroRen.eCommerce.DalreTra
         [DataMember(Name = "state_code")]
         public string StateCode { get; set; }
 
-        public bool IgnoreLocationRetreival { get; set; }
+        public bool IgnoreLocationRetrieval { get; set; }
 
         private CheckCall()
         {
