@@ -58,8 +58,8 @@ namespace DorroRen.eCommerce.DalreTra
                 myResponse = myRequest.GetResponse();
 
                 DataContractJsonSerializer s = new DataContractJsonSerializer(typeof(Address[]));
-                Address[] returnArreay = (Address[])s.ReadObject(myResponse.GetResponseStream());
-                returnList = new List<Address>(returnArreay);
+                Address[] returnArray = (Address[])s.ReadObject(myResponse.GetResponseStream());
+                returnList = new List<Address>(returnArray);
             }
             catch (WebException we)
             {
