@@ -127,15 +127,15 @@ namespace DorroRen.eCommerce.DalreTra
             DataContractSerializer s = new DataContractSerializer(typeof(T));
 
             // The whole stream is read as text so that a declaration can be put in front of it.
-            string stream = new StreamReader(inputStream).ReadToEnd();
+            string xml = new StreamReader(inputStream).ReadToEnd();
 
             // Adds a UTF-8 XML declaration when the text has none. Text already starting with "<?"
             // is left as it is.
-            if (!stream.StartsWith("<?"))
-                stream = "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + stream;
+            if (!xml.StartsWith("<?"))
+                xml = "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + xml;
 
             // The text is encoded again as UTF-8 to match the declaration that was added.
-            inputStream = new MemoryStream(Encoding.UTF8.GetBytes(stream));
+            inputStream = new MemoryStream(Encoding.UTF8.GetBytes(xml));
 
             object output = s.ReadObject(inputStream);
 
