@@ -39,8 +39,7 @@ namespace DorroRen.eCommerce.DalreTra
             DataContractJsonSerializer ser = new DataContractJsonSerializer(this.GetType());
             MemoryStream m = new MemoryStream();
             ser.WriteObject(m, this);
-            string inPutJson = System.Text.Encoding.UTF8.GetString(m.ToArray());
-            return inPutJson;
+            return System.Text.Encoding.UTF8.GetString(m.ToArray());
         }
     }
 }

@@ -25,9 +25,8 @@ namespace DorroRen.eCommerce.DalreTra
         /// </summary>
         public bool CheckForMissingValues()
         {
-            List<Validation> lv = ValidationMessages;
             bool hasMissingValues = false;
-            foreach (var v in lv)
+            foreach (var v in ValidationMessages)
             {
                 switch (v.PropertyName)
                 {

@@ -186,8 +186,7 @@ namespace DorroRen.eCommerce.DalreTra {
 			using (MemoryStream ms = new MemoryStream()) {
 				serializer.WriteObject(ms, this);
 				// The serializer writes UTF-8, so its output is decoded as UTF-8.
-				String json = Encoding.UTF8.GetString(ms.ToArray());
-				return json;
+				return Encoding.UTF8.GetString(ms.ToArray());
 			}
 		}
 
