@@ -22,16 +22,16 @@ namespace DorroRen.eCommerce.DalreTra
         {
             // This is the screen that Back returns to after push navigation and that is shown on
             // every resume.
-            get { return typeof( AlertsActvitiy ); }
+            get { return typeof( AlertsActivity ); }
         }
     }
 
     [Activity( Label = "@string/alerts" )]
-    public class AlertsActvitiy : ListActivity
+    public class AlertsActivity : ListActivity
     {
         readonly IUserService userService;
 
-        public AlertsActvitiy() {
+        public AlertsActivity() {
             this.userService = DalreTraApplication.Service[typeof( IUserService )] as IUserService;
         }
 
