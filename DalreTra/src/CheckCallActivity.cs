@@ -172,7 +172,7 @@ namespace DorroRen.eCommerce.DalreTra
 			              		        		// The picker chain ends in CityListActivity with
 			              		        		// this mode unrecognized, so its default branch
 			              		        		// returns here with COUNTRY, STATE and CITY.
-			              		        		TabGroup.Instance.Navigate(typeof(CountryListActvitiy), bundle);
+			              		        		TabGroup.Instance.Navigate(typeof(CountryListActivity), bundle);
 			              		        	}
 			              	};
 			root.Add(nearestCity);

@@ -12,11 +12,11 @@ namespace DorroRen.eCommerce.DalreTra
     /// Lists all countries; choosing one moves on to the state list carrying the same mode.
     /// </summary>
     [Activity]
-    public class CountryListActvitiy : BaseListActivity
+    public class CountryListActivity : BaseListActivity
     {
         private readonly ICountryService countryService;
 
-        public CountryListActvitiy()
+        public CountryListActivity()
         {
             countryService = DalreTraApplication.Service[typeof(ICountryService)] as ICountryService;
         }
