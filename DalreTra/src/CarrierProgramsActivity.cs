@@ -44,8 +44,8 @@ namespace DorroRen.eCommerce.DalreTra
                 StartActivity(new Intent(Intent.ActionView, Uri.Parse("https://www.carrier-portal.example/mktg/car_adv_work_with_us.aspx")));
             };
 
-            var flatBadCarrierElement = new StringElement(Resources.GetString(Resource.String.flatBedCarriers), 2130903064);
-            flatBadCarrierElement.Click += delegate {
+            var flatBedCarrierElement = new StringElement(Resources.GetString(Resource.String.flatBedCarriers), 2130903064);
+            flatBedCarrierElement.Click += delegate {
                 StartActivity(new Intent(Intent.ActionView, Uri.Parse("https://www.carrier-portal.example/mktg/flatbed_carriers.aspx")));
             };
 
@@ -86,7 +86,7 @@ namespace DorroRen.eCommerce.DalreTra
                     freightOppElement,
                     fastPayRebateElement,
                     workWithCHRElement,
-                    flatBadCarrierElement,
+                    flatBedCarrierElement,
                     latestUpdateElement
                 },
                 new Section(Resources.GetString(Resource.String.carrierProgramsSectionQuestions))

@@ -52,13 +52,13 @@ namespace DorroRen.eCommerce.DalreTra
                 }
             };
 
-            var verionNumber = new StringElement(Resources.GetString(Resource.String.mobileDeviceAppVersion), Resources.GetString(Resource.String.mobileDeviceAppVersionNumber), Resource.Layout.ListHeader);
+            var versionNumber = new StringElement(Resources.GetString(Resource.String.mobileDeviceAppVersion), Resources.GetString(Resource.String.mobileDeviceAppVersionNumber), Resource.Layout.ListHeader);
             
             Root = new RootElement(" ")
             {
                 new Section(Resources.GetString(Resource.String.contactPhoneTabLabel))
                 {
-                    phoneElement,emailElement,verionNumber
+                    phoneElement,emailElement,versionNumber
                 }
             };
             // As with the other dialog screens, Root must be set before the base call builds the

@@ -266,8 +266,8 @@ namespace DorroRen.eCommerce.DalreTra.AndroidServices
 			// Every PendingIntent here uses request code 0 and the same action string, so
 			// DisableAlarm cancels exactly this alarm.
 			AlarmManager alarmManager = (AlarmManager)this.ApplicationContext.GetSystemService(Context.AlarmService);
-			Intent intervalInent = new Intent(IntervalActionName);
-			PendingIntent intervalIntent = PendingIntent.GetBroadcast(this.ApplicationContext, 0, intervalInent, PendingIntentFlags.UpdateCurrent);
+			Intent alarmIntent = new Intent(IntervalActionName);
+			PendingIntent intervalIntent = PendingIntent.GetBroadcast(this.ApplicationContext, 0, alarmIntent, PendingIntentFlags.UpdateCurrent);
 
 			// Start the interval of 30 minutes
 			alarmManager.SetRepeating(AlarmType.RtcWakeup, DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), IntervalDelayTime, intervalIntent);
