@@ -144,7 +144,7 @@ namespace DorroRen.eCommerce.DalreTra
 			var header = LayoutInflater.Inflate(Resource.Layout.CheckCallHeader, null);
 			header.FindViewById<TextView>(Resource.Id.checkcall_loadnumber).Text = Model.LoadId.ToString();
 
-			var root = new Section(header);
+			var section = new Section(header);
 
 			// A single space rather than an empty string keeps the value cell from collapsing;
 			// submit then splits it into one part and leaves the city unchanged.
@@ -175,7 +175,7 @@ namespace DorroRen.eCommerce.DalreTra
 			              		        		TabGroup.Instance.Navigate(typeof(CountryListActivity), bundle);
 			              		        	}
 			              	};
-			root.Add(nearestCity);
+			section.Add(nearestCity);
 
 			
 			var onTimeAffected = new BooleanElement(Resources.GetString(Resource.String.CheckCallProblemLabel), Model.Problem)
@@ -185,7 +185,7 @@ namespace DorroRen.eCommerce.DalreTra
 			                     	};
 			// Writes through immediately, so the value survives a round trip to the notes screen.
 			onTimeAffected.ValueChanged += (o, e) => { Model.Problem = (o as BoolElement).Value; };
-			root.Add(onTimeAffected);
+			section.Add(onTimeAffected);
 
 			var trackingNotes = new StringElement(Resources.GetString(Resource.String.CheckCallNotesLabel), Model.Notes ?? " ", Resource.Layout.Base_ClickableRight)
 			                    	{
@@ -197,7 +197,7 @@ namespace DorroRen.eCommerce.DalreTra
 			                    		        		TabGroup.Instance.Navigate(typeof (CheckCallNotesActivity), null);
 			                    		        	}
 			                    	};
-			root.Add(trackingNotes);
+			section.Add(trackingNotes);
 
 			var contact = new ViewElement(Resource.Layout.SmallContactCell)
                           {
@@ -212,8 +212,8 @@ namespace DorroRen.eCommerce.DalreTra
                           };
 			contact.Click += (o, e) =>
 			                 	{
-			                 		var spinner = o as View;
-			                 		var phone = spinner.FindViewById<TextView>(Resource.Id.tv_phone);
+			                 		var row = o as View;
+			                 		var phone = row.FindViewById<TextView>(Resource.Id.tv_phone);
 			                 		// Dialing only starts when the formatted number is non-empty.
 			                 		// SuspendPIN is set before leaving so that returning from the
 			                 		// dialer does not prompt for the PIN.
@@ -230,7 +230,7 @@ namespace DorroRen.eCommerce.DalreTra
 			                 			}
 			                 		}
 			                 	};
-			root.Add(contact);
+			section.Add(contact);
 
 			ButtonElement action = null;
 
@@ -321,9 +321,9 @@ namespace DorroRen.eCommerce.DalreTra
 			                                                                              			submit();
 			                                                                              		}
 			                                                                              	});
-			root.Add(action);
+			section.Add(action);
 
-			Root = new RootElement(null) {root};
+			Root = new RootElement(null) {section};
 			Dialog = new DialogHelper(this, ListView, Root);
 		}
 

@@ -258,12 +258,12 @@ namespace DorroRen.eCommerce.DalreTra
                             // The missing-value check runs before the phone check. When required
                             // fields are missing, the user sees that message rather than the phone
                             // error.
-                            var phoneNbrFormatValidation = this.Model.CheckForMissingValues() ? Resources.GetString(Resource.String.my_loads_validate_save_dialog_message) : string.Empty;                                
+                            var missingValuesMessage = this.Model.CheckForMissingValues() ? Resources.GetString(Resource.String.my_loads_validate_save_dialog_message) : string.Empty;                                
                             var phoneCheckRegEx = new Regex("^[0-9]{10}$"); //phone check
 
-                            if (!string.IsNullOrEmpty(phoneNbrFormatValidation))
+                            if (!string.IsNullOrEmpty(missingValuesMessage))
                             {
-                                updateHint = phoneNbrFormatValidation;
+                                updateHint = missingValuesMessage;
                                 return;
                             }
 

@@ -106,9 +106,9 @@ namespace DorroRen.eCommerce.DalreTra
 			// A MODE starting with "PUSH_" marks navigation from a push; it sets IsPushNav so that
 			// Back returns to the root instead of popping one view.
 			string mode = ( bundle != null ) ? bundle.GetString( "MODE" ) : null;
-			bool isPin = !String.IsNullOrEmpty( mode ) && mode.StartsWith( "PUSH_" );
+			bool isPush = !String.IsNullOrEmpty( mode ) && mode.StartsWith( "PUSH_" );
 			this.Intent.RemoveExtra( "PUSH_BUNDLE" );
-			if ( isPin ) {
+			if ( isPush ) {
 				TabContainer.Instance.IsPushNav = true;
 	            this.rootView.DisplayedChild = this.rootView.ChildCount - 1;
 	            return;
