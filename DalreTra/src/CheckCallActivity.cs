@@ -105,7 +105,7 @@ namespace DorroRen.eCommerce.DalreTra
 				           		if (response.Error || response.Value.Load == null)
 				           			Model = null;
 				           		else
-				           			Model.LoadContact = ((Load)response.Value.Load).Contact;
+				           			Model.LoadContact = response.Value.Load.Contact;
 				           		RunOnUiThread(AfterServiceCall);
 				           	}).Start();
 			}

@@ -33,7 +33,7 @@ namespace DorroRen.eCommerce.DalreTra
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.SearchDetailsList);
 
-            ((ListView)ListView).Adapter = new ArrayAdapter<JavaCountry>(this, Resource.Layout.StopSearchListItem,
+            ListView.Adapter = new ArrayAdapter<JavaCountry>(this, Resource.Layout.StopSearchListItem,
                                                                          countryService.GetCountries(CountryType.All).
                                                                              Value.Select(c => new JavaCountry(c)).
                                                                              ToList());
@@ -46,7 +46,7 @@ namespace DorroRen.eCommerce.DalreTra
             var bundle = new Bundle();
             bundle.PutString("MODE", Mode);
             bundle.PutString("COUNTRY",
-                             ((AdapterView<IListAdapter>)l).Adapter.GetItem(position).JavaCast<JavaCountry>().Code);
+                             l.Adapter.GetItem(position).JavaCast<JavaCountry>().Code);
             TabGroup.Instance.Navigate(typeof(StateListActivity), bundle);
         }
 

@@ -29,7 +29,7 @@ namespace DorroRen.eCommerce.DalreTra
         public static void ShowTimeDialog(EventHandler<TimePickerDialog.TimeSetEventArgs> timeHandler, DateTime modelValue)
         {
             // The last argument asks for a 12-hour clock instead of 24-hour.
-            new TimePickerDialog(TabContainer.Instance, timeHandler, (int)modelValue.Hour, (int)modelValue.Minute, false).Show();
+            new TimePickerDialog(TabContainer.Instance, timeHandler, modelValue.Hour, modelValue.Minute, false).Show();
         }
 
         /****************************************

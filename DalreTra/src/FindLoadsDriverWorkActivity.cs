@@ -26,7 +26,7 @@ namespace DorroRen.eCommerce.DalreTra
 			// The stop is picked from the load stored on FindLoadsLoadOverview.currLoad, using the
 			// STOPINDEX int from the "bundle" extra; a missing bundle or out-of-range index throws
 			// here.
-			Model.WorkingStop = ((Load)FindLoadsLoadOverview.currLoad).Stops[Intent.GetBundleExtra("bundle").GetInt("STOPINDEX")];
+			Model.WorkingStop = FindLoadsLoadOverview.currLoad.Stops[Intent.GetBundleExtra("bundle").GetInt("STOPINDEX")];
 			 
 			Root = new RootElement(null) {
 				new Section (Resources.GetString (Resource.String.driverWork)){

@@ -35,7 +35,7 @@ namespace DorroRen.eCommerce.DalreTra
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.SearchDetailsList);
 
-            ((ListView)ListView).Adapter = new ArrayAdapter<JavaState>(this, Resource.Layout.StopSearchListItem,
+            ListView.Adapter = new ArrayAdapter<JavaState>(this, Resource.Layout.StopSearchListItem,
                                                                        stateService.GetStates(Country).
                                                                            Value.Select(s => new JavaState(s)).
                                                                            ToList());
@@ -49,7 +49,7 @@ namespace DorroRen.eCommerce.DalreTra
             bundle.PutString("MODE", Mode);
             bundle.PutString("COUNTRY", Country);
             bundle.PutString("STATE",
-                             ((AdapterView<IListAdapter>)l).Adapter.GetItem(position).JavaCast<JavaState>().Code);
+                             l.Adapter.GetItem(position).JavaCast<JavaState>().Code);
             TabGroup.Instance.Navigate(typeof(CityListActivity), bundle);
         }
     }

@@ -196,7 +196,7 @@ namespace DorroRen.eCommerce.DalreTra.AndroidServices
 					{
 						Intent geofenceIntent = new Intent(GeofenceActionName);
 						PendingIntent gPendingIntent = PendingIntent.GetBroadcast(this.ApplicationContext, 0, geofenceIntent, PendingIntentFlags.UpdateCurrent);
-						locClient.RemoveGeofences(gPendingIntent, (LocationClient.IOnRemoveGeofencesResultListener)this);
+						locClient.RemoveGeofences(gPendingIntent, this);
 						CacheService.DeleteCacheFile<Models.GeofenceSummary>();
 						CacheService.DeleteCacheFile<Models.IntervalSummary>();
 						StopSelf();
@@ -610,14 +610,14 @@ namespace DorroRen.eCommerce.DalreTra.AndroidServices
 				PendingIntent gPendingIntent = PendingIntent.GetBroadcast(this.ApplicationContext, 0, geofenceIntent, PendingIntentFlags.UpdateCurrent);
 				// Removal is by PendingIntent, so it clears every fence this app registered with
 				// that intent before a single new one is added.
-				locClient.RemoveGeofences(gPendingIntent, (LocationClient.IOnRemoveGeofencesResultListener)this);
+				locClient.RemoveGeofences(gPendingIntent, this);
 
 				// Get new geofence
 				mGeofenceList = GetGeofences(nextStopSequenceNumber);
 
 				if (mGeofenceList != null)
 				{
-					locClient.AddGeofences(mGeofenceList, gPendingIntent, (LocationClient.IOnAddGeofencesResultListener)this);
+					locClient.AddGeofences(mGeofenceList, gPendingIntent, this);
 				}
 				else
 				{
