@@ -27,29 +27,27 @@ namespace DorroRen.eCommerce.DalreTra
             SetContentView(Resource.Layout.AndroidElement);
 
 
-            // The number passed with each row is a raw resource id taken from this build; it must
-            // be regenerated if the layouts change.
-            var freightOppElement = new StringElement(Resources.GetString(Resource.String.freightOpportunities), 2130903064);
+            var freightOppElement = new StringElement(Resources.GetString(Resource.String.freightOpportunities), Resource.Layout.action_item);
             freightOppElement.Click += delegate {
                 StartActivity(new Intent(Intent.ActionView, Uri.Parse("https://www.carrier-portal.example/mktg/car_adv_freight_opps.aspx")));
             };
 
-            var fastPayRebateElement = new StringElement(Resources.GetString(Resource.String.fastpayRebate), 2130903064);
+            var fastPayRebateElement = new StringElement(Resources.GetString(Resource.String.fastpayRebate), Resource.Layout.action_item);
             fastPayRebateElement.Click += delegate {
                 StartActivity(new Intent(Intent.ActionView, Uri.Parse("https://www.carrier-portal.example/mktg/car_adv_fast_pay.aspx")));
             };
 
-            var workWithCHRElement = new StringElement(Resources.GetString(Resource.String.workWithCHR), 2130903064);
+            var workWithCHRElement = new StringElement(Resources.GetString(Resource.String.workWithCHR), Resource.Layout.action_item);
             workWithCHRElement.Click += delegate {
                 StartActivity(new Intent(Intent.ActionView, Uri.Parse("https://www.carrier-portal.example/mktg/car_adv_work_with_us.aspx")));
             };
 
-            var flatBedCarrierElement = new StringElement(Resources.GetString(Resource.String.flatBedCarriers), 2130903064);
+            var flatBedCarrierElement = new StringElement(Resources.GetString(Resource.String.flatBedCarriers), Resource.Layout.action_item);
             flatBedCarrierElement.Click += delegate {
                 StartActivity(new Intent(Intent.ActionView, Uri.Parse("https://www.carrier-portal.example/mktg/flatbed_carriers.aspx")));
             };
 
-            var latestUpdateElement = new StringElement(Resources.GetString(Resource.String.latestUpdatesOnlineBlog), 2130903064);
+            var latestUpdateElement = new StringElement(Resources.GetString(Resource.String.latestUpdatesOnlineBlog), Resource.Layout.action_item);
             latestUpdateElement.Click += delegate {
                 StartActivity(new Intent(Intent.ActionView, Uri.Parse("http://blog.carrier-portal.example/")));
             };
@@ -82,7 +80,7 @@ namespace DorroRen.eCommerce.DalreTra
             RootElement enrollRoot = new RootElement(string.Empty)
             {                
                 new Section(Resources.GetString(Resource.String.carrierPrograms)){
-                    new StringElement(string.Empty, Resources.GetString(Resource.String.toSeePrograms_pleaseVisit), 2130903133),
+                    new StringElement(string.Empty, Resources.GetString(Resource.String.toSeePrograms_pleaseVisit), Resource.Layout.terms_of_use_view),
                     freightOppElement,
                     fastPayRebateElement,
                     workWithCHRElement,

@@ -383,7 +383,7 @@ namespace DorroRen.eCommerce.DalreTra
 							                                                                     		var imm = GetSystemService(InputMethodService) as InputMethodManager;
 							                                                                     		// The keyboard is hidden before navigating so it
 							                                                                     		// does not stay open over the report screen.
-							                                                                     		imm.HideSoftInputFromWindow(ListView.WindowToken, 0);
+							                                                                     		imm.HideSoftInputFromWindow(ListView.WindowToken, HideSoftInputFlags.None);
 							                                                                     		Model.Notes = notesname.Summary();
 							                                                                     		TabGroup.Instance.Navigate(typeof (CheckCallActivity), null);
 							                                                                     	})

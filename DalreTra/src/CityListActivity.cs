@@ -54,7 +54,7 @@ namespace DorroRen.eCommerce.DalreTra
         {
             base.OnListItemClick(l, v, position, id);
             var imm = GetSystemService(Context.InputMethodService) as InputMethodManager;
-            imm.HideSoftInputFromWindow(ListView.WindowToken, 0);
+            imm.HideSoftInputFromWindow(ListView.WindowToken, HideSoftInputFlags.None);
 
             // Read the item from the adapter rather than by index into the source array, because
             // the position refers to the filtered list.
