@@ -77,7 +77,7 @@ namespace DorroRen.eCommerce.DalreTra
             // The first section lists the program links, after an explanatory row with no click
             // action; the second lists the three companies; the last shows a fixed enrollment
             // title and message.
-            RootElement enrollRoot = new RootElement(string.Empty)
+            Root = new RootElement(string.Empty)
             {                
                 new Section(Resources.GetString(Resource.String.carrierPrograms)){
                     new StringElement(string.Empty, Resources.GetString(Resource.String.toSeePrograms_pleaseVisit), Resource.Layout.terms_of_use_view),
@@ -99,7 +99,6 @@ namespace DorroRen.eCommerce.DalreTra
                 
             };
 
-            Root = enrollRoot;
             // The base call comes after Root is assigned; calling it first would build the list
             // without these elements.
             base.OnCreate(savedInstanceState);

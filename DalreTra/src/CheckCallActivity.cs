@@ -373,7 +373,7 @@ namespace DorroRen.eCommerce.DalreTra
 			SetContentView(Resource.Layout.Base_RootListLayout);
 
 			var notesname = new EntryElement(Resources.GetString(Resource.String.CheckCallNotesLabel), Model.Notes, Resource.Layout.EditTextCell){ Lines = 3 };
-			var root = new RootElement(string.Empty)
+			Root = new RootElement(string.Empty)
 				{
 					new Section(new View(this))
 						{
@@ -389,7 +389,6 @@ namespace DorroRen.eCommerce.DalreTra
 							                                                                     	})
 						}
 				};
-			Root = root;
 			Dialog = new DialogHelper(this, ListView, Root);
 		}
 	}
@@ -421,7 +420,7 @@ namespace DorroRen.eCommerce.DalreTra
 			var header = LayoutInflater.Inflate(Resource.Layout.CheckCallHeader, null);
 			header.FindViewById<TextView>(Resource.Id.checkcall_loadnumber).Text = LoadNumber.ToString();
 
-			var root = new RootElement(null)
+			Root = new RootElement(null)
 			{
 				new Section(header)
 				{
@@ -471,7 +470,6 @@ namespace DorroRen.eCommerce.DalreTra
 				}
 			};
 
-			Root = root;
 			Dialog = new DialogHelper(this, ListView, Root);
 		}
 	}

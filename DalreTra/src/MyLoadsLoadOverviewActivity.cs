@@ -87,15 +87,13 @@ namespace DorroRen.eCommerce.DalreTra
 		    SetContentView(Resource.Layout.loadoverview);
             if (Model == null)
             {
-                var root = new RootElement(null)
+                Root = new RootElement(null)
                 {
                     new Section(Resources.GetString(Resource.String.loadoverview_noLoads))
                     {
                         new StringElement(Resources.GetString(Resource.String.loadoverview_notFound)),
                     }
                 };
-
-                Root = root;
             }
             else
             {

@@ -54,7 +54,6 @@ namespace DorroRen.eCommerce.DalreTra
             if ( TabContainer.IsSettingsNav || PINMaster.SuspendPIN || !PINMaster.Instance.TimedOut || ! PINMaster.IsLockScreenActivateCompleted ) {
         		// Kill the pin lock if settings nav
         		PINMaster.SuspendPIN = false;
-                TabContainer tc = TabContainer.Instance;
                 Action action = () => {
                     // The bundle is cloned before pushBundle is cleared, so the push data is used
                     // for at most one navigation.
@@ -62,7 +61,7 @@ namespace DorroRen.eCommerce.DalreTra
                     this.pushBundle = null;
                     this.NavigateInternal( this.RootActivity, pb );
                 };
-                LoadSpinner.Show( tc, action, () => this.rootView.Visibility = ViewStates.Visible, Resource.String.progress_dialog_title );
+                LoadSpinner.Show( TabContainer.Instance, action, () => this.rootView.Visibility = ViewStates.Visible, Resource.String.progress_dialog_title );
                 return;
             }
 
