@@ -372,19 +372,19 @@ namespace DorroRen.eCommerce.DalreTra
 			base.OnCreate(savedInstanceState);
 			SetContentView(Resource.Layout.Base_RootListLayout);
 
-			var notesname = new EntryElement(Resources.GetString(Resource.String.CheckCallNotesLabel), Model.Notes, Resource.Layout.EditTextCell){ Lines = 3 };
+			var notesEntry = new EntryElement(Resources.GetString(Resource.String.CheckCallNotesLabel), Model.Notes, Resource.Layout.EditTextCell){ Lines = 3 };
 			Root = new RootElement(string.Empty)
 				{
 					new Section(new View(this))
 						{
-							notesname,
+							notesEntry,
 							new ButtonElement(Resources.GetString(Resource.String.SubmitButton), (o, e) =>
 							                                                                     	{
 							                                                                     		var imm = GetSystemService(InputMethodService) as InputMethodManager;
 							                                                                     		// The keyboard is hidden before navigating so it
 							                                                                     		// does not stay open over the report screen.
 							                                                                     		imm.HideSoftInputFromWindow(ListView.WindowToken, HideSoftInputFlags.None);
-							                                                                     		Model.Notes = notesname.Summary();
+							                                                                     		Model.Notes = notesEntry.Summary();
 							                                                                     		TabGroup.Instance.Navigate(typeof (CheckCallActivity), null);
 							                                                                     	})
 						}
